@@ -1,0 +1,11 @@
+using System;
+
+namespace ZENRIVAN.General.ComFramework.SubClasses.Systems
+{
+    /// <summary>
+    /// 破棄処理用インターフェース インターフェースの定義です
+    /// </summary>
+    public interface IgDisposable : IDisposable
+    {
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+
+namespace ZENRIVAN.General.WinGridControl.RowColumns.Rows
+{
+    /// <summary>
+    /// 행 컬렉션 인스턴스
+    /// </summary>
+    [Serializable]
+    public class CgRowCollection : AgRowCollection
+    {
+        #region 생성자/소멸자
+
+        /// <summary>
+        /// CgRowCollection 클래스의 생성자
+        /// </summary>
+        public CgRowCollection()
+        {
+            InitializeInstance();
+        }
+
+        /// <summary>
+        /// CgRowCollection 클래스의 소멸자
+        /// </summary>
+        ~CgRowCollection()
+        {
+        }
+
+        #endregion
+
+        #region 비공개 메소드(Private Methods)
+
+        /// <summary>
+        /// 인스턴스를 초기화하여 위한 메소드
+        /// </summary>
+        private void InitializeInstance()
+        {
+        }
+
+        #endregion
+    }
+}
