@@ -1,6 +1,5 @@
 using System;
 using ZENRIVAN.General.ComFramework.Exceptions;
-using ZENRIVAN.General.ComFramework.SubClasses.Exceptions;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.ComFramework.Utils;
 

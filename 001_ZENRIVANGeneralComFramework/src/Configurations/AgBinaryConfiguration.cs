@@ -2,7 +2,6 @@ using System.IO;
 using System.Text;
 using ZENRIVAN.General.ComFramework.Exceptions;
 using ZENRIVAN.General.ComFramework.Files.Binaries;
-using ZENRIVAN.General.ComFramework.SubClasses.Exceptions;
 using ZENRIVAN.General.ComFramework.Utils;
 
 namespace ZENRIVAN.General.ComFramework.Configurations

@@ -120,7 +120,7 @@ namespace ZENRIVAN.General.ComFramework.Configurations
 			// Writes straight to the file at Path; a missing section or key is created.
 			uint result = Win32.WritePrivateProfileString(section, key, value, this.Path);
 
-			return result == 0;
+			return result != 0;
 		}
 
 		// プライベートメソッド

@@ -1,7 +1,6 @@
 using System;
 using ZENRIVAN.General.ComFramework.Bases;
 using ZENRIVAN.General.ComFramework.Exceptions;
-using ZENRIVAN.General.ComFramework.SubClasses.Exceptions;
 
 namespace ZENRIVAN.General.ComFramework.Configurations
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.Common;
 using ZENRIVAN.General.ComFramework.Exceptions;
-using ZENRIVAN.General.ComFramework.SubClasses.Exceptions;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.ComFramework.Utils;
 

@@ -1,6 +1,5 @@
 using System.Data;
 using ZENRIVAN.General.ComFramework.Exceptions;
-using ZENRIVAN.General.ComFramework.SubClasses.Exceptions;
 
 namespace ZENRIVAN.General.ComFramework.Databases
 {

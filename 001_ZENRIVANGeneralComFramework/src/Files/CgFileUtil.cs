@@ -4,7 +4,6 @@ using System.IO;
 using System.Web;
 using ZENRIVAN.General.ComFramework.Exceptions;
 using ZENRIVAN.General.ComFramework.Files.Texts;
-using ZENRIVAN.General.ComFramework.SubClasses.Exceptions;
 using ZENRIVAN.General.ComFramework.Utils;
 
 namespace ZENRIVAN.General.ComFramework.Files
@@ -241,7 +240,7 @@ namespace ZENRIVAN.General.ComFramework.Files
         /// <returns>
         ///   합쳐진 경로.
         /// </returns>
-        public static string JoinPath(string path1, string path2)
+        public static string JoinPath(this string path1, string path2)
         {
             string result = null;
             try
@@ -438,7 +437,7 @@ namespace ZENRIVAN.General.ComFramework.Files
         /// <returns>
         ///   유효하면 참. 그렇지 않으면 거짓.
         /// </returns>
-        public static bool IsValidPath(string path)
+        public static bool IsValidPath(this string path)
         {
             bool result = true;
             try
@@ -484,7 +483,7 @@ namespace ZENRIVAN.General.ComFramework.Files
         /// </summary>
         /// <param name="path">원본 경로.</param>
         /// <returns>리스트 형태로 반환된 원본 경로.</returns>
-        public static List<string> SplitPath(string path)
+        public static List<string> SplitPath(this string path)
         {
             List<string> result = new List<string>();
             try

@@ -46,6 +46,9 @@ namespace ZENRIVAN.General.ComFramework.Utils {
         case EgDateTimeFormat.DayOfWeek:
           strDisp = dateTime.ToString("ddd");
           break;
+        case EgDateTimeFormat.YYYY年MM月DD日:
+          strDisp = dateTime.ToString("yyyy年MM月dd日");
+          break;
 
         default:
           string strClassName = "CgDateTimeUtil";

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using ZENRIVAN.General.ComFramework.SubClasses.Exceptions;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 
 namespace ZENRIVAN.General.ComFramework.Utils
@@ -20,7 +19,7 @@ namespace ZENRIVAN.General.ComFramework.Utils
         /// </summary>
         /// <param name="target">체크하고자 하는 대상.</param>
         /// <returns>null일 경우 true. 그렇지 않으면 false.</returns>
-        public static bool IsNull(object target)
+        public static bool IsNull(this object target)
         {
             return target == null ? true : false;
         }
@@ -36,7 +35,7 @@ namespace ZENRIVAN.General.ComFramework.Utils
         ///   IgDisposable 인터페이스를 상속할 경우 IsDisupsed 프라퍼트를 조사함.<br />
         ///   Winodws.Forms.Control 객체를 상속할 경우 IsDisposed 프라퍼트를 조사함.
         /// </remarks>
-        public static bool IsAlived(object target)
+        public static bool IsAlived(this object target)
         {
             if (!IsNull(target))
             {

@@ -52,7 +52,7 @@ public static class CgStringUtil
         /// </summary>
         /// <param name="target">判定対象文字列</param>
         /// <returns>ヌル及び空文字列判定結果</returns>
-        public static bool IsNE(String target)
+        public static bool IsNE(this String target)
         {
             return IsNE(target, true);
         }

@@ -45,6 +45,11 @@ namespace ZENRIVAN.General.ComFramework.Utils
         /// <summary>
         /// 曜日情報。
         /// </summary>
-        DayOfWeek
+        DayOfWeek,
+
+        /// <summary>
+        /// YYYY年MM月DD日
+        /// </summary>
+        YYYY年MM月DD日
     }
 }

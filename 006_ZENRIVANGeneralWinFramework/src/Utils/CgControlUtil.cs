@@ -33,7 +33,7 @@ namespace ZENRIVAN.General.WinFramework.Utils
         /// <param name="target">対象コントロール</param>
         /// <returns>オーナーフォーム</returns>
         /// <remarks>存在しない場合はnull</remarks>
-        public static Form GetOwnerForm(Object target)
+        public static Form GetOwnerForm(this Object target)
         {
             // Only a Control has a form; any other object, or null, returns null.
             if(!CgInstanceUtil.IsNull(target))

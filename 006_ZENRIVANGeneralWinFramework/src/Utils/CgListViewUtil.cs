@@ -25,7 +25,7 @@ namespace ZENRIVAN.General.WinFramework.Utils
 		/// </summary>
 		/// <param name="listView">ListView</param>
 		/// <returns>ListViewItem。選択されていない場合は null</returns>
-		public static ListViewItem GetSelectedItem(ListView listView)
+		public static ListViewItem GetSelectedItem(this ListView listView)
 		{
 			ListViewItem selectedItem = null;
 

@@ -29,7 +29,7 @@ namespace ZENRIVAN.General.WinFramework.Utils
 		}
 
 		// TreeView 확장 및 보여주기
-		public static void ExpandNode(TreeNode treeNode)
+		public static void ExpandNode(this TreeNode treeNode)
 		{
 			treeNode.Expand();
 		}
@@ -45,7 +45,7 @@ namespace ZENRIVAN.General.WinFramework.Utils
 		}
 
 		// TreeNode 선택하기. 
-		public static void SetSelectedNode(TreeNode treeNode)
+		public static void SetSelectedNode(this TreeNode treeNode)
 		{
 			// The node must already belong to a TreeView, otherwise TreeView is null and this
 			// throws.
@@ -82,7 +82,7 @@ namespace ZENRIVAN.General.WinFramework.Utils
 		}
 
 		// TreeView control에서 정한 Point위치에 있는 TreeNode 리턴
-		public static TreeNode GetNodeAtPoint(TreeView treeView, Point point)
+		public static TreeNode GetNodeAtPoint(this TreeView treeView, Point point)
 		{
 			return treeView.GetNodeAt(point);
 		}
@@ -100,7 +100,7 @@ namespace ZENRIVAN.General.WinFramework.Utils
 
 		#region 모든 Node 가져오기.
 		// 모든 Node 가져오기.
-		public static List<TreeNode> GetAllNode(TreeView treeView)
+		public static List<TreeNode> GetAllNode(this TreeView treeView)
 		{
 			// Post-order: every node comes after all of its descendants.
 			List<TreeNode> list = new List<TreeNode>();
@@ -113,7 +113,7 @@ namespace ZENRIVAN.General.WinFramework.Utils
 		}
 
 		// 하위의 모든 Node 가져오기.
-		public static void GetNodes(TreeNode treeNode, List<TreeNode> nodes)
+		public static void GetNodes(this TreeNode treeNode, List<TreeNode> nodes)
 		{
 			foreach(TreeNode oneNode in treeNode.Nodes)
 			{

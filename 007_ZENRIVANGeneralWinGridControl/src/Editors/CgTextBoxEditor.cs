@@ -95,10 +95,10 @@ namespace ZENRIVAN.General.WinGridControl.Editors
 				case Keys.Enter:
 					// The edit must end before the active cell moves, so the value is stored in
 					// the cell being left.
-					ownerCell.EndEdit();
+					ownerCell.EndEdit(false);
 
 					ownerGridPanel.OwnerGrid.MoveDownActiveCell();
-					ownerGridPanel.OwnerGrid.Redraw();
+					ownerGridPanel.OwnerGrid.Redraw(false);
 					break;
 				default:
 					result = base.ProcessDialogKey(keyData);
@@ -122,16 +122,16 @@ namespace ZENRIVAN.General.WinGridControl.Editors
 			switch (e.KeyCode)
 			{
 				case Keys.Up:
-					ownerCell.EndEdit();
+					ownerCell.EndEdit(false);
 
 					ownerGridPanel.OwnerGrid.MoveUpActiveCell();
-					ownerGridPanel.OwnerGrid.Redraw();
+					ownerGridPanel.OwnerGrid.Redraw(false);
 					break;
 				case Keys.Down:
-					ownerCell.EndEdit();
+					ownerCell.EndEdit(false);
 
 					ownerGridPanel.OwnerGrid.MoveDownActiveCell();
-					ownerGridPanel.OwnerGrid.Redraw();
+					ownerGridPanel.OwnerGrid.Redraw(false);
 					break;
 				case Keys.Escape:
 					// Passing true ends the edit as a cancel, unlike the plain EndEdit calls for

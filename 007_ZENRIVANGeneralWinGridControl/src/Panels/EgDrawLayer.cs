@@ -1,5 +1,4 @@
 using System;
-using ZENRIVAN.General.WinFramework.Serializations;
 
 namespace ZENRIVAN.General.WinGridControl.Panels
 {

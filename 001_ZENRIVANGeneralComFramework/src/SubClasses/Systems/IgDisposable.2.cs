@@ -5,7 +5,7 @@ namespace ZENRIVAN.General.ComFramework.SubClasses.Systems
     /// <summary>
     /// Disposeを実装するためのインタフェースを定義します。
     /// </summary>
-    public interface IgDisposable : System.IDisposable
+    public partial interface IgDisposable : System.IDisposable
     {
         #region プロパティ
         

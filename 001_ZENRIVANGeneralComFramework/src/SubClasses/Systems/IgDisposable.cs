@@ -5,7 +5,7 @@ namespace ZENRIVAN.General.ComFramework.SubClasses.Systems
     /// <summary>
     /// 破棄処理用インターフェース インターフェースの定義です
     /// </summary>
-    public interface IgDisposable : IDisposable
+    public partial interface IgDisposable : IDisposable
     {
     }
 }

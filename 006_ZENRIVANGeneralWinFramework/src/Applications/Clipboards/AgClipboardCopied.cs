@@ -1,6 +1,5 @@
 using System;
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.ComFramework.SubClasses.Applications;
 
 namespace ZENRIVAN.General.WinFramework.Applications.Clipboards
 {

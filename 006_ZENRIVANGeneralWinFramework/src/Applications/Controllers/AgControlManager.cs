@@ -9,10 +9,11 @@ using ZENRIVAN.General.WinFramework.Threads.Splashes;
 
 using Reflection = System.Reflection;
 using Threading = System.Threading;
-using Forms = System.Windows.Forms;
 
 namespace ZENRIVAN.General.WinFramework.Applications.Controllers
 {
+	using Forms = System.Windows.Forms;
+
 	/// <summary>
 	/// アプリケーション管理の基底クラスです。
 	/// </summary>

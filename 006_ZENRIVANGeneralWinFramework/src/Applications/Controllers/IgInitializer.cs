@@ -1,9 +1,10 @@
 using ZENRIVAN.General.WinFramework.Threads.Splashes;
 
-using Forms = System.Windows.Forms;
 
 namespace ZENRIVAN.General.WinFramework.Applications.Controllers
 {
+	using Forms = System.Windows.Forms;
+
 	/// <summary>
 	/// アプリケーションの初期化を行うインターフェイスです。
 	/// </summary>

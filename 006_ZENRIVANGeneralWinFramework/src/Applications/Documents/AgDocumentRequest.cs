@@ -1,6 +1,5 @@
 using System;
 using ZENRIVAN.General.ComFramework.Files;
-using ZENRIVAN.General.ComFramework.SubClasses.Applications;
 using ZENRIVAN.General.ComFramework.Utils;
 
 namespace ZENRIVAN.General.WinFramework.Applications.Documents

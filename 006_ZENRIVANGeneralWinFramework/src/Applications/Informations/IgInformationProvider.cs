@@ -1,9 +1,10 @@
-using Forms = System.Windows.Forms;
 
 using ZENRIVAN.General.WinFramework.Applications.Informations;
 
 namespace ZENRIVAN.General.WinFramework.Applications.Informations
 {
+	using Forms = System.Windows.Forms;
+
 	/// <summary>
 	/// アプリケーションの情報の提供を行うインターフェイスです。
 	/// </summary>

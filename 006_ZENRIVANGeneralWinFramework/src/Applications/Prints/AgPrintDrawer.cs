@@ -204,7 +204,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
 
                 int rx = this.PageSettings.PrinterResolution.X;
                 int ry = this.PageSettings.PrinterResolution.Y;
-                const EgLengthUnit origin = EgLengthUnit.Millimeter;
+                const EgLengthUnit origin = EgLengthUnit.Milimeter;
 
                 // In landscape the page axes swap, so horizontal margins use the vertical
                 // resolution and vertical margins the horizontal one.

@@ -1,6 +1,5 @@
 using ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics;
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.WinFramework.Tools.MouseTools.MdiMouseTools.Implements.MdiTabTools;
 
 namespace ZENRIVAN.General.WinFramework.Tools.MouseTools
 {

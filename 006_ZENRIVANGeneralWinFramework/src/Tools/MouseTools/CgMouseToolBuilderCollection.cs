@@ -1,5 +1,4 @@
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.WinFramework.Tools.MouseTools.MdiMouseTools.Implements.MdiTabTools;
 
 namespace ZENRIVAN.General.WinFramework.Tools.MouseTools
 {

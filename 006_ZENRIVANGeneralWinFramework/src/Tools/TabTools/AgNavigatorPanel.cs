@@ -7,7 +7,6 @@ using ZENRIVAN.General.WinFramework.Drawings.Shapes;
 using ZENRIVAN.General.WinFramework.Events;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinFramework.Tools.MouseTools;
-using ZENRIVAN.General.WinFramework.Tools.MouseTools.MouseToolBuilders;
 using ZENRIVAN.General.WinFramework.Tools.TabTools.TabMouseTools.NavigatorPanelMouseTools;
 
 namespace ZENRIVAN.General.WinFramework.Tools.TabTools

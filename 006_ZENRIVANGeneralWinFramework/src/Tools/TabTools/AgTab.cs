@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Events;
-using ZENRIVAN.General.WinFramework.Tools.MouseTools.MdiMouseTools.Implements.MdiTabTools;
 
 namespace ZENRIVAN.General.WinFramework.Tools.TabTools
 {

@@ -4,7 +4,6 @@ using ZENRIVAN.General.WinFramework.Events;
 using ZENRIVAN.General.WinFramework.Threads.Splashes;
 using ZENRIVAN.General.WinFramework.Threads.Progresses;
 using ZENRIVAN.General.WinFramework.Tools.ToolForms.ApplicationErrors;
-using ZENRIVAN.General.WinFramework.Tools.ToolForms.Messages;
 
 using ZENRIVAN.General.ComFramework.Utils;
 

@@ -256,10 +256,10 @@ namespace ZENRIVAN.General.WinGridControl.RowColumns.Rows
         {
             EgDrawLayer drawLayer = EgDrawLayer.All;
 
-            // In single-layer mode each cell draws every layer in one pass. Otherwise all cell
+            // In combine mode each cell draws every layer in one pass. Otherwise all cell
             // backgrounds are drawn before any values, so no value is painted over by a later
             // cell.
-            if (this.OwnerGridPanel.DrawMode == EgDrawMode.SingleLayer)
+            if (this.OwnerGridPanel.DrawMode == EgDrawMode.Combine)
             {
                 this.DrawLayer(graphics, rectangle, drawY, columnIndex, drawLayer);
             }

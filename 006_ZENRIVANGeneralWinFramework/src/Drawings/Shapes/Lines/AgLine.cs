@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.ComFramework.Utils.Collections;
 
 namespace ZENRIVAN.General.WinFramework.Drawings.Shapes.Lines
 {
