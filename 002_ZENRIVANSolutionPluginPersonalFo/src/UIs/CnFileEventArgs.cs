@@ -1,5 +1,4 @@
 using System;
-using ZENRIVAN.General.ComFramework.Converter;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Events;
 

@@ -3,14 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using ZENRIVAN.General.ComFramework.Converter;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Events;
 using ZENRIVAN.Solution.Common.Framework.Applications.Forms;
 using ZENRIVAN.Solution.Common.Framework.Configurations;
 using ZENRIVAN.Solution.Common.Framework.Configurations.FolderViews;
-using ZENRIVAN.Solution.Common.Framework.Operations;
-using ZENRIVAN.Solution.Common.Framework.Operations.Folders;
 using ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Commands.DropMountCommands;
 
 namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs

@@ -1670,7 +1670,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 		protected override EgActions ExecuteCommandCore(string key)
 		{
 			// 既定の戻り値
-			EgActions returnValue = EgActions.Ignored;
+			EgActions returnValue = EgActions.None;
 
 
 			// コマンドキー分岐
@@ -2952,13 +2952,10 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			switch(dragKeyState)
 			{
 				// ドラッグキー状態
-				case EgDragKeyState.DragDefault:
-				// These key states all map to Move. Any other state yields None, and DragDrop then
-				// ignores the drop because it accepts only Move.
-				case EgDragKeyState.DragMove:
+				// A plain drag (None, the default) and the move key (Shift) map to Move. Any other
+				// state yields None, and DragDrop then ignores the drop because it accepts only Move.
+				case EgDragKeyState.Shift:
 				case EgDragKeyState.None:
-				case EgDragKeyState.Reserved1:
-				case EgDragKeyState.Reserved2:
 					// 許可する
 					returnValue = DragDropEffects.Move;
 					break;
@@ -3085,14 +3082,14 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			// アクション作成
 			//--------------------------
 			// 既定の戻り値
-			EgActions returnValue = EgActions.Ignored;
+			EgActions returnValue = EgActions.None;
 
 
 			// 成功 ?
 			if(commandResult == EgCommandResult.Succeeded)
 			{
 				// 成功を返却
-				returnValue = EgActions.Succeeded;
+				returnValue = EgActions.MD_USI;
 			}
 			
 			
@@ -3126,14 +3123,14 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			// アクション作成
 			//--------------------------
 			// 既定の戻り値
-			EgActions returnValue = EgActions.Ignored;
+			EgActions returnValue = EgActions.None;
 
 
 			// 成功 ?
 			if(commandResult == EgCommandResult.Succeeded)
 			{
 				// 成功を返却
-				returnValue = EgActions.Succeeded;
+				returnValue = EgActions.MD_USI;
 			}
 			
 			
@@ -3167,14 +3164,14 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			// アクション作成
 			//--------------------------
 			// 既定の戻り値
-			EgActions returnValue = EgActions.Ignored;
+			EgActions returnValue = EgActions.None;
 
 
 			// 成功 ?
 			if(commandResult == EgCommandResult.Succeeded)
 			{
 				// 成功 (ここでは処理しない)
-				returnValue = EgActions.Ignored;
+				returnValue = EgActions.None;
 			}
 			
 			
@@ -3208,14 +3205,14 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			// アクション作成
 			//--------------------------
 			// 既定の戻り値
-			EgActions returnValue = EgActions.Ignored;
+			EgActions returnValue = EgActions.None;
 
 
 			// 成功 ?
 			if(commandResult == EgCommandResult.Succeeded)
 			{
 				// 成功を返却
-				returnValue = EgActions.Succeeded;
+				returnValue = EgActions.MD_USI;
 			}
 			
 			
@@ -3249,14 +3246,14 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			// アクション作成
 			//--------------------------
 			// 既定の戻り値
-			EgActions returnValue = EgActions.Ignored;
+			EgActions returnValue = EgActions.None;
 
 
 			// 成功 ?
 			if(commandResult == EgCommandResult.Succeeded)
 			{
 				// 成功を返却
-				returnValue = EgActions.Succeeded;
+				returnValue = EgActions.MD_USI;
 			}
 			
 			

@@ -831,7 +831,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Definitions {
         public static readonly string LOG_PATH = ZENRIVAN.General.ComFramework.Files.CgFileUtil.JoinPath(LOG_DIR, "log.log");
 
         /// <summary>ログ出力レベル</summary>
-        public static readonly ZENRIVAN.General.ComFramework.Loggers.EgLogLevel LOG_LEVEL = ZENRIVAN.General.ComFramework.Loggers.EgLogLevel.INFO;
+        public static readonly ZENRIVAN.General.ComFramework.Loggers.EgLogLevel LOG_LEVEL = ZENRIVAN.General.ComFramework.Loggers.EgLogLevel.Error;
 
         /// <summary>ログ登録キー</summary>
         public static readonly string LOG_KEY = __APP_PATH;

@@ -53,7 +53,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Utils
         /// </summary>
         private static String GetExceptionMessage(Exception exception)
         {
-            EgDateTimeFormat format = EgDateTimeFormat.YearToSecond;
+            EgDateTimeFormat format = EgDateTimeFormat.YYYY_MM_DD_24HH_MM_SS;
             String dateTime = String.Format("<日時>\r\n {0}\r\n\r\n" , CgDateTimeUtil.ToString(DateTime.Now , format));
             String message = dateTime;
 

@@ -85,7 +85,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Documents
             // ヘッダ
             //--------
 
-            IcDocumentHeader header = HeaderOperator.WriteHeader(EcDocumentId.FolderViewDocument);
+            IcDocumentHeader header = HeaderOperator.WriteHeader(EcDocumentId.FolderView);
 
             //--------
             // データ

@@ -124,10 +124,10 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Documents
 			// 読み取り専用ファイルに保存しようとして失敗したケース?
 			if	( IsReadOnly )
 			{
-				// A read-only target is reported, and DocumentResult is set to Error before
+				// A read-only target is reported, and DocumentResult is set to Failed before
 				// leaving SaveBegin.
 				ShowError(GetMessage("以下のデータファイルは、読み取り専用に設定されているため保存できませんでした。\r\n\r\n{0}"));
-				DocumentResult = EgDocumentResult.Error;
+				DocumentResult = EgDocumentResult.Failed;
 
 				return;
 			}
@@ -150,7 +150,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Documents
 			/////////// ヘッダ ///////////
 			// ドキュメント ヘッダ情報を取得する
 			IcDocumentHeader documentHeader
-				= HeaderOperator.WriteHeader(EcDocumentId.FolderViewDocument);
+				= HeaderOperator.WriteHeader(EcDocumentId.FolderView);
 
 			/////////// データ ///////////
 			WriteData();

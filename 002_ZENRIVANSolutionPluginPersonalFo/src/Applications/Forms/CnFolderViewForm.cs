@@ -608,7 +608,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Forms
         String
         aMessage;
 
-        aCommandStatus = EgActions.Success;
+        aCommandStatus = EgActions.None;
         switch (key)
         {
             #region ファイルメニュー

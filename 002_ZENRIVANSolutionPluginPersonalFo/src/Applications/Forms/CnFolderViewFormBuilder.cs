@@ -14,7 +14,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Forms
     {
         public static void Regist()
         {
-            CgFormManager vpFormMgr = CgFormManager.Global;
+            IgFormManager vpFormMgr = CgFormManager.Global;
             vpFormMgr.AddBuilder(new CnFolderViewFormBuilder());
         }
 

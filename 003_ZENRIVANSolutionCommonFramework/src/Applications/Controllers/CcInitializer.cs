@@ -10,7 +10,6 @@ using ZENRIVAN.General.WinFramework.Applications.Informations;
 using ZENRIVAN.General.WinFramework.Applications.Licenses;
 using ZENRIVAN.General.WinFramework.Threads.Splashes;
 
-using ZENRIVAN.Solution.Common.Framework.Applications.Configurations;
 using ZENRIVAN.Solution.Common.Framework.Applications.Licenses;
 
 namespace ZENRIVAN.Solution.Common.Framework.Applications.Controllers
@@ -179,7 +178,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Controllers
 
 
             // 日付型の文字列形式
-            EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.OnlyDateKanji;
+            EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YYYY年MM月DD日;
 
             string strName = "";
 

@@ -1,4 +1,3 @@
-using ZENRIVAN.General.ComFramework.Attributes;
 
 using ZENRIVAN.General.WinFramework.Applications.Controllers;
 using ZENRIVAN.General.WinFramework.Threads.Splashes;

@@ -3,7 +3,6 @@ using ZENRIVAN.General.ComFramework.Loggers;
 using ZENRIVAN.General.WinFramework.Applications;
 using ZENRIVAN.General.WinFramework.Applications.Controllers;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
-using ZENRIVAN.General.WinFramework.Applications.Messages;
 using ZENRIVAN.General.WinFramework.Applications.UndoRedos;
 using ZENRIVAN.General.WinFramework.Tools.TabTools;
 using ZENRIVAN.Solution.Common.Framework.Definitions;

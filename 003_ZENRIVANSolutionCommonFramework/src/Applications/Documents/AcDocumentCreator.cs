@@ -105,7 +105,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents
             {
                 ShowError(GetMessage("以下のデータが作成できませんでした。\r\n\r\n{0}"));
 
-                DocumentResult = EgDocumentResult.Error;
+                DocumentResult = EgDocumentResult.Failed;
             }
         }
 
@@ -115,7 +115,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents
         /// <remarks> ドキュメント作成条件が成立しないときは、
         /// DocumentResultに EgDocumendResult.Cancelを設定し、
         /// かつ、Createを終了させる
-        /// DocumentResultに EgDocumentResult.Error を設定する場合は、
+        /// DocumentResultに EgDocumentResult.Failed を設定する場合は、
         /// 例外を高位に送出すること</remarks>
         protected virtual void CreateDocument()
         {

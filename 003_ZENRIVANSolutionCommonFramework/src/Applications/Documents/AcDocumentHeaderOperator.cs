@@ -4,7 +4,6 @@ using ZENRIVAN.General.ComFramework.Files.Xmls;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.General.WinFramework.Applications.Informations;
-using ZENRIVAN.Solution.Common.Framework.Applications.Xmls;
 
 namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents {
 	/// <summary>
@@ -274,7 +273,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents {
 			documentHeader.LastUpdateComputer = value;
 			_xmlWriter.WriteElement(_HEADER_LAST_UPDATE_COMPUTER, value);
 			
-			EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.DateTime;
+			EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YYYY_MM_DD_24HH_MM_SS;
 			// The time is formatted first and the header gets the value parsed back from that
 			// text, not the full DateTime.Now. This way it equals what a later read of the file
 			// returns, and IsHeaderEquals can match it exactly.

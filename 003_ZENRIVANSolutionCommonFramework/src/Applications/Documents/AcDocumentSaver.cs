@@ -4,13 +4,11 @@ using System.Xml;
 using ZENRIVAN.General.ComFramework.Files;
 using ZENRIVAN.General.ComFramework.Files.Xmls;
 using ZENRIVAN.General.ComFramework.SubClasses;
-using ZENRIVAN.General.ComFramework.Systems.Defines;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 
 using ZENRIVAN.Solution.Common.Framework.Applications.Forms;
 using ZENRIVAN.Solution.Common.Framework.Configurations;
-using ZENRIVAN.Solution.Common.Framework.Configurations.System;
 using ZENRIVAN.Solution.Common.Framework.Definitions;
 
 namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents
@@ -169,7 +167,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents
             }
             catch (System.Exception) {
                 ShowError(GetMessage("以下のデータが保存できませんでした。\r\n\r\n{0}"));
-                DocumentResult = EgDocumentResult.Failured;
+                DocumentResult = EgDocumentResult.Failed;
             }
             finally {
                 if (!DocumentRequest.IsBackground) {
@@ -272,7 +270,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents
             // on disk.
             string user = HeaderOperator.LastUpdateUser;
             string computer = HeaderOperator.LastUpdateComputer;
-            string timestamp = CgDateTimeUtil.ToString(HeaderOperator.LastUpdateTime, EgDateTimeFormat.Default);
+            string timestamp = CgDateTimeUtil.ToString(HeaderOperator.LastUpdateTime, EgDateTimeFormat.YYYY_MM_DD_24HH_MM_SS);
 
             string message = "以下のデータは、他のユーザにより更新されています。\r\n\r\n{0}\r\n\r\n[更新者]\r\n  ユーザ ： {1}\r\n  コンピュータ ： {2}\r\n  更新日時 ： {3}\r\n\r\n強制保存してもよろしいですか？";
             string info = string.Format("{0}\r\n{1}", Name, Path);

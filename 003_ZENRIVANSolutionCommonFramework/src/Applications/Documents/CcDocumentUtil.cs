@@ -49,12 +49,12 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents
             _documentTypes = new Dictionary<EcDocumentId, string>();
             _documentTypes.Add(EcDocumentId.Binder , string.Format(dfmt, "BinderDocuments" , "CcBinderDocument"));
             _documentTypes.Add(EcDocumentId.Project, string.Format(dfmt, "ProjectDocuments", "CcProjectDocument"));
-            _documentTypes.Add(EcDocumentId.Document, string.Format(ffmt, "Binder", "GanttChart", "Documents", "CnGanttChartDocument"));
+            _documentTypes.Add(EcDocumentId.GanttChart, string.Format(ffmt, "Binder", "GanttChart", "Documents", "CnGanttChartDocument"));
 
-            // Only Document has a window type, so Binder and Project always return a null
+            // Only GanttChart has a window type, so Binder and Project always return a null
             // FormType.
             _formTypes = new Dictionary<EcDocumentId, string>();
-            _formTypes.Add(EcDocumentId.Document, string.Format(ffmt, "Binder", "GanttChart", "Forms"    , "CnGanttChartForm"));
+            _formTypes.Add(EcDocumentId.GanttChart, string.Format(ffmt, "Binder", "GanttChart", "Forms"    , "CnGanttChartForm"));
         }
 
         /// <summary>

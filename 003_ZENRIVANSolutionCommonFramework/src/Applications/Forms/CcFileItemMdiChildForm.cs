@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ZENRIVAN.General.ComFramework.Attributes;
 using ZENRIVAN.General.ComFramework.Files;
 
 using ZENRIVAN.General.WinFramework.Applications.Documents;
-using ZENRIVAN.General.WinFramework.Attributes;
+using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 
 using ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes;
 using ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocuments;
@@ -194,8 +193,8 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
             EgActions action = this.ExecuteSaveAsCommand(handler);
 
             // 保存時にキャンセルされた時
-            if (action == EgActions.Cancel) {
-                // Only an explicit Cancel returns false. Every other action returned by
+            if (action == EgActions.None) {
+                // Only an explicit None returns false. Every other action returned by
                 // ExecuteSaveAsCommand counts as saved.
                 return false;
             }
@@ -214,7 +213,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
         /// このウィンドウが管理するドキュメントにファイル名を付けて保存します。
         /// </summary>
         /// <param name="handler">パス検証のハンドラ</param>
-        /// <returns>保存を行った時は EgActions.OK を返します。保存しなかった時は EgActions.Cancel を返します。</returns>
+        /// <returns>保存を行った時は EgActions.UpdateStripItems を返します。保存しなかった時は EgActions.None を返します。</returns>
         protected EgActions ExecuteSaveAsCommand(PathValidationHandler handler)
         {
             // Save As is requested with automatic numbering and backup file creation both turned
@@ -227,9 +226,9 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
             // プロジェクトファイルを保存する
             bool isSaved = CgDocumentManager.Global.Saves(this.Documents, request);
 
-            // The result starts as Cancel and becomes OK only when Saves reports success, so a
+            // The result starts as None and becomes UpdateStripItems only when Saves reports success, so a
             // failed save is reported the same way as a cancelled one.
-            EgActions action = EgActions.Cancel;
+            EgActions action = EgActions.None;
 
             // プロジェクトファイルを保存した時
             if (isSaved) {
@@ -238,7 +237,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 
                 // The tab is refreshed only after a successful save, so its caption follows the
                 // saved name. A cancelled save leaves it unchanged.
-                action = EgActions.OK;
+                action = EgActions.UpdateStripItems;
             }
 
             return action;

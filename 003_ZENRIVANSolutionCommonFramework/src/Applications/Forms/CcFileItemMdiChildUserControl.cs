@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using ZENRIVAN.General.WinFramework.Configurations;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinFramework.Utils;
 

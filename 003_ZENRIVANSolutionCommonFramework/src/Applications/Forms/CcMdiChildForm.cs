@@ -285,22 +285,22 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 		public override void ExecuteAction(EgActions actions) {
 
 			//編集フラグを設定する
-			if ((actions & EgActions.TouchDocument) > 0) {
+			if ((actions & EgActions.ModifyDocument) > 0) {
 				Documents.IsModified = true;
 			}
 
 			//アンドゥバッファを廃棄する
-			if ((actions & EgActions.RemoveUndo) > 0) {
+			if ((actions & EgActions.ClearUndo) > 0) {
 				CgUndoRedoManager.Global.RemoveUndo(this);
 			}
 
 			//リドゥバッファを廃棄する
-			if ((actions & EgActions.RemoveRedo) > 0) {
+			if ((actions & EgActions.ClearRedo) > 0) {
 				CgUndoRedoManager.Global.RemoveRedo(this);
 			}
 
 			//ストリップアイテムを更新する
-			if ((actions & EgActions.UpdateStrip) > 0) {
+			if ((actions & EgActions.UpdateStripItems) > 0) {
 				UpdateStripItems();
 			}
 
@@ -490,9 +490,9 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 
 			}
 				
-			// Success is returned even when no printer is installed and only the error message was
+			// None is returned even when no printer is installed and only the error message was
 			// shown.
-			return EgActions.Success;
+			return EgActions.None;
 		}
 
 		/// <summary>
@@ -518,7 +518,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 
 			}
 
-			return EgActions.Success;
+			return EgActions.None;
 		}
 		
 		/// <summary>
@@ -552,7 +552,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 
 			}
 
-			return EgActions.Success;
+			return EgActions.None;
 		}
 
 		/// <summary>
@@ -566,7 +566,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 			// Close goes through OnFormClosing with UserClosing, so the save prompt can cancel it.
 			this.Close();
 
-			return EgActions.Success;
+			return EgActions.None;
 		}
 
 		/// <summary>
@@ -584,12 +584,12 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 			IgDocumentRequest request = new CgDocumentRequest(forcedChoose, existsPath);
 
 			Boolean succeeded		 = CgDocumentManager.Global.Saves(this.Documents, request);
-			EgActions actions		 = EgActions.Success;
+			EgActions actions		 = EgActions.None;
 
 			if (succeeded) {
-				// ModifiedDocument is returned only after a successful save. A failed or cancelled
-				// save yields plain Success.
-				actions = EgActions.ModifiedDocument;
+				// UpdateStripItems is returned only after a successful save. A failed or cancelled
+				// save yields plain None.
+				actions = EgActions.UpdateStripItems;
 			}
 
 			return actions;
@@ -610,13 +610,13 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 			IgDocumentRequest request = new CgDocumentRequest(forcedChoose, existsPath);
 
 			Boolean succeeded		 = CgDocumentManager.Global.Saves(this.Documents, request);
-			EgActions actions		 = EgActions.Success;
+			EgActions actions		 = EgActions.None;
 
 			if (succeeded) {
 
 				// Save As can change the path, so the tab text and tooltip are refreshed.
 				UpdateTab();
-				actions = EgActions.ModifiedDocument;
+				actions = EgActions.UpdateStripItems;
 
 			}
 
@@ -634,16 +634,16 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 		/// </returns>
 		protected EgActions ExecuteUndoCommand() {
 
-			EgActions actions			= EgActions.Success;	//アクション
+			EgActions actions			= EgActions.None;	//アクション
 			IgUndoRedoManager manager	= CgUndoRedoManager.Global;
 
 			//状態を設定する
 			if (manager.CanUndo(this)) {
 				// Undo is attempted only when possible. A failed undo asks the caller to refresh
-				// the document view.
+				// the strip items.
 				EgCommandResult result = manager.Undo(this);
-				if (result == EgCommandResult.Failure) {
-					actions = EgActions.UpdateDocumentView;
+				if (result == EgCommandResult.Failed) {
+					actions = EgActions.UpdateStripItems;
 				}
 			}
 			
@@ -658,7 +658,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 		/// </returns>
 		protected EgActions ExecuteRedoCommand() {
 
-			EgActions actions			= EgActions.Success;	//アクション
+			EgActions actions			= EgActions.None;	//アクション
 			IgUndoRedoManager manager	= CgUndoRedoManager.Global;
 
 			//状態を設定する
@@ -666,8 +666,8 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 				// Same rule as undo: a failure requests a view refresh, and nothing to redo is
 				// treated as success.
 				EgCommandResult result = manager.Redo(this);
-				if (result == EgCommandResult.Failure) {
-					actions = EgActions.UpdateDocumentView;
+				if (result == EgCommandResult.Failed) {
+					actions = EgActions.UpdateStripItems;
 				}
 			}
 

@@ -218,7 +218,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			}
 
 			// If the strip is updated, executes updating strip command.
-			if ((actions & EgActions.UpdateStrip) > 0)
+			if ((actions & EgActions.UpdateStripItems) > 0)
 			{
 				// The strip is refreshed last, after the undo and redo stacks change, so enabled
 				// states match the cleared stacks.
@@ -343,7 +343,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			// Setups and returns the value of actions were caused by this method.
 			EgActions actions = EgActions.ClearUndo |
 								EgActions.ClearRedo |
-								EgActions.UpdateStrip;
+								EgActions.UpdateStripItems;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -360,7 +360,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			this.Close();
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -389,7 +389,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			commandManager.Execute(commandRequest);
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -406,7 +406,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			LayoutMdi(MdiLayout.Cascade);
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -423,7 +423,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			LayoutMdi(MdiLayout.TileVertical);
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -440,7 +440,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			LayoutMdi(MdiLayout.TileHorizontal);
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -465,7 +465,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			}
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -482,7 +482,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			Process.Start("http://www.vendor.example/ja/");
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -509,7 +509,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			commandManager.Execute(commandRequest);
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;
@@ -534,7 +534,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms
 			commandManager.Execute(commandRequest);
 
 			// Setups and returns the value of actions were caused by this method.
-			EgActions actions = EgActions.SelectionChanged;
+			EgActions actions = EgActions.None;
 
 			// Returns the value of actions were caused by this method.
 			return actions;

@@ -1,4 +1,3 @@
-using ZENRIVAN.General.ComFramework.Applications.Informations;
 using ZENRIVAN.General.WinFramework.Applications.Informations;
 
 namespace ZENRIVAN.Solution.Common.Framework.Applications.Informations {

@@ -254,7 +254,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses {
 			//日付
 			valueName = _VALUE_DATE;
 			//日付文字列
-			data = CgDateTimeUtil.ToString(_date, EgDateTimeFormat.DateOnly);
+			data = CgDateTimeUtil.ToString(_date, EgDateTimeFormat.YYYY_MM_DD);
 			// The date is written without a time part and is read back through
 			// CgConvertUtil.ToDateTime in Load.
 			CgRegistryUtils.SetData(hive, subKey, valueName, data);
@@ -264,6 +264,20 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses {
 			//バージョン文字列
 			data = Convert.ToString(Version);
 			CgRegistryUtils.SetData(hive, subKey, valueName, data);
+		}
+
+		/// <summary>
+		/// 削除
+		/// </summary>
+		public override void Remove() {
+			//レジストリからサブキーを削除
+			RegistryHive hive = _HIVE;
+			string subKey = _SUB_KEY;
+
+			CgRegistryUtils.RemoveSubKey(hive, subKey);
+
+			//プロパティの初期化
+			InitializeInstance();
 		}
 
 		#endregion

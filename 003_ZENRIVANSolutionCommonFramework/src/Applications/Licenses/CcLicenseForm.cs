@@ -159,7 +159,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses {
 		/// </summary>
 		private string RegisteredKeyDescription {
 			get {
-				EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YMDHmsC;
+				EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YYYY_MM_DD_24HH_MM_SS;
 
 				// The dates are read from the provider's current key each time this property is
 				// read.
@@ -202,7 +202,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses {
 		/// </summary>
 		private string ExpiredKeyDescription {
 			get {
-				EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YMDHmsC;
+				EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YYYY_MM_DD_24HH_MM_SS;
 
 				DateTime useStartDate = LicenseProvider.LicenseKey.UseStartDate;
 				DateTime useEndDate = LicenseProvider.LicenseKey.UseEndDate;
@@ -225,7 +225,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses {
 		/// </summary>
 		private string ExpiredTrialDescription {
 			get {
-				EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YMDHmsC;
+				EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YYYY_MM_DD_24HH_MM_SS;
 
 				// The trial period runs from the install date to the trial end date.
 				DateTime installedDate = LicenseProvider.InstalledDate;

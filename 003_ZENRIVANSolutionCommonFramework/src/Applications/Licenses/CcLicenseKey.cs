@@ -639,7 +639,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses
                                              DateTime useStartDate,
                                              DateTime useEndDate)
         {
-            EgDateTimeFormat dateFormat = EgDateTimeFormat.TimeYYYYMMDD;
+            EgDateTimeFormat dateFormat = EgDateTimeFormat.YYYYMMDD;
             string keyRealWithoutCheckSum = string.Format("{0}{1}{2}",
                     serialNo.ToString().PadLeft(_LENGTH_SERIAL_NO, '0'),
                     CgDateTimeUtil.ToString(useStartDate, dateFormat),

@@ -5,7 +5,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses
     /// <summary>
     /// ライセンスキー情報インターフェースです。
     /// </summary>
-    public interface IcLicenseKey
+    public interface IcLicenseKey : ICloneable
 	{
 		/// <summary>
 		/// 有効かどうかを取得する

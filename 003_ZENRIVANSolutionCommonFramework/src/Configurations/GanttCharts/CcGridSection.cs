@@ -2,16 +2,10 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using ZENRIVAN.General.ComFramework.Configurations;
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.WinFramework.Configurations;
-using ZENRIVAN.General.WinFramework.Drawings.BorderOutlines;
-using ZENRIVAN.General.WinFramework.Drawings.Pens;
-using ZENRIVAN.General.WinFramework.Drawings.Symbols;
 using ZENRIVAN.General.WinFramework.Events;
-using ZENRIVAN.General.WinFramework.Properties.Systems.Windows.Forms.CursorProperties;
 using ZENRIVAN.General.WinFramework.SubClasses;
 using ZENRIVAN.General.WinFramework.Utils;
 using ZENRIVAN.General.WinGridControl.Panels;
-using ZENRIVAN.General.WinGridControl.Properties.Systems.Windows.Forms.CursorProperties;
 
 namespace ZENRIVAN.Solution.Common.Framework.Configurations.GanttCharts {
 	/// <summary>
@@ -26,7 +20,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Configurations.GanttCharts {
 		/// Fallback style used by the constructor and by Load when the key is missing or does not
 		/// parse.
 		/// </summary>
-		private const EgLineStyle _DEFAULT_LINE_STYLE = EgLineStyle.Dot;		//行線スタイル
+		private const EgLineStyle _DEFAULT_LINE_STYLE = EgLineStyle.Both;		//行線スタイル
 
 		//INI キー
 		private const string _SECTION				= "Grid";			//グリッドセクション
@@ -91,7 +85,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Configurations.GanttCharts {
 		/// </summary>
 		/// <value>
 		/// 行線スタイルを表す、<see cref="EgLineStyle"/> の値。
-		/// 初期値は <see cref="EgLineStyle.Dot"/>。
+		/// 初期値は <see cref="EgLineStyle.Both"/>。
 		/// </value>
 		public EgLineStyle LineStyle {
 			get {

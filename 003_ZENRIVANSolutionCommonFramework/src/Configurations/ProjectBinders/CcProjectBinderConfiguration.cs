@@ -1,6 +1,6 @@
 using System;
 
-using ZENRIVAN.General.ComFramework.Attributes;
+using System.Diagnostics;
 using ZENRIVAN.General.ComFramework.Configurations;
 using ZENRIVAN.General.ComFramework.Files;
 

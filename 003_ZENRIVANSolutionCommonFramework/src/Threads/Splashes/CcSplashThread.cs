@@ -1,6 +1,4 @@
-using ZENRIVAN.General.ComFramework.Diagnostics.Loggers;
 using ZENRIVAN.General.WinFramework.Applications.Informations;
-using ZENRIVAN.General.WinFramework.SubClasses.Systems.Applications;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinFramework.Threads.Splashes;
 using ZENRIVAN.General.WinFramework.Tools.ToolForms.Splashes;

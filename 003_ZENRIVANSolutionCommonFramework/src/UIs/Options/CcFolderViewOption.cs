@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using ZENRIVAN.Solution.Common.Framework.Definitions;
-using ZENRIVAN.Solution.Common.Framework.UIs.Primitives.Forms;
 using ZENRIVAN.Solution.Common.Framework.Configurations;
 using ZENRIVAN.Solution.Common.Framework.Configurations.FolderViews;
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ZENRIVAN.General.WinFramework.Core;
-using ZENRIVAN.General.WinFramework.UIs;
 using ZENRIVAN.General.WinFramework.Utils;
 
 using ZENRIVAN.Solution.Common.Framework.Configurations;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using ZENRIVAN.Solution.Common.Framework.Applications.Resources.Designer;
 using ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocuments;
 
-using ZENRIVAN.General.WinGridControl.Applications.Forms;
 
 namespace ZENRIVAN.Solution.Common.Framework.UIs.ProjectProperties
 {

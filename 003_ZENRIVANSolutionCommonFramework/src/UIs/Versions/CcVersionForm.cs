@@ -140,7 +140,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Versions
 
 			_version = string.Format("{0}.{1}.{2}", version.Major, version.Minor, version.Build);
 
-			EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YyyyMmDd;
+			EgDateTimeFormat dateTimeFormat = EgDateTimeFormat.YYYY_MM_DD;
 
 			IgLicenseManager licenseManager = CgLicenseManager.Global;
 			// Explicit cast: throws InvalidCastException if the global provider does not implement

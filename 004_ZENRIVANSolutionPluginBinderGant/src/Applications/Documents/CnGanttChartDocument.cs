@@ -2,7 +2,6 @@ using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.Solution.Common.Framework.Applications.Documents;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.InvalidatedFromRelationCommands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids;

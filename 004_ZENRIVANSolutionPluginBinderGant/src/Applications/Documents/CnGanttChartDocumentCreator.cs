@@ -271,21 +271,21 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents
 			name = "StartDate";
 			// All dates use the same GeneralDBDate format, so a reader has to parse every date
 			// element with that format.
-			value = CgDateTimeUtil.ToString ( appear.StartDate, EgDateTimeFormat.GeneralDBDate );
+			value = CgDateTimeUtil.ToString ( appear.StartDate, EgDateTimeFormat.YYYYMMDD );
 			XmlWriter.WriteElement ( name, value );
 			
 			//--------------------------------
 			// 表示終了日の書き込む
 			//--------------------------------
 			name = "EndDate";
-			value = CgDateTimeUtil.ToString ( appear.EndDate, EgDateTimeFormat.GeneralDBDate );
+			value = CgDateTimeUtil.ToString ( appear.EndDate, EgDateTimeFormat.YYYYMMDD );
 			XmlWriter.WriteElement ( name, value );
 			
 			//--------------------------------
 			// 指定日付表示開始日の書き込む
 			//--------------------------------
 			name = "DisplayStartDate";
-			value = CgDateTimeUtil.ToString ( appear.DisplayStartDate, EgDateTimeFormat.GeneralDBDate );
+			value = CgDateTimeUtil.ToString ( appear.DisplayStartDate, EgDateTimeFormat.YYYYMMDD );
 			XmlWriter.WriteElement ( name, value );
 
 			//--------------------------------
@@ -307,7 +307,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents
 			// ジグザグ日の書き込む
 			//--------------------------------
 			name = "ZigzagDate";
-			value = CgDateTimeUtil.ToString ( appear.ZigzagDate, EgDateTimeFormat.GeneralDBDate );
+			value = CgDateTimeUtil.ToString ( appear.ZigzagDate, EgDateTimeFormat.YYYYMMDD );
 			XmlWriter.WriteElement ( name, value );
 
 

@@ -2,31 +2,17 @@ using System;
 using System.Xml;
 using System.Windows.Forms;
 
-using ZENRIVAN.General.ComFramework.Orders;
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.ComFramework.Contexts;
-using ZENRIVAN.General.ComFramework.Sockets;
-using ZENRIVAN.General.WinGridControl.Grids;
 using ZENRIVAN.General.WinGridControl.Cells;
-using ZENRIVAN.General.WinGridControl.Columns;
-using ZENRIVAN.General.WinGridControl.Borders;
-using ZENRIVAN.General.WinGridControl.Painters;
-using ZENRIVAN.General.WinFramework.Menus.Barriers;
 using ZENRIVAN.General.WinFramework.Definitions;
 using ZENRIVAN.General.WinFramework.Applications.Forms;
-using ZENRIVAN.General.WinFramework.Applications.Services;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
-using ZENRIVAN.General.ComFramework.Contexts.Structs;
 using ZENRIVAN.General.WinFramework.Drawings.Shapes;
-using ZENRIVAN.General.WinFramework.SubClasses.Drawings;
 
 using ZENRIVAN.Solution.Common.Framework.Definitions;
 using ZENRIVAN.Solution.Common.Framework.Applications.Documents;
 
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Displays;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.Bars;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Definitions;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Domains.ActualTaskExcels;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents {
     // ===================================================
@@ -206,7 +192,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents {
             base.XmlWriter.WriteStartRoot("Document");
 
             // ドキュメント共通ヘッダ情報
-            IcDocumentHeader header = base.HeaderOperator.WriteHeader(EcDocumentId.GANTT_CHART);
+            IcDocumentHeader header = base.HeaderOperator.WriteHeader(EcDocumentId.GanttChart);
 
             // ドキュメントファイル情報
             WriteData();

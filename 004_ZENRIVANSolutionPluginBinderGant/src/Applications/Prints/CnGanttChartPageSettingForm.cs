@@ -295,8 +295,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints
 			{
 				string rangeText = string.Format(
 					"{0} ～ {1}",
-					CgDateTimeUtil.ToString( documentStartDate, EgDateTimeFormat.DateTime ),
-					CgDateTimeUtil.ToString( documentEndDate, EgDateTimeFormat.DateTime )
+					CgDateTimeUtil.ToString( documentStartDate, EgDateTimeFormat.YYYY_MM_DD ),
+					CgDateTimeUtil.ToString( documentEndDate, EgDateTimeFormat.YYYY_MM_DD )
 				);
 				errorMessage = string.Format(
 					"開始日は、以下の日付範囲内で、かつ終了日を超えない日付を設定して下さい。\r\n\r\n{0}",
@@ -331,8 +331,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints
 			{
 				string rangeText = string.Format(
 					"{0} ～ {1}",
-					CgDateTimeUtil.ToString( documentStartDate, EgDateTimeFormat.DateTime ),
-					CgDateTimeUtil.ToString( documentEndDate, EgDateTimeFormat.DateTime )
+					CgDateTimeUtil.ToString( documentStartDate, EgDateTimeFormat.YYYY_MM_DD ),
+					CgDateTimeUtil.ToString( documentEndDate, EgDateTimeFormat.YYYY_MM_DD )
 				);
 				errorMessage = string.Format(
 					"終了日は、以下の日付範囲内で、かつ開始日以上の日付を設定して下さい。\r\n\r\n{0}",

@@ -3,9 +3,6 @@ using System;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Prints;
-using ZENRIVAN.General.WinFramework.SubClasses.Printings;
-using ZENRIVAN.General.WinFramework.SubClasses.Printings.Prints;
-using ZENRIVAN.General.WinFramework.SubClasses.Collections.Generic;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints

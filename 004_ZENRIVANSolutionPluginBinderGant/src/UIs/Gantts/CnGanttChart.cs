@@ -431,9 +431,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts
         /// </summary>
         protected override EgActions ExecuteCommandCore(string key)
         {
-            // Command keys handled by a grid return Continue; only the document-level commands
+            // Command keys handled by a grid return None; only the document-level commands
             // below can return anything else.
-            EgActions result = EgActions.Continue;
+            EgActions result = EgActions.None;
 
             switch (key)
             {
@@ -476,7 +476,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts
                     {
                         string methodName = "ExecuteCommandCore()";
                         // Unknown keys are only reported to the debug utility and still return
-                        // Continue.
+                        // None.
                         CgDebugUtil.WriteUnhandledCase(this, methodName, key);
                     }
                     break;
@@ -617,12 +617,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts
             IgCommandRequest request = new CgCommandRequest(this, providerType, commandType, false, commandArgs);
             EgCommandResult result = CgCommandManager.Global.Execute(request);
 
-            EgActions action = EgActions.Continue;
-            // A failed command returns UpdateValue so the caller refreshes the edited cell from
-            // the document.
-            if (result == EgCommandResult.Failure)
+            EgActions action = EgActions.None;
+            // A failed command returns UpdateStripItems so the form refreshes its menus.
+            if (result == EgCommandResult.Failed)
             {
-                action = EgActions.UpdateValue;
+                action = EgActions.UpdateStripItems;
             }
 
             return action;
@@ -640,10 +639,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts
             IgCommandRequest request = new CgCommandRequest(this, providerType, commandType, false, commandArgs);
             EgCommandResult result = CgCommandManager.Global.Execute(request);
 
-            EgActions action = EgActions.Continue;
-            if (result == EgCommandResult.Failure)
+            EgActions action = EgActions.None;
+            if (result == EgCommandResult.Failed)
             {
-                action = EgActions.UpdateValue;
+                action = EgActions.UpdateStripItems;
             }
 
             return action;
@@ -661,12 +660,12 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts
             IgCommandRequest request = new CgCommandRequest(this, providerType, commandType, false, commandArgs);
             EgCommandResult result = CgCommandManager.Global.Execute(request);
 
-            EgActions action = EgActions.Continue;
-            if (result == EgCommandResult.Failure)
+            EgActions action = EgActions.None;
+            if (result == EgCommandResult.Failed)
             {
-                // A failed grid period change also asks for a layout update, in addition to the
-                // value refresh the other commands request.
-                action = EgActions.UpdateValue | EgActions.UpdateLayout;
+                // A failed grid period change asks the form to refresh its menus, as the other
+                // commands do.
+                action = EgActions.UpdateStripItems;
             }
 
             return action;
@@ -684,10 +683,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts
             IgCommandRequest request = new CgCommandRequest(this, providerType, commandType, false, commandArgs);
             EgCommandResult result = CgCommandManager.Global.Execute(request);
 
-            EgActions action = EgActions.Continue;
-            if (result == EgCommandResult.Failure)
+            EgActions action = EgActions.None;
+            if (result == EgCommandResult.Failed)
             {
-                action = EgActions.UpdateValue;
+                action = EgActions.UpdateStripItems;
             }
 
             return action;

@@ -58,7 +58,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Commands.Rem
         }
 
         protected override void RunExecutionCore() {
-            // With no live selected mount the command ends as Cancel, so nothing is removed and no
+            // With no live selected mount the command ends as Canceled, so nothing is removed and no
             // undo state is recorded.
             InMount mount = this.Executant.SelectedMountNode;
             if (CgInstanceUtil.IsAlived(mount)) {
@@ -83,7 +83,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Commands.Rem
                     this.Stored.Index = index;
                 }
             } else {
-                this.CommandResult = EgCommandResult.Cancel;
+                this.CommandResult = EgCommandResult.Canceled;
             }
         }
 

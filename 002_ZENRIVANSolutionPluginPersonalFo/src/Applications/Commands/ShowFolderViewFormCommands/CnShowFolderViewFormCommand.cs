@@ -142,12 +142,12 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Commands.Sho
             if (IsExistsFolderViewDocumentFile)
             {
                 // フォルダビュードキュメントの読み込み
-                result = manager.Load(ref document, new CgDocumentRequest(folderViewDocumentType, true));
+                result = manager.Load(out document, new CgDocumentRequest(folderViewDocumentType, true));
             }
             else
             {
                 // フォルダビュードキュメントの作成
-                result = manager.Create(ref document, new CgDocumentRequest(folderViewDocumentType, false));
+                result = manager.Create(out document, new CgDocumentRequest(folderViewDocumentType, false));
             }
             // Any result other than success returns null so no form is shown; cancellation is
             // reported apart from failure.

@@ -1,5 +1,5 @@
 using System;
-using ZENRIVAN.General.ComFramework.Attributes;
+using System.Diagnostics;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Licenses;
 

@@ -75,8 +75,8 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.BinderDocume
             // 指定されたパスが無効ならキャンセルされたものとして扱う
             if (!CgFileUtil.IsValidPath(path))
             {
-                DocumentResult = EgDocumentResult.Cancel;
-                return; // DocumentResultにEcDocumentResult.Cancelを設定し、かつCrateを終了させる
+                DocumentResult = EgDocumentResult.Canceled;
+                return; // DocumentResultにEgDocumentResult.Canceledを設定し、かつCrateを終了させる
             }
 
             // バインダ名のディレクトリを作成する
@@ -92,7 +92,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.BinderDocume
             if (base.DocumentRequest.HasPathValidationHandler
                     && !base.DocumentRequest.PathValidationHandler.Invoke(path))
             {
-                DocumentResult = EgDocumentResult.Cancel;
+                DocumentResult = EgDocumentResult.Canceled;
 
                 return;
             }

@@ -1,6 +1,6 @@
 using System;
 
-using ZENRIVAN.General.ComFramework.Attributes;
+using System.Diagnostics;
 using ZENRIVAN.General.ComFramework.Files;
 using ZENRIVAN.General.ComFramework.Utils;
 

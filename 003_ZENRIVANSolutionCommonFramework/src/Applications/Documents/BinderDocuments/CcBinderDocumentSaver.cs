@@ -2,7 +2,6 @@ using System.Xml;
 
 using ZENRIVAN.General.ComFramework.Files;
 using ZENRIVAN.General.ComFramework.Files.Xmls;
-using ZENRIVAN.General.ComFramework.Systems.Defines;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.Solution.Common.Framework.Applications.Forms;

@@ -5,7 +5,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.BinderDocume
     /// <summary>
     /// プロジェクトインタフェースです。
     /// </summary>
-    public interface IcProject : IgDisposable
+    public interface IcProject : IgDisposable, System.ICloneable
 	{
 		/// <summary>
 		/// ドキュメントパスを取得／設定する

@@ -5,7 +5,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.BinderDocume
     /// <summary>
     /// プロジェクト一覧インタフェースです。
     /// </summary>
-    public interface IcProjectCollection : IgList<IcProject>
+    public interface IcProjectCollection : IgList<IcProject>, System.ICloneable
     {
 		/// <summary>
 		/// 項目を追加します。

@@ -1,6 +1,5 @@
 using System;
 
-using ZENRIVAN.General.ComFramework.Diagnostics.Loggers;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 

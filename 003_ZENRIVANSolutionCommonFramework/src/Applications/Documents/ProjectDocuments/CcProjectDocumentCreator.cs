@@ -1,6 +1,6 @@
 using System;
 
-using ZENRIVAN.General.ComFramework.Attributes;
+using System.Diagnostics;
 using ZENRIVAN.General.ComFramework.Files;
 using ZENRIVAN.General.ComFramework.Files.Xmls;
 
@@ -99,7 +99,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
             {
                 // An invalid or empty path, including a dismissed dialog, ends creation as a
                 // cancel rather than a failure.
-                DocumentResult = EgDocumentResult.Cancel;
+                DocumentResult = EgDocumentResult.Canceled;
 
                 return;
             }
@@ -116,7 +116,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
             if (DocumentRequest.HasPathValidationHandler == true &&
                 DocumentRequest.PathValidationHandler(path) == false)
             {
-                DocumentResult = EgDocumentResult.Cancel;
+                DocumentResult = EgDocumentResult.Canceled;
 
                 return;
             }

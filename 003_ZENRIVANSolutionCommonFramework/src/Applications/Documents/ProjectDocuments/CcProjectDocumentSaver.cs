@@ -4,14 +4,11 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
-using ZENRIVAN.General.ComFramework.Diagnostics.Loggers;
 using ZENRIVAN.General.ComFramework.Files;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics;
-using ZENRIVAN.General.ComFramework.SubClasses.Systems.Text;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
-using ZENRIVAN.General.WinFramework.Tools.ToolForms.FileDialogs;
 using ZENRIVAN.Solution.Common.Framework.Definitions;
 
 namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocuments {
@@ -188,11 +185,11 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
 			element          = propertyObj.Description;
 			this.XmlWriter.WriteElement(elementName, element);
 			elementName      = CcConstUtil.PROJECT_DOCUMENT_ELEMENT_START_DATE;
-			// Start, end and holiday dates all use EgDateTimeFormat.Date.
-			element          = CgDateTimeUtil.ToString(propertyObj.StartDate, EgDateTimeFormat.Date);
+			// Start, end and holiday dates all use EgDateTimeFormat.YYYY_MM_DD.
+			element          = CgDateTimeUtil.ToString(propertyObj.StartDate, EgDateTimeFormat.YYYY_MM_DD);
 			this.XmlWriter.WriteElement(elementName, element);
 			elementName      = CcConstUtil.PROJECT_DOCUMENT_ELEMENT_END_DATE;
-			element          = CgDateTimeUtil.ToString(propertyObj.EndDate, EgDateTimeFormat.Date);
+			element          = CgDateTimeUtil.ToString(propertyObj.EndDate, EgDateTimeFormat.YYYY_MM_DD);
 			this.XmlWriter.WriteElement(elementName, element);
 			
 			this.WriteMembers(propertyObj.Members);
@@ -261,7 +258,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
 			elementName      = CcConstUtil.PROJECT_DOCUMENT_ELEMENT_HOLIDAY;
 			this.XmlWriter.WriteStartElement(elementName);
 			elementName      = CcConstUtil.PROJECT_DOCUMENT_ATTRIBUTE_HOLIDAY_DATE;
-			element          = CgDateTimeUtil.ToString(holiday, EgDateTimeFormat.Date);
+			element          = CgDateTimeUtil.ToString(holiday, EgDateTimeFormat.YYYY_MM_DD);
 			this.XmlWriter.WriteAttribute(elementName, element);
 			this.XmlWriter.WriteEndElement();
 		}

@@ -5,7 +5,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
     /// <summary>
     /// 項目インターフェースです。
     /// </summary>
-	public interface IcItem : IgDisposable
+	public interface IcItem : IgDisposable, System.ICloneable
 	{
 		/// <summary>
 		/// インデックスパスを取得／設定する

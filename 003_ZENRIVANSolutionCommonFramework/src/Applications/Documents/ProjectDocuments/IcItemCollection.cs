@@ -5,7 +5,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
 	/// <summary>
 	/// 項目一覧インターフェースです。
 	/// </summary>
-	public interface IcItemCollection : IgList<IcItem>
+	public interface IcItemCollection : IgList<IcItem>, System.ICloneable
 	{
 		/// <summary>
 		/// 項目を追加します。

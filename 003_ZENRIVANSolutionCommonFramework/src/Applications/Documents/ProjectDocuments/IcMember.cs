@@ -5,7 +5,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
     /// <summary>
     /// メンバーインターフェースです。
     /// </summary>
-    public interface IcMember : IgDisposable
+    public interface IcMember : IgDisposable, System.ICloneable
 	{
 		/// <summary>
 		/// 名前を取得／設定する

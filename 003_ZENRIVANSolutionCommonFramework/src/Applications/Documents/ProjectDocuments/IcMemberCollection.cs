@@ -5,7 +5,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
     /// <summary>
     /// メンバー一覧インターフェースです。
     /// </summary>
-    public interface IcMemberCollection : IgList<IcMember>
+    public interface IcMemberCollection : IgList<IcMember>, System.ICloneable
 	{
 	}
 }

@@ -7,7 +7,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
     /// <summary>
     /// プロジェクトプロパティインターフェースです。
     /// </summary>
-    public interface IcProperty : IgDisposable
+    public interface IcProperty : IgDisposable, ICloneable
 	{
 		/// <summary>
 		/// プロジェクト名を取得／設定する

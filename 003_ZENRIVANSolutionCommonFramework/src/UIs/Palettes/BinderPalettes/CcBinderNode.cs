@@ -314,14 +314,14 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
 
             // 保存される場合
 
-            if (result == EgDocumentResult.Success)
+            if (result == EgDocumentResult.Succeeded)
             {
                 // The save can move the document, so the node follows the path the document ends
                 // up with.
                 this.DocumentPath = this.Document.Path;                
             }
 
-            return result == EgDocumentResult.Success;
+            return result == EgDocumentResult.Succeeded;
         }
 
         #endregion

@@ -143,7 +143,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes {
 
 			if (IsValid == true) {
 				//アイコンの設定
-				EgIconSize iconSize = EgIconSize.Size16;
+				EgIconSize iconSize = EgIconSize.Small;
 				Icon icon = CgIconUtil.GetSystemIcon(DocumentPath, iconSize);
 
 				if (ZENRIVAN.General.ComFramework.Utils.CgInstanceUtil.IsAlived(icon) == true) {

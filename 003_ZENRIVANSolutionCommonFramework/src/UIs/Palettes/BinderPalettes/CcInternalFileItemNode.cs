@@ -182,7 +182,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
         /// </summary>
         public override void ShowFileItemForm()
         {
-            EgDocumentResult result = EgDocumentResult.Cancel;
+            EgDocumentResult result = EgDocumentResult.Canceled;
             if (this.IsValid) {
                 // An already shown form is only activated; the document is not loaded a second
                 // time.
@@ -215,7 +215,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
                         } catch (OutOfMemoryException) {
                             // On out-of-memory the icon is left as it is rather than being
                             // refreshed.
-                            result = EgDocumentResult.Error;
+                            result = EgDocumentResult.Failed;
                         }   // catch
                     }
                 }else {
@@ -226,7 +226,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
                 this.ShowError(format, this.DocumentPath);
             }
 
-            if (result != EgDocumentResult.Error) {
+            if (result != EgDocumentResult.Failed) {
                 this.SetImageIndex(this.IsFileItemFormShowed);
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using ZENRIVAN.General.WinFramework.Applications.Documents;
-using ZENRIVAN.General.WinFramework.Forms;
 
 using ZENRIVAN.General.ComFramework.Files;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
@@ -284,7 +283,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
 
             EgDocumentResult result = documentManager.Save(Document, request);
 
-            if (result == EgDocumentResult.Successed) {
+            if (result == EgDocumentResult.Succeeded) {
                 string oldPath = DocumentPath;
                 string newPath = Document.Path;
 
@@ -296,7 +295,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
                 }
             }
 
-            return result == EgDocumentResult.Successed;
+            return result == EgDocumentResult.Succeeded;
         }
 
         #endregion

@@ -5,19 +5,16 @@ using ZENRIVAN.General.WinFramework.Applications.UndoRedos;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinGridControl.Cells;
 using ZENRIVAN.General.WinGridControl.Panels;
-using ZENRIVAN.General.WinGridControl.Rows;
 using ZENRIVAN.Solution.Common.Framework.Applications.Commands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCells;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarHeaderCells;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMouseTools.AddLinkMouseTools;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarRows;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsCells;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsHeaderCells;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsRows;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLinkCommands
@@ -250,7 +247,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 			else
 			{
 				// Nothing changed, so the command is marked canceled and NewCurrent is left unset.
-				CommandResult = EgCommandResult.CanceledResult;
+				CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

@@ -1,10 +1,6 @@
 using System;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
-using ZENRIVAN.General.WinGridControl.Extend.Components.Grids.MouseTools;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
-using ZENRIVAN.General.WinFramework.UIs.Forms;
-using ZENRIVAN.General.WinFramework.UIs.Windows.Forms.Dialoges.Lists;
-using ZENRIVAN.General.WinFramework.SubClasses.Systems.Collections;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.General.ComFramework.Utils;

@@ -3,26 +3,15 @@ using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCells;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarColumns;
 using ZENRIVAN.General.WinFramework.Applications.UndoRedos;
-using ZENRIVAN.General.WinFramework.Drawings.Shapes.Connectors;
-using ZENRIVAN.General.WinFramework.Drawings.Shapes.Connectors.BodyConnectors;
-using ZENRIVAN.General.WinFramework.Drawings.Shapes.Connectors.TailConnectors;
-using ZENRIVAN.General.ComFramework.SubClasses.Wrappers;
 using Configuration = ZENRIVAN.Solution.Common.Framework.Configurations;
 using FrameworkUtil = ZENRIVAN.General.ComFramework.Utils;
-using Ultimate = ZENRIVAN.Solution.Common.Framework.Plugins.Commons.Extensions.UltimateInfo.ExtensionHistory;
-using ZENRIVAN.General.WinFramework.Applications.Histories;
-using ZENRIVAN.Solution.Common.Framework.Plugins.Commons.Extensions.Tasks;
-using ZENRIVAN.Solution.Common.Framework.Plugins.Commons.Extensions.Sources;
-using ZENRIVAN.Solution.Common.Framework.Plugins.Commons.Extensions.UltimateInfo;
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.WinFramework.Resources.Images;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.General.WinFramework.Drawings.Shapes;
 using ZENRIVAN.General.WinFramework.Drawings.Shapes.Lines;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents;
 using ZENRIVAN.General.WinFramework.Drawings;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Resources.Images;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLinkCommands
 {

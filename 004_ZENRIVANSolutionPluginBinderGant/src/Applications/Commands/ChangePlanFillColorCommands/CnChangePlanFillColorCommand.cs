@@ -264,7 +264,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Chang
 			}
 			else  
 			{
-				this.CommandResult = EgCommandResult.SucceededWithoutUpdate; //更新なしでキャンセル
+				this.CommandResult = EgCommandResult.Canceled; //更新なしでキャンセル
 			}
 		}
 

@@ -1,9 +1,6 @@
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.UndoRedos;
-using ZENRIVAN.General.WinFramework.SubClasses.Collections.Generic;
-using ZENRIVAN.General.WinGridControl.Rows;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Records;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ChangePlanFillColorCommands

@@ -4,11 +4,9 @@ using System.Windows.Forms;
 
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Utils;
-using ZENRIVAN.General.WinFramework.Applications.Collections;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
 using ZENRIVAN.General.WinFramework.Applications.UndoRedos;
 using ZENRIVAN.General.WinGridControl.Cells;
-using ZENRIVAN.Solution.Common.Framework.Applications.BindDocuments;
 using ZENRIVAN.Solution.Common.Framework.Applications.Commands;
 using ZENRIVAN.Solution.Common.Framework.Applications.Documents;
 using ZENRIVAN.Solution.Common.Framework.Applications.Forms;
@@ -234,7 +232,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Chang
                 StoreByNew();
             }
             else {
-                CommandResult = EgCommandResult.Cancel;
+                CommandResult = EgCommandResult.Canceled;
             }
         }
 

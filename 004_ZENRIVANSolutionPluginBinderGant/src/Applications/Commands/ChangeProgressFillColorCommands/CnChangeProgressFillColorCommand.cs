@@ -135,7 +135,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Chang
             }
             else
             {
-                this.CommandResult = EgCommandResult.Cancel;
+                this.CommandResult = EgCommandResult.Canceled;
             }
         }
         /// <summary>

@@ -3,11 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.WinGridControl.Grids;
 using ZENRIVAN.General.WinGridControl.Cells;
-using ZENRIVAN.General.WinGridControl.Columns;
-using ZENRIVAN.General.WinGridControl.Borders;
-using ZENRIVAN.General.WinGridControl.Painters;
 using ZENRIVAN.General.WinFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Forms;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
@@ -18,7 +14,6 @@ using ZENRIVAN.Solution.Common.Framework.Applications.Commands;
 
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.Bars;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Displays;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ChangeProgressLineColorCommands {
     // ===================================================
@@ -262,7 +257,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Chang
             } else {
                 // コマンドを実行しなかったので、
                 // 取消・復帰に記録されないように、コマンド結果を実行中止に設定。
-                base.CommandResult = EgCommandResult.Cancel;
+                base.CommandResult = EgCommandResult.Canceled;
             }
         }
 

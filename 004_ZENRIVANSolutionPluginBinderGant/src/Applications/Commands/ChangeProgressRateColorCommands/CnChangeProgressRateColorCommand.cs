@@ -131,8 +131,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Chang
 		/// </summary>
 		protected override void RunExecutionCore() {
 
-			// Nothing is touched when no task is active; the command then falls through to the No
-			// result below.
+			// Nothing is touched when no task is active; the command then falls through to the
+			// Canceled result below.
 			bool isOk = GanttChart.IsExistsActiveTask;
 			if (isOk) {
 				int activeTaskIndex = GanttChart.ActiveTaskIndex;
@@ -176,8 +176,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Chang
 				StoreByNew();
 			}
 			else {
-				// Reporting No tells the framework the command did nothing.
-				base.CommandResult = EgCommandResult.No;
+				// Reporting Canceled tells the framework the command did nothing.
+				base.CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

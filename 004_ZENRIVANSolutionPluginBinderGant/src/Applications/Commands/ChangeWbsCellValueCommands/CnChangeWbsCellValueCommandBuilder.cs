@@ -4,7 +4,6 @@ using ZENRIVAN.General.ComFramework.Utils;
 
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 
-using ZENRIVAN.General.WinFramework.SubInterfaces.Applications.Commands;
 
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.General.WinFramework.Applications.Commands;

@@ -9,6 +9,7 @@ using ZENRIVAN.General.WinGridControl;
 using ZENRIVAN.General.WinGridControl.Panels;
 using ZENRIVAN.General.WinGridControl.RowColumns.Rows;
 using ZENRIVAN.Solution.Common.Framework.Applications.Commands;
+using ZENRIVAN.Solution.Common.Framework.Applications.Forms;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPanels;
@@ -85,7 +86,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.CopyT
 		{
 			get
 			{
-				return (((InGanttChart)this.GanttChart).OwnerMdiChildForm as IgMdiChildForm).AsForm;
+				return (((InGanttChart)this.GanttChart).OwnerMdiChildForm as IcMdiChildForm).AsForm;
 			}
 		}
 
@@ -134,7 +135,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.CopyT
 			else
 			{
 				// With no active task nothing is copied.
-				this.CommandResult = EgCommandResult.Cancel;
+				this.CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

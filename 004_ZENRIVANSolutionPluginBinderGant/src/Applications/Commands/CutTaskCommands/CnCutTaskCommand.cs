@@ -124,7 +124,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.CutTa
 			else
 			{
 				// With no active task nothing is cut and no undo entry is made.
-				this.CommandResult = EgCommandResult.Cancel;
+				this.CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.Solution.Common.Framework.Applications.Commands;
+using ZENRIVAN.Solution.Common.Framework.Applications.Forms;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids;
@@ -79,7 +80,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Displ
 		{
 			get
 			{
-				return (((InGanttChart)this.Executant).OwnerMdiChildForm as IgMdiChildForm).AsForm;
+				return (((InGanttChart)this.Executant).OwnerMdiChildForm as IcMdiChildForm).AsForm;
 			}
 		}
 
@@ -165,7 +166,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Displ
 			}
 			else
 			{
-				this.CommandResult = EgCommandResult.Cancel;
+				this.CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

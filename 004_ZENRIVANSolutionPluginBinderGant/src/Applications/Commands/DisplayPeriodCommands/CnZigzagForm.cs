@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
-using ZENRIVAN.Solution.Common.Framework.UIs.Forms;
-using ZENRIVAN.General.WinFramework.SubClasses.Systems.Collections;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.DisplayPeriodCommands {

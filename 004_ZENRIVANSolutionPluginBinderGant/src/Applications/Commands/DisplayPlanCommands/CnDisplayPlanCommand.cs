@@ -1,7 +1,6 @@
 using System;
 
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.WinFramework.Integrations;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
 using ZENRIVAN.General.WinFramework.Applications.UndoRedos;
 using ZENRIVAN.General.WinGridControl;
@@ -122,9 +121,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Displ
             }
             else
             {
-                // Marked Unexecuted when no task is active or the grid is already at the plan
+                // Marked Canceled when no task is active or the grid is already at the plan
                 // start, so nothing is recorded as a change.
-                CommandResult = EgCommandResult.Unexecuted;
+                CommandResult = EgCommandResult.Canceled;
             }
 		}
 

@@ -185,7 +185,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.DownL
                 InTask taskCandidate = Current.GetParentTaskCandidate(targetTaskIndex);
 
                 // 存否チェック
-                if (taskCandidate.IsAlived())
+                if (CgInstanceUtil.IsAlived(taskCandidate))
                 {
                     int parentTaskIndex = taskCandidate.Index;
 
@@ -213,7 +213,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.DownL
             {
                 // A cancelled result is set whenever the move did not run, so no undo entry is
                 // recorded.
-                CommandResult = EgCommandResult.Cancel;
+                CommandResult = EgCommandResult.Canceled;
             }
         }
 

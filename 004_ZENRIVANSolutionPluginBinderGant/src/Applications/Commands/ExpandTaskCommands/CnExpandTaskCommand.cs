@@ -162,7 +162,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Expan
             // WbsGrid make expand and all child row show
             //────────────────────────────
             bool success = ExpandTask(taskIndex, !isExpanded);
-            // ExpandTask always returns true here, so the BackToSelect branch does not run while
+            // ExpandTask always returns true here, so the Canceled branch does not run while
             // that holds.
             if (success) // Whether has expanded data or none.
             {
@@ -176,7 +176,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Expan
                 //────────────────────────
                 // Result of command start once again.
                 //────────────────────────
-                CommandResult = EgCommandResult.BackToSelect;
+                CommandResult = EgCommandResult.Canceled;
             }
         }
         /// <summary>

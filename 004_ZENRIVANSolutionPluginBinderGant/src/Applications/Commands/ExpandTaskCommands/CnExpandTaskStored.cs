@@ -1,4 +1,3 @@
-using ZENRIVAN.General.ComFramework.Mementos;
 using ZENRIVAN.General.WinGridControl;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ExpandTaskCommands

@@ -1,11 +1,10 @@
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ExpandTaskCommands
 {
-    public interface InExpandTaskStored : InCurrentStored
+    /// <summary>
+    /// Task index and its expanded state for undo and redo.
+    /// (TaskIndex and IsExpanded are declared in InExpandTaskStored.cs.)
+    /// </summary>
+    public partial interface InExpandTaskStored : InCurrentStored
     {
-        /// <summary>
-        /// Task index and its expanded state for undo and redo.
-        /// </summary>
-        int TaskIndex { get; set; }
-        bool IsExpanded { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Expan
     /// <summary>
     /// Interface of ExpandTask.
     /// </summary>
-    public interface InExpandTaskStored : InCurrentStored
+    public partial interface InExpandTaskStored : InCurrentStored
     {
         #region Properties
         /// <summary>

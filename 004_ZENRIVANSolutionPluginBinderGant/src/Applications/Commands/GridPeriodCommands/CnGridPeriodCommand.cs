@@ -233,10 +233,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridP
                     #endregion
                 }
             }
-            // Both a cancelled dialog and an unchanged period end with a None result.
+            // Both a cancelled dialog and an unchanged period end with a Canceled result.
             if (!dialogOk)
             {
-                this.CommandResult = EgCommandResult.None;
+                this.CommandResult = EgCommandResult.Canceled;
             }
         }
 

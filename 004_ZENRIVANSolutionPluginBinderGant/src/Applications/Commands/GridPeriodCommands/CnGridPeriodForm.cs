@@ -228,7 +228,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridP
                 StartDate > CcConstUtil.GANTT_CHART_MAX_END_DATE   ||
                 StartDate > EndDate)
             {
-                EgDateTimeFormat format = EgDateTimeFormat.yyyyMMdd_Hyphen;
+                EgDateTimeFormat format = EgDateTimeFormat.YYYY_MM_DD;
 
                 String range1 = CgDateTimeUtil.ToString(CcConstUtil.GANTT_CHART_MIN_START_DATE, format);
                 // The range shown is capped by MaxStartDate, while the check itself allows dates
@@ -250,7 +250,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridP
                 EndDate < CcConstUtil.GANTT_CHART_MIN_START_DATE ||
                 EndDate < StartDate)
             {
-                EgDateTimeFormat format = EgDateTimeFormat.yyyyMMdd_Hyphen;
+                EgDateTimeFormat format = EgDateTimeFormat.YYYY_MM_DD;
 
                 String range1 = CgDateTimeUtil.ToString(MinEndDate, format);
                 String range2 = CgDateTimeUtil.ToString(CcConstUtil.GANTT_CHART_MAX_END_DATE, format);
@@ -420,7 +420,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridP
 
         private void SetDescriptionText()
         {
-            EgDateTimeFormat dateFormat = EgDateTimeFormat.yyyyMMdd_Hyphen;
+            EgDateTimeFormat dateFormat = EgDateTimeFormat.YYYY_MM_DD;
 
             DateTime minStartDate = CcConstUtil.GANTT_CHART_MIN_START_DATE;
             DateTime maxEndDate = CcConstUtil.GANTT_CHART_MAX_END_DATE;

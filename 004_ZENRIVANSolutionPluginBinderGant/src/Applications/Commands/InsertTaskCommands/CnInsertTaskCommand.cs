@@ -152,7 +152,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Inser
 		{
       Boolean adopted = false;
 
-      // Without an active task nothing is stored and the result is Unused. StoreByOld must run
+      // Without an active task nothing is stored and the result is Canceled. StoreByOld must run
       // before InsertTask so OldCurrent holds the state before insertion.
       if(GanttChart.IsExistsActiveTask)
       {
@@ -183,7 +183,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Inser
 			}
 			else
 			{
-				CommandResult = EgCommandResult.Unused;
+				CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

@@ -104,7 +104,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Miles
 			bool executable = false;
 
 			// When milestones are not enabled, nothing is stored or changed and the command
-			// reports Ignored. The undo text numbers tasks from one: ActiveTaskIndex 4 gives
+			// reports Canceled. The undo text numbers tasks from one: ActiveTaskIndex 4 gives
 			// "No.5".
 			if ( this.GanttChart.IsEnabledMilestone ) {
 				// 作業項番を退避する
@@ -136,7 +136,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Miles
 				// 元に戻す／やり直し用I/Fを記録する
 				this.StoreByNew();
 			} else {
-				this.CommandResult = EgCommandResult.Ignored;
+				this.CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

@@ -8,6 +8,7 @@ using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinGridControl.Panels;
 using ZENRIVAN.General.WinGridControl.RowColumns.Rows;
 using ZENRIVAN.Solution.Common.Framework.Applications.Commands;
+using ZENRIVAN.Solution.Common.Framework.Applications.Forms;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPanels;
@@ -91,7 +92,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.MoveA
 		{
 			get
 			{
-				return (((InGanttChart)this.GanttChart).OwnerMdiChildForm as IgMdiChildForm).AsForm;
+				return (((InGanttChart)this.GanttChart).OwnerMdiChildForm as IcMdiChildForm).AsForm;
 			}
 		}
 
@@ -227,7 +228,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.MoveA
 			}
 			else
 			{
-				this.CommandResult = EgCommandResult.Cancel;
+				this.CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

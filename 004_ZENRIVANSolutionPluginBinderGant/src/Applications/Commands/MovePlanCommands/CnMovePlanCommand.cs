@@ -184,7 +184,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.MoveP
             else
             {
                 // キャンセル
-                this.CommandResult = EgCommandResult.Cancel;
+                this.CommandResult = EgCommandResult.Canceled;
             }
             #endregion
         }

@@ -355,7 +355,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Paste
             if (!canExecute)
             {
                 #region ここにきたら切り取りと貼り付けで期間が違ったというだけなので、切り取り時と貼り付け時の期間を出す
-                EgDateTimeFormat dformat = EgDateTimeFormat.YearMonthDay;
+                EgDateTimeFormat dformat = EgDateTimeFormat.YYYY_MM_DD;
                 errorMessage = String.Format
                     ("切り取り時と、貼り付け時のグリッド期間が異なるため、貼り付けられませんでした。\r\n\r\n切り取り時の期間\r\n  開始日 ： {0}\r\n  終了日 ： {1}\r\n\r\n貼り付け時の期間\r\n  開始日 ： {2}\r\n  終了日 ： {3}\r\n"
                     , CgDateTimeUtil.ToString(copeidAppearance.StartDate, dformat)

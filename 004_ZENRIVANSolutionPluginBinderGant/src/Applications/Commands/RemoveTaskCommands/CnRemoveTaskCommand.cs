@@ -222,7 +222,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Remov
 			}
 			else
 			{
-				this.CommandResult = EgCommandResult.SucceededWithoutUpdate; //更新なしでキャンセル
+				this.CommandResult = EgCommandResult.Canceled; //更新なしでキャンセル
 			}
 		}
 

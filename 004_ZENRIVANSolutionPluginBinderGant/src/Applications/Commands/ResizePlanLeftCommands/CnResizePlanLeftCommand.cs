@@ -12,7 +12,6 @@ using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCells;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMouseTools.ResizePlanLeftMouseTools;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarSources;
 using System;
 using System.Windows.Forms;
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ResizePlanLeftCommands
@@ -158,9 +157,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Resiz
 					this.StoreByNew();
 					return;
 				}
-				// A rejected or zero-width drag gives a None result, so the stored snapshots are
+				// A rejected or zero-width drag gives a Canceled result, so the stored snapshots are
 				// not used.
-				this.CommandResult = EgCommandResult.None;
+				this.CommandResult = EgCommandResult.Canceled;
 				#endregion
 			}
 			/// <summary>

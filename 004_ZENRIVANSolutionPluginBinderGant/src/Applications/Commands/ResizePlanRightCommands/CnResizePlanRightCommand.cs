@@ -4,19 +4,16 @@ using ZENRIVAN.General.WinFramework.Applications.UndoRedos;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinGridControl.Cells;
 using ZENRIVAN.General.WinGridControl.Panels;
-using ZENRIVAN.General.WinGridControl.Rows;
 using ZENRIVAN.Solution.Common.Framework.Applications.Commands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCells;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarHeaderCells;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMouseTools.ResizePlanRightMouseTools;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarRows;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsCells;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsHeaderCells;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsRows;
 using System.Collections.Generic;
 
@@ -140,7 +137,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Resiz
 			{
 				// A zero-width drag, a drag left of the bar start, or a blocked move leaves the
 				// document unchanged and the command canceled.
-				CommandResult = EgCommandResult.CanceledResult;
+				CommandResult = EgCommandResult.Canceled;
 			}
 		}
 

@@ -2,7 +2,6 @@ using System;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.CheckCommands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMouseTools.ResizePlanRightMouseTools;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ResizePlanRightCommands

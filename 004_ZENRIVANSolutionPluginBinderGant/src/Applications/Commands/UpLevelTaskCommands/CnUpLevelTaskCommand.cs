@@ -204,7 +204,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.UpLev
             else
             {
                 // L
-                this.CommandResult = EgCommandResult.Cancel;
+                this.CommandResult = EgCommandResult.Canceled;
             }
         }
 

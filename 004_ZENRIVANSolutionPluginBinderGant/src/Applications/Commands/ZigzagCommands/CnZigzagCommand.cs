@@ -213,7 +213,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Zigza
             else
             {
                 // The cancel result covers both an unconfirmed dialog and an unchanged one.
-                this.CommandResult = EgCommandResult.Cancel;
+                this.CommandResult = EgCommandResult.Canceled;
             }
         }
 

@@ -536,11 +536,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids
 
         /// <summary>
         /// Only the plan and progress mode commands are handled, and they are passed to the body
-        /// panel. The result is always Ignore.
+        /// panel. The result is always None.
         /// </summary>
         protected override EgActions ExecuteCommandCore(string key)
         {
-            EgActions result = EgActions.Ignore;
+            EgActions result = EgActions.None;
 
             switch (key)
             {

@@ -512,10 +512,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids {
         /// <param name="key">[I/-] 実行コマンドを特定するキー</param>
         /// <returns>[I/-] アクション判定ステータス</returns>
         protected override EgActions ExecuteCommandCore(string key) {
-            EgActions wkRetAction = EgActions.Processed;
+            EgActions wkRetAction = EgActions.None;
 
             // Only these menu keys are passed to the body panel. Any other key is logged and still
-            // reported as Processed.
+            // reported as None.
             switch(key) {
                 case "_tsmiEditCopy" :
                 case "_tsmiEditCut" :

@@ -134,10 +134,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCell
                 Rectangle cellArea)
         {
 
-            Color backColor;
-            Color foreColor;
+            Color backColor = Color.Empty;
+            Color foreColor = Color.Empty;
 
-            GetColor(out backColor, out foreColor);
+            GetColor(ref backColor, ref foreColor);
             // A holiday column overrides the background colour with the configured holiday colour,
             // whatever GetColor returned; the foreground colour is not used.
             if (OwnerColumn.IsHoliday)

@@ -66,7 +66,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCell
 		/// </summary>
 		protected override void DrawCellLayer(Graphics graphics, Rectangle drawArea, Rectangle cellArea)
 		{
-			AgCell.EgLineType lineType = AgCell.EgLineType.OverallBorder;
+			AgCell.EgLineType lineType = AgCell.EgLineType.Both;
 			if (this.OwnerRow.BarDateType == EnBarDateType.YearMonth)
 			{
 				lineType = this.GetYearMonthLineType(drawArea, cellArea);
@@ -136,16 +136,16 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCell
 		/// </summary>
 		private AgCell.EgLineType GetYearMonthLineType(Rectangle drawArea, Rectangle cellArea)
 		{
-			AgCell.EgLineType lineType = AgCell.EgLineType.TopBorder | AgCell.EgLineType.BottomBorder;
+			AgCell.EgLineType lineType = AgCell.EgLineType.Top | AgCell.EgLineType.Bottom;
 			
 			if (drawArea.Left == cellArea.Left || !this.IsPrevYearMonthEquals())
 			{
-				lineType |= AgCell.EgLineType.LeftBorder;
+				lineType |= AgCell.EgLineType.Left;
 			}
 
 			if (drawArea.Right == cellArea.Right || this.OwnerColumn.IsLast)
 			{
-				lineType |= AgCell.EgLineType.RightBorder;
+				lineType |= AgCell.EgLineType.Right;
 			}
 
 			return lineType;
@@ -153,17 +153,17 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCell
 
 		private string GetDateTimeText()
 		{
-			EgDateTimeFormat returnFormat = EgDateTimeFormat.YearMonth;
+			EgDateTimeFormat returnFormat = EgDateTimeFormat.YYYY年MM月;
 			switch (this.OwnerRow.BarDateType)
 			{
 				case EnBarDateType.YearMonth:
-					returnFormat = EgDateTimeFormat.YearMonth;
+					returnFormat = EgDateTimeFormat.YYYY年MM月;
 					break;
 				case EnBarDateType.Day:
-					returnFormat = EgDateTimeFormat.MonthDay;
+					returnFormat = EgDateTimeFormat.Day;
 					break;
 			    case EnBarDateType.Weekly:
-			        returnFormat = EgDateTimeFormat.MonthDayWeek;
+			        returnFormat = EgDateTimeFormat.DayOfWeek;
 			        break;
 			}
 

@@ -1,12 +1,8 @@
 using System;
 
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
-using ZENRIVAN.General.WinFramework.Drawings.Graphics;
-using ZENRIVAN.General.WinFramework.SubClasses.Collections.Generic;
-using ZENRIVAN.General.WinFramework.SubClasses.Drawings.Graphics;
 using ZENRIVAN.General.WinGridControl.Panels;
 using ZENRIVAN.General.WinGridControl.RowColumns.Columns;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Resources;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPanels;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarColumns

@@ -1,7 +1,6 @@
 using System;
 
 using ZENRIVAN.General.WinGridControl.RowColumns.Columns;
-using ZENRIVAN.General.ComFramework.SubClasses.Documents.Nodes.Datasets.Tables;
 
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarColumns

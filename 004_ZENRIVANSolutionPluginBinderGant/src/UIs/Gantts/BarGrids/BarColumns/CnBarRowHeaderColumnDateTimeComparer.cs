@@ -4,7 +4,6 @@ using FrameworkUtil = ZENRIVAN.General.ComFramework.Utils;
 using Common = ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using RowColumns = ZENRIVAN.General.WinGridControl.RowColumns;
 using Columns = ZENRIVAN.General.WinGridControl.RowColumns.Columns;
-using ZENRIVAN.General.ComFramework.SubClasses.Wrappers;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarColumns

@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using ZENRIVAN.General.WinGridControl.Panels;
 using ZENRIVAN.General.WinGridControl.Cells;
 using ZENRIVAN.General.WinGridControl.RowColumns.Rows;
-using ZENRIVAN.General.WinGridControl.Tools;
 using ZENRIVAN.General.ComFramework.Utils;
-using ZENRIVAN.General.WinFramework.Generics.Collections;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
-using ZENRIVAN.General.WinFramework.SubClasses.Infos.Datas.Rows;
 using ZENRIVAN.General.WinFramework.Tools.MouseTools;
 using ZENRIVAN.General.WinFramework.Utils;
 

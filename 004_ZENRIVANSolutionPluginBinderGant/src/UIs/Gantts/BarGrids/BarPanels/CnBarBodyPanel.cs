@@ -224,7 +224,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPane
         protected override EgActions ExecuteCommandCore(string key) {
             // Only the two mode commands change the result. Commands passed to the task list, and
             // unknown keys, return CANCEL from here.
-            EgActions result = EgActions.CANCEL;
+            EgActions result = EgActions.None;
             switch (key) {
                 case "_tsmiToolBarPlanMode":
                 case "_tsmiContextBarBodyPlanMode":
@@ -813,14 +813,14 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPane
             this.Document.Appearance.BarMode = EnBarMode.Plan;
 
             this.Redraw();
-            return EgActions.PROCESSED;
+            return EgActions.None;
         }
 
         private EgActions ExecuteProgressModeCommand() {
             this.Document.Appearance.BarMode = EnBarMode.Progress;
 
             this.Redraw();
-            return EgActions.PROCESSED;
+            return EgActions.None;
         }
 
         #region プロジェクトデザイナ作成コード

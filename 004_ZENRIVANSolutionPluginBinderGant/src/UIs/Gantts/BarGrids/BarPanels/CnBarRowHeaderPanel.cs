@@ -128,9 +128,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPane
 
         public override EgDrawMode DrawMode
         {
-            // This panel uses user drawing, so painting goes through the overridden drawing
-            // methods.
-            get { return EgDrawMode.User; }
+            // Separate mode draws all cell backgrounds first and then the values, so the
+            // year-month label can run across the following columns of the same month.
+            get { return EgDrawMode.Separate; }
         }
 
 

@@ -4,7 +4,6 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarRows
     using ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections;
     using ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics;
     using ZENRIVAN.General.ComFramework.Utils;
-    using ZENRIVAN.General.ComFramework.Classes;
     using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
     using ZENRIVAN.General.WinGridControl.RowColumns.Rows;
     using ZENRIVAN.General.WinGridControl.Panels;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using ZENRIVAN.General.ComFramework.Mementos;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Tools.MouseTools;
-using ZENRIVAN.General.WinFramework.Drawings.Appearances;
 using ZENRIVAN.General.WinGridControl;
 using ZENRIVAN.General.WinGridControl.Cells;
 using ZENRIVAN.General.WinGridControl.RowColumns.Rows;

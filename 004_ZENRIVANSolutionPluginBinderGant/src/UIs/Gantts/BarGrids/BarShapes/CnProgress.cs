@@ -4,7 +4,6 @@ using Common = ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.WinFramework.Drawings.Shapes;
 using ZENRIVAN.General.WinFramework.Drawings.Shapes.Rectangles;
-using Polygon = ZENRIVAN.General.WinFramework.Drawings.Polygons;
 using ZENRIVAN.General.WinFramework.Drawings.Fonts;
 using Utility = ZENRIVAN.General.WinFramework.Drawings.Fonts;
 using FrameworkUtil = ZENRIVAN.General.ComFramework.Utils;

@@ -85,7 +85,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsCell
 			
 			// Only the back colour is used for the cell background; the fore colour is read and
 			// ignored.
-			this.GetColor(ref foreColor, ref backColor);
+			this.GetColor(ref backColor, ref foreColor);
 			
 			AgCell.EgLineType lineType = this.LineTypeFromStyle;
 			Color lineColor = this.OwnerGridPanel.LineColor;	
@@ -99,7 +99,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsCell
 			Color foreColor = Color.Empty;
 			Color backColor = Color.Empty;
 			
-			this.GetColor(ref foreColor, ref backColor);
+			this.GetColor(ref backColor, ref foreColor);
 			
 			string text = this.GetText();
 			

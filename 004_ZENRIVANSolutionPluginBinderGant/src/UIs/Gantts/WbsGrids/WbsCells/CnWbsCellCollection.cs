@@ -4,9 +4,6 @@ using System.Drawing.Design;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinGridControl.Cells;
 using ZENRIVAN.General.WinGridControl.RowColumns.Rows;
-using ZENRIVAN.General.WinGridControl.Serializations;
-using ZENRIVAN.General.WinGridControl.Serializations.AttributeSerializers;
-using ZENRIVAN.General.WinGridControl.Utils;
 
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsCells

@@ -8,7 +8,6 @@ using ZENRIVAN.General.WinFramework.Tools.MouseTools;
 using ZENRIVAN.General.WinFramework.Utils;
 using ZENRIVAN.General.WinGridControl.MouseTools;
 using ZENRIVAN.General.WinGridControl.Panels;
-using ZENRIVAN.General.WinGridControl.Utils;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ExpandTaskCommands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids;

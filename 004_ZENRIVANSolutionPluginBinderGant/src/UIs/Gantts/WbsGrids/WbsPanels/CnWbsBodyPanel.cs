@@ -340,9 +340,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 		//========================================================================
 		protected override EgActions ExecuteCommandCore( string key )
 		{
-			// Ignore is the result for any key not listed below. The default branch only logs the
+			// None is the result for any key not listed below. The default branch only logs the
 			// key and runs no command.
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			switch ( key )
 			{
 				// Each command answers to several keys: the main-menu item, this panel's context
@@ -471,7 +471,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 				}
 			}
 
-			// Returns the action chosen by the command branch, or Ignore when no branch matched.
+			// Returns the action chosen by the command branch, or None when no branch matched.
 			return ret;
 		}
 
@@ -839,14 +839,14 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			Type commandType = typeof( CnCutTaskCommand );
 			// The request carries this panel as its source along with the command type.
 			IgCommandRequest request = CreateCommandRequest( commandType );
-			// When a command reports Canceled, the panel returns CancelEnded with ReDraw so the
-			// grid repaints. Any other result leaves the action as Ignore.
+			// When a command reports Canceled, the panel returns UpdateStripItems so the form
+			// refreshes its menus. Any other result leaves the action as None.
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -865,7 +865,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			// The copy result is not checked. Copy always asks for a redraw, whatever the command
 			// returns.
 			CgCommandManager.Global.Execute( request );
-			return EgActions.ReDraw;
+			return EgActions.UpdateStripItems;
 		}
 
 		//========================================================================
@@ -886,10 +886,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			// have been processed.
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -907,10 +907,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -928,10 +928,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = this.CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -949,10 +949,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = this.CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -970,10 +970,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -991,10 +991,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1012,10 +1012,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1033,10 +1033,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1054,12 +1054,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				// On Canceled this returns Ended with ReDraw, not the CancelEnded that most other
-				// commands here return.
-				ret = EgActions.Ended | EgActions.ReDraw;
+				// On Canceled this returns UpdateStripItems, as the other commands here do.
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1077,12 +1076,12 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				// As with the display-plan command, a Canceled result here maps to Ended with
-				// ReDraw.
-				ret = EgActions.Ended | EgActions.ReDraw;
+				// As with the display-plan command, a Canceled result here maps to
+				// UpdateStripItems.
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1100,10 +1099,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1121,10 +1120,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1142,10 +1141,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1163,10 +1162,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;
@@ -1184,10 +1183,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsPane
 			IgCommandRequest request = CreateCommandRequest( commandType );
 			EgCommandResult result = CgCommandManager.Global.Execute( request );
 
-			EgActions ret = EgActions.Ignore;
+			EgActions ret = EgActions.None;
 			if ( result == EgCommandResult.Canceled )
 			{
-				ret = EgActions.CancelEnded | EgActions.ReDraw;
+				ret = EgActions.UpdateStripItems;
 			}
 
 			return ret;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-using ZENRIVAN.General.ComFramework.Mementos;
 using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Tools.MouseTools;
 using ZENRIVAN.General.WinFramework.Applications.Commands;

@@ -166,7 +166,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
                 // Line 생성
                 ZENRIVAN.Solution.Common.Framework.Configurations.GanttCharts.IcNewPlanColorSection newPlanColorSection = ZENRIVAN.Solution.Common.Framework.Configurations.CcConfigurationUtil.GanttChart.NewPlanColorSection;
                 ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPanels.InBarBodyPanel panel = (ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarPanels.InBarBodyPanel)(argPanel);
-                ZENRIVAN.General.WinFramework.Drawings.Shapes.Lines.IgLine newLine = new ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes.CnLine();
+                ZENRIVAN.General.WinFramework.Drawings.Shapes.Lines.IgLine newLine = new ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMouseTools.AddLinkMouseTools.CnLine();
                 // Start and end begin at the same grid point, so the line has zero length until
                 // the first drag event moves its end.
                 System.Drawing.PointF downPoint = (System.Drawing.PointF)(argPanel.ConvertPointToGrid(argMouseEventArgs.Location));
@@ -260,9 +260,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
         protected override ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions ExecuteCommandCore(
             System.String key)
         {
-            // Unknown keys keep CONTINUE and are only logged, so an unhandled key never stops the
+            // Unknown keys keep None and are only logged, so an unhandled key never stops the
             // chain.
-            ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions result = ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions.CONTINUE;
+            ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions result = ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions.None;
 
             // Key
             switch (key)
@@ -323,13 +323,12 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
             // command reads DownPlan and UpPlan from it.
             ZENRIVAN.General.WinFramework.Applications.Commands.EgCommandResult commandResult = ZENRIVAN.General.WinFramework.Applications.Commands.CgCommandManager.Global.Execute(commandRequest);
 
-            ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions result = ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions.CONTINUE;
+            ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions result = ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions.None;
 
-            // Only FAIL stops further handling and skips the default; every other result lets
-            // handling continue.
-            if (commandResult == ZENRIVAN.General.WinFramework.Applications.Commands.EgCommandResult.FAIL)
+            // Every result, Failed included, returns None: the owning form has nothing to act on.
+            if (commandResult == ZENRIVAN.General.WinFramework.Applications.Commands.EgCommandResult.Failed)
             {
-                result = ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions.STOP_CONTINUE_SKIP_DEFAULT;
+                result = ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms.EgActions.None;
             }
             return result;
         }

@@ -314,11 +314,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
         protected override EgActions ExecuteCommandCore(string key)
         {
             #region アポイント
-            EgActions ret0 = EgActions.Nothing;
+            EgActions ret0 = EgActions.None;
             #endregion
 
-            // Unknown keys are logged and return Nothing, so the caller neither redraws nor
-            // resizes.
+            // Unknown keys are logged and return None, so the owning form has nothing to
+            // update.
             switch (key)
             {
             case("GANTT_CHART_COMMAND_KEY_MOVE_PLAN"):
@@ -409,14 +409,14 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
 
             #region 戻り値を取得
             // 戻り値を取得
-            EgActions ret0 = EgActions.Nothing;
+            EgActions ret0 = EgActions.None;
 
             // 更新された場合は、レイアウト更新
-            if (result0 == EgCommandResult.Process)
+            if (result0 == EgCommandResult.Succeeded)
             {
-                // The move runs as an undoable command. Only a processed result asks for both
-                // redraw and resize; a cancelled move returns Nothing.
-                ret0 = EgActions.Redraw | EgActions.Resize;
+                // The move runs as an undoable command. Only a succeeded result asks the form to
+                // update its menus (Undo/Redo); a cancelled move returns None.
+                ret0 = EgActions.UpdateStripItems;
             }
             #endregion
             return ret0;

@@ -12,7 +12,6 @@ using ZENRIVAN.General.WinFramework.Tools.MouseTools;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinFramework.Devices.Mouses;
 using ZENRIVAN.General.WinFramework.Drawings.Shapes.Lines;
-using ZENRIVAN.General.ComFramework.SubClasses.Wrappers;
 using ZENRIVAN.General.ComFramework.SubClasses.Systems;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
@@ -22,7 +21,6 @@ using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ResizePla
 using ZENRIVAN.General.WinGridControl.RowColumns.Rows;
 using ZENRIVAN.General.WinGridControl.Panels;
 using FrameworkUtil = ZENRIVAN.General.ComFramework.Utils;
-using GridUtil = ZENRIVAN.General.WinGridControl.Utils;
 using WinUtil = ZENRIVAN.General.WinFramework.Devices.Mouses;
 
 namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMouseTools.ResizePlanRightMouseTools
@@ -89,10 +87,10 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
             IgGridPanel panel = null;
             MouseEventArgs args = null;
             InBarGridMouseToolArgs toolArgs = null;
-            this.GetArgument(mouseRequest, out panel, out args, out toolArgs);
+            this.GetArgument(mouseRequest, ref panel, ref args, ref toolArgs);
 
             // EXECUTANT
-            IgCommandExecutant executant = mouseRequest.Executant;
+            Control executant = mouseRequest.Executant;
             // The horizontal resize cursor appears as soon as a press is held, before any
             // movement.
             executant.Cursor = Cursors.SizeWE;
@@ -106,7 +104,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
             IgGridPanel panel = null;
             MouseEventArgs args = null;
             InBarGridMouseToolArgs toolArgs = null;
-            this.GetArgument(mouseRequest, out panel, out args, out toolArgs);
+            this.GetArgument(mouseRequest, ref panel, ref args, ref toolArgs);
 
             // Only a left-button press records the cell and plan; for other buttons they keep
             // earlier values.
@@ -126,7 +124,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
             IgGridPanel panel = null;
             MouseEventArgs args = null;
             InBarGridMouseToolArgs toolArgs = null;
-            this.GetArgument(mouseRequest, out panel, out args, out toolArgs);
+            this.GetArgument(mouseRequest, ref panel, ref args, ref toolArgs);
 
             if (CgMouseUtil.IsLeftButton(args.Button))
             {
@@ -162,7 +160,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
             IgGridPanel panel = null;
             MouseEventArgs args = null;
             InBarGridMouseToolArgs toolArgs = null;
-            this.GetArgument(mouseRequest, out panel, out args, out toolArgs);
+            this.GetArgument(mouseRequest, ref panel, ref args, ref toolArgs);
 
             if (CgMouseUtil.IsLeftButton(args.Button))
             {
@@ -241,11 +239,12 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
             EgCommandResult commandResult = CgCommandManager.Global.Execute(request);
 
             EgActions result = EgActions.None;
-            // Only a Changed result reports a change; every other result is treated as no action.
-            if (commandResult == EgCommandResult.Changed)
+            // Only a Succeeded result asks the form to update its menus; every other result is
+            // treated as no action.
+            if (commandResult == EgCommandResult.Succeeded)
             {
                 // 실제 작업이 이루어진 경우
-                result = EgActions.Change;
+                result = EgActions.UpdateStripItems;
             }
 
             return result;

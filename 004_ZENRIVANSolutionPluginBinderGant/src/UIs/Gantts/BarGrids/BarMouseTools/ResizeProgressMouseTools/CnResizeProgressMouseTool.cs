@@ -7,16 +7,13 @@ using ZENRIVAN.General.ComFramework.Utils;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
 using ZENRIVAN.General.WinFramework.Devices.Mouses;
 using ZENRIVAN.General.WinFramework.Drawings.Shapes;
-using ZENRIVAN.General.WinFramework.SubClasses.Collections.Generic;
 using ZENRIVAN.General.WinFramework.Tools.MouseTools;
-using ZENRIVAN.General.WinFramework.SubClasses.Commands;
 using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinGridControl.Cells;
 using ZENRIVAN.General.WinGridControl.MouseTools;
 using ZENRIVAN.General.WinGridControl.Panels;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ResizeProgressCommands;
-using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Resources;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarCells;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
@@ -186,7 +183,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
 		/// <param name="key">명령 키입니다.</param>
 		protected override EgActions ExecuteCommandCore(string key)
 		{
-			EgActions retValue = EgActions.Pass;
+			EgActions retValue = EgActions.None;
 
 			switch ( key )
 			{
@@ -240,14 +237,13 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
 			EgCommandResult commandResult = CgCommandManager.Global.Execute(request);
 
 			// 명령 실행 결과를 확인합니다.
-			EgActions actions = EgActions.Pass;
+			EgActions actions = EgActions.None;
 
-			// Only Failure cancels; every other result, success included, lets the mouse tool
-			// continue.
+			// Every result, Failed included, gives None.
 			switch ( commandResult )
 			{
-				case EgCommandResult.Failure:
-					actions = EgActions.Cancel;
+				case EgCommandResult.Failed:
+					actions = EgActions.None;
 					break;
 			}
 

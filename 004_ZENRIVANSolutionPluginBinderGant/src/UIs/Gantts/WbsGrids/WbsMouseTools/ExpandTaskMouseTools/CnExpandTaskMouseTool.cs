@@ -9,7 +9,6 @@ using ZENRIVAN.General.WinFramework.SubClasses.Systems.Windows.Forms;
 using ZENRIVAN.General.WinFramework.Tools.MouseTools;
 using ZENRIVAN.General.WinGridControl.MouseTools;
 using ZENRIVAN.General.WinGridControl.Panels;
-using ZENRIVAN.General.WinGridControl.Utils;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ExpandTaskCommands;
 using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsCells;
@@ -94,14 +93,14 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsMous
 
 		protected override EgActions ExecuteCommandCore(string key)
 		{
-			EgActions actions = EgActions.ValidExecution;
+			EgActions actions = EgActions.None;
 			switch (key)
 			{
 				case "GANTT_CHART_COMMAND_KEY_EXPAND_TASK":
 					actions = this.ExecuteExpandTaskCommand();
 					break;
 				default:
-					// An unknown key is only logged and still returns ValidExecution.
+					// An unknown key is only logged and still returns None.
 					CgDebugUtil.WriteUnhandledCase(this, 
 						"ExecuteCommandCore()", key);
 					break;
@@ -132,11 +131,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsMous
 			IgCommandRequest request = new CgCommandRequest(this.OwnerGanttChart, 
 				providerType, commandType, false, commandArgs);
 			EgCommandResult result = CgCommandManager.Global.Execute(request);
-			EgActions actions = EgActions.ValidExecution;
-			// Only a rejected command counts as invalid; every other result is reported as valid.
-			if(result == EgCommandResult.Rejected)
+			EgActions actions = EgActions.None;
+			// Every result, Failed included, is reported as None.
+			if(result == EgCommandResult.Failed)
 			{
-				actions = EgActions.InvalidExecution;
+				actions = EgActions.None;
 			}
 
 			return actions;

@@ -1,0 +1,11 @@
+using ZENRIVAN.General.WinGridControl.RowColumns.Rows;
+
+namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarRows
+{
+    /// <summary>
+    /// バーグリッドの行のインターフェースです。
+    /// </summary>
+    public interface InBarRow : IgRow
+    {
+    }
+}
