@@ -1,25 +1,14 @@
 using System;
 using System.Windows.Forms;
 
-using ZENRIVAN.General.Framework.Commons.CommandLines;
-using ZENRIVAN.General.Framework.Commons.Files;
-using ZENRIVAN.General.Framework.Commons.Reflections;
-using ZENRIVAN.General.Framework.Controls.Forms;
-using ZENRIVAN.General.Framework.Enums;
-using ZENRIVAN.General.Framework.Exceptions;
-using ZENRIVAN.General.Framework.Pdf;
 using ZENRIVAN.General.WinFramework.Applications.Controllers;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.General.WinFramework.Applications.Forms;
 using ZENRIVAN.General.WinFramework.Applications.Prints;
-using ZENRIVAN.General.WinFramework.Applications.SplashShowers;
 using ZENRIVAN.Solution.Common.Framework.Applications.Controllers;
 using ZENRIVAN.Solution.Common.Framework.Applications.Informations;
 using ZENRIVAN.Solution.Common.Framework.Applications.Licenses;
-using ZENRIVAN.Solution.Common.Framework.Controls.UIs.Dialogs;
 using ZENRIVAN.Solution.Common.Framework.Utils;
-using ZENRIVAN.Solution.Common.Framework.Utils.Loggings;
-using ZENRIVAN.Solution.Common.Framework.Utils.Loggings.UIs.Dialogs;
 using ZENRIVAN.Solution.Project.ProjectBinder.Applications.Controllers;
 
 namespace ZENRIVAN.Solution.Project.ProjectBinder

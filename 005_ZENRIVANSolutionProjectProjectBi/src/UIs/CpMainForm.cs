@@ -191,9 +191,9 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
         {
             get
             {
-                // This is a shorthand for the binder palette hosted inside the palette control.
-                // Most File commands are forwarded to it.
-                return _pltPalette.BinderPalette;
+                // The palette control is the binder palette itself. Most File commands are
+                // forwarded to it.
+                return _pltPalette;
             }
         }
 
@@ -351,7 +351,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
         {
             // Commands handled here by forwarding to the palette, and unknown keys, all return
             // this initial value.
-            EgActions result = EgActions.Initialized;
+            EgActions result = EgActions.None;
 
             // The key is the Name of the clicked item, so renaming a menu or toolbar item in the
             // designer silently sends it to the default case.
@@ -501,7 +501,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
             default:
                 const string M_METHOD = "ExecuteCommandCore()";
                 // Keys without a case are only logged. No exception is raised and the result stays
-                // Initialized.
+                // None.
                 CgDebugUtil.WriteUnhandledCase(this, M_METHOD, key);
                 break;
             }
@@ -861,7 +861,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
             _tsmiViewToolBar.Checked = !isVisibled;
             _tsStandard.Visible = !isVisibled;
 
-            return EgActions.Initialized;
+            return EgActions.None;
         }
 
         /// <summary>
@@ -876,7 +876,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
             _tsmiViewStatusBar.Checked = !isVisibled;
             _ssMain.Visible = !isVisibled;
 
-            return EgActions.Initialized;
+            return EgActions.None;
         }
 
         #endregion Method
@@ -1001,7 +1001,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
             this._tspRight = new System.Windows.Forms.ToolStripPanel();
             this._tspTop = new System.Windows.Forms.ToolStripPanel();
             this._pnlPalette = new System.Windows.Forms.Panel();
-            this._pltPalette = new ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes.CpPalette();
+            this._pltPalette = new ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes.CpBinderPalette();
             this._splPalette = new System.Windows.Forms.Splitter();
             this._pnlMdiTabContainer = new System.Windows.Forms.Panel();
             this._pnlMdiTab = new System.Windows.Forms.Panel();
@@ -2062,7 +2062,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
         private System.Windows.Forms.ToolStripStatusLabel _tsslMessage;
         private System.Windows.Forms.ToolStripProgressBar _tspbProgress;
         private System.Windows.Forms.ToolStripStatusLabel _tsssDummy1;
-        private Palettes.CpPalette _pltPalette;
+        private Palettes.CpBinderPalette _pltPalette;
         private System.Windows.Forms.ToolStripStatusLabel _tsssDummy2;
         private System.Windows.Forms.ToolStripMenuItem _tsmiFileCloseBinder;
         private System.Windows.Forms.ToolStripMenuItem _tsmiFileAddItem;

@@ -1,7 +1,3 @@
-using ZENRIVAN.General.Framework.Commons.Databases;
-using ZENRIVAN.General.Framework.Commons.Files;
-using ZENRIVAN.General.Framework.Pdf;
-using ZENRIVAN.General.Framework.Resources;
 using ZENRIVAN.General.WinFramework.Applications.Commands;
 using ZENRIVAN.General.WinFramework.Applications.Documents;
 using ZENRIVAN.General.WinFramework.Applications.Forms;

@@ -892,14 +892,9 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             EgDragKeyState key = CgDragUtil.GetDragKeyState(keyState);
             switch (key)
             {
-                // Any key state that includes the left or middle button means a move. Every other
-                // state that GetDragKeyState reports, including the right button alone, gives
-                // None.
-                case EgDragKeyState.LeftButton:
-                case EgDragKeyState.MiddleButton:
-                case EgDragKeyState.LeftMiddleButton:
-                case EgDragKeyState.LeftRightButton:
-                case EgDragKeyState.LeftMiddleRightButton:
+                // A plain drag (no modifier key; the drag starts with the left button only) means
+                // a move. Every other state that GetDragKeyState reports gives None.
+                case EgDragKeyState.None:
                     {
                         effect = DragDropEffects.Move;
                         break;
@@ -922,7 +917,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
         }
         protected override EgActions ExecuteCommandCore(String key)
         {
-            EgActions action = EgActions.Nothing;
+            EgActions action = EgActions.None;
             switch (key)
             {
                 case "_tsmiFileNewBinder":
@@ -1029,7 +1024,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                     }
                 case "PALETTE_COMMAND_KEY_SELECTED_NODE_CHANGE":
                     {
-                        action = EgActions.Update;
+                        action = EgActions.UpdateStripItems;
                         break;
                     }
                 case "PALETTE_COMMAND_KEY_SHOW_FILE_ITEM_FORM":
@@ -1039,14 +1034,14 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                     }
                 case "MDI_MAIN_COMMAND_FORM_CLOSING":
                     {
-                        // When the main form closes, the binder is saved. The action stays Nothing
+                        // When the main form closes, the binder is saved. The action stays None
                         // because the form is going away.
                         Operator.SaveAllNode();
                         break;
                     }
                 default:
                     {
-                        // Unknown keys are logged and return Nothing, so a new menu item must be
+                        // Unknown keys are logged and return None, so a new menu item must be
                         // given a case here.
                         String message = "ExecuteCommandCore()";
                         CgDebugUtil.WriteUnhandledCase(this, message, key);
@@ -1054,6 +1049,18 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                     }
             }
             return action;
+        }
+        private void InitializeUserControl()
+        {
+            // The operator comes first: every create and save asks it whether the path is
+            // already in the binder. The designer's sample nodes are cleared before the 32-bit
+            // image lists are made.
+            CreateBinderTreeViewOperator();
+            _pathValidationHandler = new PathValidationHandler(Operator.IsNotExistsNode);
+            Operator.ClearTreeView();
+            CreateTreeImageList();
+            CreateDragImageList();
+            return;
         }
         private void InitializeInstance()
         {
@@ -1252,8 +1259,8 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IgDocument document = null;
             IgDocumentManager dm = CgDocumentManager.Global;
             EgDocumentResult result = dm.Create(out document, request);
-            EgActions action = EgActions.Nothing;
-            if (result == EgDocumentResult.Continue)
+            EgActions action = EgActions.None;
+            if (result == EgDocumentResult.Succeeded)
             {
                 // The old tree and its images are discarded only after creation succeeds. If the
                 // user cancels, the current binder stays as it is.
@@ -1261,7 +1268,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                 ClearTreeImageList();
                 IcBinderDocument binderDocument = document as IcBinderDocument;
                 Operator.AddBinderNode(binderDocument, false);
-                action = EgActions.Update;
+                action = EgActions.UpdateStripItems;
             }
             return action;
         }
@@ -1275,14 +1282,14 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IgDocumentRequest request = new CgDocumentRequest(type, false);
             IgDocument document = null;
             EgDocumentResult result = dm.Load(out document, request);
-            EgActions action = EgActions.Nothing;
-            if (result == EgDocumentResult.Continue)
+            EgActions action = EgActions.None;
+            if (result == EgDocumentResult.Succeeded)
             {
                 Operator.ClearTreeView();
                 ClearTreeImageList();
                 IcBinderDocument binderDocument = document as IcBinderDocument;
                 Operator.AddBinderNode(binderDocument, true);
-                action = EgActions.Update;
+                action = EgActions.UpdateStripItems;
             }
             return action;
         }
@@ -1296,13 +1303,13 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IgDocument document = null;
             IgDocumentManager dm = CgDocumentManager.Global;
             EgDocumentResult result = dm.Create(out document, request);
-            EgActions action = EgActions.Nothing;
-            if (result == EgDocumentResult.Continue)
+            EgActions action = EgActions.None;
+            if (result == EgDocumentResult.Succeeded)
             {
                 IcProjectDocument projectDocument = document as IcProjectDocument;
                 Operator.AddProjectNode(binderNode, projectDocument);
                 Operator.SaveAllNode();
-                action = EgActions.Update;
+                action = EgActions.UpdateStripItems;
             }
             return action;
         }
@@ -1315,13 +1322,13 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IgDocument document = null;
             IgDocumentManager dm = CgDocumentManager.Global;
             EgDocumentResult result = dm.Load(out document, request);
-            EgActions action = EgActions.Nothing;
-            if (result == EgDocumentResult.Continue)
+            EgActions action = EgActions.None;
+            if (result == EgDocumentResult.Succeeded)
             {
                 IcProjectDocument projectDocument = document as IcProjectDocument;
                 Operator.AddProjectNode(binderNode, projectDocument);
                 Operator.SaveAllNode();
-                action = EgActions.Update;
+                action = EgActions.UpdateStripItems;
             }
             return action;
         }
@@ -1330,32 +1337,32 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IcProjectNode node = Operator.SelectedProjectNode;
             Operator.RemoveNode(node);
             Operator.SaveAllNode();
-            return EgActions.Update;
+            return EgActions.UpdateStripItems;
         }
         private EgActions ExecuteAddIndexItemCommand()
         {
             IcItemContainerNode itemContainerNode = Operator.SelectedItemContainerNode;
             Operator.AddIndexItemNode(itemContainerNode);
             Operator.SaveAllNode();
-            return EgActions.Update;
+            return EgActions.UpdateStripItems;
         }
         private EgActions ExecuteAddExternalFileItemCommand()
         {
-            EgActions action = EgActions.Nothing;
+            EgActions action = EgActions.None;
             IcItemContainerNode node = Operator.SelectedItemContainerNode;
             String path = ShowOpenExternalFileDialog(node);
             // If the dialog is cancelled or returns an invalid path, nothing changes.
             if (CgFileUtil.IsValidPath(path) == true)
             {
                 // A path already present in the same project is not added twice, and the command
-                // then returns Nothing.
+                // then returns None.
                 bool add = Operator.IsNotExistsNode(node.ProjectNode, path);
                 if (add == true)
                 {
-                    EcDocumentId documentId = EcDocumentId.ExternalFileItemDocument;
+                    EcDocumentId documentId = EcDocumentId.External;
                     Operator.AddFileItemNode(node, documentId, path);
                     Operator.SaveAllNode();
-                    action = EgActions.Update;
+                    action = EgActions.UpdateStripItems;
                 }
             }
             return action;
@@ -1363,29 +1370,29 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
         private EgActions ExecuteAddNewGanttChartCommand()
         {
             IcItemContainerNode node = Operator.SelectedItemContainerNode;
-            EcDocumentId documentId = EcDocumentId.GanttChartDocument;
+            EcDocumentId documentId = EcDocumentId.GanttChart;
             Type type = CcDocumentUtil.GetTypeInfo(documentId).DocumentType;
             String directory = node.ProjectNode.DocumentDirectory;
             IgDocumentRequest request = new CgDocumentRequest(type, directory, PathValidationHandler, false);
             IgDocumentManager dm = CgDocumentManager.Global;
             IgDocument document = null;
             EgDocumentResult result = dm.Create(out document, request);
-            EgActions action = EgActions.Nothing;
-            if (result == EgDocumentResult.Continue)
+            EgActions action = EgActions.None;
+            if (result == EgDocumentResult.Succeeded)
             {
                 // The tree keeps only the document path. The created document is disposed once its
                 // path has been recorded and saved.
                 Operator.AddFileItemNode(node, documentId, document.Path);
                 Operator.SaveAllNode();
                 document.Dispose();
-                action = EgActions.Update;
+                action = EgActions.UpdateStripItems;
             }
             return action;
         }
         private EgActions ExecuteAddExistingGanttChartCommand()
         {
             IcItemContainerNode node = Operator.SelectedItemContainerNode;
-            EcDocumentId documentId = EcDocumentId.GanttChartDocument;
+            EcDocumentId documentId = EcDocumentId.GanttChart;
             Type type = CcDocumentUtil.GetTypeInfo(documentId).DocumentType;
             String directory = node.ProjectNode.DocumentDirectory;
             // Loading an existing chart passes no path validation handler, unlike the commands
@@ -1394,8 +1401,8 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IgDocument document = null;
             IgDocumentManager dm = CgDocumentManager.Global;
             EgDocumentResult result = dm.Load(out document, request);
-            EgActions action = EgActions.Nothing;
-            if (result == EgDocumentResult.Continue)
+            EgActions action = EgActions.None;
+            if (result == EgDocumentResult.Succeeded)
             {
                 // As with external files, a chart already listed in the project is not added
                 // again.
@@ -1405,7 +1412,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                     Operator.AddFileItemNode(node, documentId, document.Path);
                     Operator.SaveAllNode();
                     document.Dispose();
-                    action = EgActions.Update;
+                    action = EgActions.UpdateStripItems;
                 }
             }
             return action;
@@ -1415,14 +1422,14 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IcItemNode node = Operator.SelectedItemNode;
             Operator.RemoveNode(node);
             Operator.SaveAllNode();
-            return EgActions.Update;
+            return EgActions.UpdateStripItems;
         }
         private EgActions ExecuteCloseBinderCommand()
         {
             Operator.SaveAllNode();
             Operator.ClearTreeView();
             ClearTreeImageList();
-            return EgActions.Update;
+            return EgActions.UpdateStripItems;
         }
         private EgActions ExecuteSaveAsCommand()
         {
@@ -1440,14 +1447,14 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                 }
                 Operator.SaveAllNode();
             }
-            return EgActions.Update;
+            return EgActions.UpdateStripItems;
         }
         private EgActions ExecuteDuplicateFileItemCommand()
         {
             IcFileItemNode node = Operator.SelectedFileItemNode;
             String sourcePath = node.DocumentPath;
             String destinationPath = node.DuplicateDocumentPath;
-            EgActions action = EgActions.Nothing;
+            EgActions action = EgActions.None;
             // The node is added only if the copy succeeds. On failure, the error names the source
             // path.
             bool isExist = CgFileUtil.Copy(sourcePath, destinationPath, false);
@@ -1457,7 +1464,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                 EcDocumentId documentId = node.DocumentId;
                 Operator.AddFileItemNode(itemContainerNode, documentId, destinationPath);
                 Operator.SaveAllNode();
-                action = EgActions.Update;
+                action = EgActions.UpdateStripItems;
             }
             else
             {
@@ -1473,7 +1480,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             String message = "以下のファイルは完全に削除されます。\r\n\r\n{0}\r\n\r\n完全削除してもよろしいですか？";
             // Deleting removes the file from disk, so it asks first. Only Yes proceeds.
             DialogResult dr = Operator.ShowConfirmation(message, path);
-            EgActions action = EgActions.Nothing;
+            EgActions action = EgActions.None;
             if (dr == DialogResult.Yes)
             {
                 bool success = CgFileUtil.Delete(path);
@@ -1483,7 +1490,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                     // both the tree and the disk unchanged.
                     Operator.RemoveNode(node);
                     Operator.SaveAllNode();
-                    action = EgActions.Update;
+                    action = EgActions.UpdateStripItems;
                 }
                 else
                 {
@@ -1497,17 +1504,17 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
         {
             IcBinderPaletteNode node = Operator.SelectedNode;
             Operator.BeginRenameNode(node);
-            return EgActions.Update;
+            return EgActions.UpdateStripItems;
         }
         private EgActions ExecuteEndRenameCommand()
         {
             IcBinderPaletteNode node = Operator.SelectedNode;
             Operator.EndRenameNode(node);
-            return EgActions.Update;
+            return EgActions.UpdateStripItems;
         }
         private EgActions ExecuteShowFileItemFormCommand()
         {
-            EgActions action = EgActions.Nothing;
+            EgActions action = EgActions.None;
             if (Operator.IsSelectedFileItemNode == true)
             {
                 IcFileItemNode node = Operator.SelectedFileItemNode;
@@ -1520,7 +1527,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                     node = showedNode;
                 }
                 node.ShowFileItemForm();
-                action = EgActions.Update;
+                action = EgActions.UpdateStripItems;
             }
             return action;
         }
@@ -1544,13 +1551,13 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             IgCommandManager commandManager = CgCommandManager.Global;
             EgCommandResult result = commandManager.Execute(request);
             // A confirmed property change can rename the project, so the binder is saved.
-            if (result == EgCommandResult.Continue)
+            if (result == EgCommandResult.Succeeded)
             {
                 // プロジェクト名が変更される場合がある
                 Operator.SaveAllNode();
             }
 
-            return EgActions.Nothing;
+            return EgActions.None;
         }
 
     }
