@@ -94,6 +94,8 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 				//Redo スタックを削除
 				this.RemoveRedo(executant);
 			}
+			//実行者のフォームに文書の変更を通知
+			this.NotifyExecutant(executant);
 		}
 
 		/// <summary>
@@ -177,6 +179,11 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 
 				//Undo を実行して結果を取得
 				result = lastCommand.Undo();
+				//成功した場合は実行者のフォームに文書の変更を通知
+				if (result == Commands.EgCommandResult.Succeeded)
+				{
+					this.NotifyExecutant(executant);
+				}
 			}
 			return result;
 		}
@@ -258,6 +265,11 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 				
 				//Redo を実行して結果を取得
 				result = lastCommand.Redo();
+				//成功した場合は実行者のフォームに文書の変更を通知
+				if (result == Commands.EgCommandResult.Succeeded)
+				{
+					this.NotifyExecutant(executant);
+				}
 			}
 			return result;
 		}
@@ -356,6 +368,22 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 			return Utils.CgControlUtil.GetOwnerForm(executant);
 		}
 
+		/// <summary>
+		/// 実行者のフォームに、文書が変更されたこととストリップの更新を通知します。
+		/// </summary>
+		/// <param name="executant">実行者 (フォーム以外はオーナーのフォーム、それ以外は null)</param>
+		protected void NotifyExecutant(object executant)
+		{
+			// An executed, undone or redone command has changed the form's documents: the form
+			// marks them modified and refreshes its strips (Undo/Redo). A form that does not
+			// execute commands, or no form at all, is left alone.
+			SubClasses.Systems.Windows.Forms.IgCommandExecutable executable =
+				this.GetExecutant(executant) as SubClasses.Systems.Windows.Forms.IgCommandExecutable;
+			if (!ComFramework.Utils.CgInstanceUtil.IsNull(executable))
+			{
+				executable.ExecuteAction(SubClasses.Systems.Windows.Forms.EgActions.MD_USI);
+			}
+		}
 		/// <summary>
 		/// Undo の実行者が存在する場合は true。存在しない場合は false。
 		/// </summary>

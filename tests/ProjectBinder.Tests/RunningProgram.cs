@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZENRIVAN.Solution.Project.ProjectBinder;
+using ZENRIVAN.Solution.Project.ProjectBinder.UIs;
+
+namespace ProjectBinder.Tests
+{
+	/// <summary>
+	/// The program as it starts: CpEntryPoint.Main (licence check, splash, initializer with CpRegister, main form)
+	/// runs once on its own UI thread; tests act on its forms through Invoke, as a user's clicks would.
+	/// </summary>
+	public sealed class RunningProgram
+	{
+		private static readonly Lazy<RunningProgram> _instance = new Lazy<RunningProgram>(() => new RunningProgram());
+
+		public static RunningProgram Instance { get { return _instance.Value; } }
+
+		public CpMainForm MainForm { get; private set; }
+
+		private RunningProgram()
+		{
+			var thread = new Thread(CpEntryPoint.Main) { IsBackground = true, Name = "ProjectBinder UI" };
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			MainForm = (CpMainForm)WaitFor(() => Application.OpenForms.OfType<CpMainForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible), 120);
+		}
+
+		/// <summary>Runs f on the UI thread and returns its result.</summary>
+		public T Run<T>(Func<T> f)
+		{
+			return (T)MainForm.Invoke(f);
+		}
+
+		/// <summary>Runs a on the UI thread.</summary>
+		public void Run(Action a)
+		{
+			MainForm.Invoke(a);
+		}
+
+		/// <summary>Starts a on the UI thread without waiting (for commands that open a modal dialog).</summary>
+		public IAsyncResult Post(Action a)
+		{
+			return MainForm.BeginInvoke(a);
+		}
+
+		/// <summary>Waits for an open form of type T (a dialog the program opened).</summary>
+		public T WaitForForm<T>(int seconds = 30) where T : Form
+		{
+			return (T)WaitFor(() => Run(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)), seconds);
+		}
+
+		/// <summary>Clicks a main-window command by its item name, as the menu does.</summary>
+		public void Command(string key)
+		{
+			Run(() => MainForm.ExecuteCommand(key));
+		}
+
+		/// <summary>The first control of type T below root.</summary>
+		public static T Find<T>(Control root) where T : Control
+		{
+			foreach (Control child in root.Controls)
+			{
+				T found = child as T ?? Find<T>(child);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
+		}
+
+		public static object WaitFor(Func<object> probe, int seconds)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (DateTime.Now < end)
+			{
+				object found = probe();
+				if (found != null)
+				{
+					return found;
+				}
+				Thread.Sleep(100);
+			}
+			throw new TimeoutException("not found in " + seconds + " s");
+		}
+	}
+
+	[CollectionDefinition("program")]
+	public class ProgramCollection
+	{
+	}
+}
