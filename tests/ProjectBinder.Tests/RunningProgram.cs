@@ -20,12 +20,21 @@ namespace ProjectBinder.Tests
 
 		public CpMainForm MainForm { get; private set; }
 
+		private readonly Thread _thread;
+
 		private RunningProgram()
 		{
-			var thread = new Thread(CpEntryPoint.Main) { IsBackground = true, Name = "ProjectBinder UI" };
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
+			_thread = new Thread(CpEntryPoint.Main) { IsBackground = true, Name = "ProjectBinder UI" };
+			_thread.SetApartmentState(ApartmentState.STA);
+			_thread.Start();
 			MainForm = (CpMainForm)WaitFor(() => Application.OpenForms.OfType<CpMainForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible), 120);
+		}
+
+		public static bool IsStarted { get { return _instance.IsValueCreated; } }
+
+		public void Join(int seconds)
+		{
+			_thread.Join(seconds * 1000);
 		}
 
 		/// <summary>Runs f on the UI thread and returns its result.</summary>
@@ -88,8 +97,21 @@ namespace ProjectBinder.Tests
 		}
 	}
 
+	/// <summary>Ends the program's message loop after the last test, so the test host does not abort a live UI thread.</summary>
+	public sealed class ProgramShutdown : IDisposable
+	{
+		public void Dispose()
+		{
+			if (RunningProgram.IsStarted)
+			{
+				RunningProgram.Instance.Post(Application.ExitThread);
+				RunningProgram.Instance.Join(30);
+			}
+		}
+	}
+
 	[CollectionDefinition("program")]
-	public class ProgramCollection
+	public class ProgramCollection : ICollectionFixture<ProgramShutdown>
 	{
 	}
 }
