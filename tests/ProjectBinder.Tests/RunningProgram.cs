@@ -24,6 +24,9 @@ namespace ProjectBinder.Tests
 
 		private RunningProgram()
 		{
+			// A new user's configuration folder for every test run: the program keeps its window place and
+			// options there at exit, and the tests start from the defaults, as on a new machine.
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", TestPaths.NewFolder());
 			_thread = new Thread(CpEntryPoint.Main) { IsBackground = true, Name = "ProjectBinder UI" };
 			_thread.SetApartmentState(ApartmentState.STA);
 			_thread.Start();

@@ -466,6 +466,10 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
                 result = ExecuteStatusBarCommand();
                 break;
 
+            case "_tsmiViewFolderView":
+                ZENRIVAN.General.WinFramework.Applications.Commands.CgCommandManager.Global.Execute(new ZENRIVAN.General.WinFramework.Applications.Commands.CgCommandRequest(this, typeof(ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Commands.CnFolderViewCommandProvider), typeof(ZENRIVAN.Solution.Plugin.Personal.FolderView.Applications.Commands.ShowFolderViewFormCommands.CnShowFolderViewFormCommand), false));
+                break;
+
             case "_tsmiWindowCascade":
                 result = ExecuteCascadeCommand();
                 break;
@@ -947,6 +951,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
             this._tsmiView = new System.Windows.Forms.ToolStripMenuItem();
             this._tsmiViewToolBar = new System.Windows.Forms.ToolStripMenuItem();
             this._tsmiViewStatusBar = new System.Windows.Forms.ToolStripMenuItem();
+            this._tsmiViewFolderView = new System.Windows.Forms.ToolStripMenuItem();
             this._tsmiProject = new System.Windows.Forms.ToolStripMenuItem();
             this._tsmiProjectProperty = new System.Windows.Forms.ToolStripMenuItem();
             this._tsmiTool = new System.Windows.Forms.ToolStripMenuItem();
@@ -1384,7 +1389,8 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
             // 
             this._tsmiView.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this._tsmiViewToolBar,
-            this._tsmiViewStatusBar});
+            this._tsmiViewStatusBar,
+            this._tsmiViewFolderView});
             this._tsmiView.Name = "_tsmiView";
             this._tsmiView.Size = new System.Drawing.Size(62, 22);
             this._tsmiView.Text = "表示(V)";
@@ -1406,6 +1412,13 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
             this._tsmiViewStatusBar.Size = new System.Drawing.Size(178, 22);
             this._tsmiViewStatusBar.Text = "ステータスバー(&S)";
             this._tsmiViewStatusBar.Click += new System.EventHandler(this._msMenuItem_Click);
+            // 
+            // _tsmiViewFolderView
+            // 
+            this._tsmiViewFolderView.Name = "_tsmiViewFolderView";
+            this._tsmiViewFolderView.Size = new System.Drawing.Size(178, 22);
+            this._tsmiViewFolderView.Text = "フォルダビュー(&F)";
+            this._tsmiViewFolderView.Click += new System.EventHandler(this._msMenuItem_Click);
             // 
             // _tsmiProject
             // 
@@ -2027,6 +2040,7 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs
         private System.Windows.Forms.ToolStripMenuItem _tsmiFileExit;
         private System.Windows.Forms.ToolStripMenuItem _tsmiViewToolBar;
         private System.Windows.Forms.ToolStripMenuItem _tsmiViewStatusBar;
+        private System.Windows.Forms.ToolStripMenuItem _tsmiViewFolderView;
         private System.Windows.Forms.ToolStripMenuItem _tsmiFileClose;
         private System.Windows.Forms.ToolStripMenuItem _tsmiFileSave;
         private System.Windows.Forms.ToolStripMenuItem _tsmiFileSaveAs;

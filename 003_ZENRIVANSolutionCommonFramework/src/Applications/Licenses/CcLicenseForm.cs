@@ -301,10 +301,10 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Licenses {
 		/// <param name="e">イベント引数</param>
 		private void _btnOk_Click(
 				object sender, EventArgs e) {
-			// DialogResult must be set before Close, because FormClosing checks it to decide
-			// whether to validate and save.
+			// Setting DialogResult closes the modal dialog and FormClosing checks it to decide
+			// whether to validate and save. No extra Close: under Mono it ends the dialog even
+			// when FormClosing cancels for a wrong key.
 			this.DialogResult = DialogResult.OK;
-			this.Close();
 		}
 
 		/// <summary>

@@ -842,7 +842,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Forms
                 case EnUpdateMode.Initialize:
                     SetupPrintArgs();
                     // ガントチャートの構築後に、プロジェクトの休日とオプションの線種を反映します。
-                    GanttChart.BarGrid.UpdateHolidays();
+                    // 休日はプロジェクトのノードが設定されてから（表示の完了後に）反映します。
+                    BeginInvoke(new MethodInvoker(GanttChart.BarGrid.UpdateHolidays));
                     GanttChart.BarGrid.UpdateLineStyle();
                     break;
 

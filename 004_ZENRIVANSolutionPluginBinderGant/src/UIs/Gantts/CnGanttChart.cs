@@ -667,6 +667,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts
                 // commands do.
                 action = EgActions.UpdateStripItems;
             }
+            else if (result == EgCommandResult.Succeeded)
+            {
+                // The period change is not recorded for undo, so the chart is marked modified here.
+                action = EgActions.MD_USI;
+            }
 
             return action;
         }

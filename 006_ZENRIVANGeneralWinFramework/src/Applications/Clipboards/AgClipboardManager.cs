@@ -30,14 +30,15 @@ namespace ZENRIVAN.General.WinFramework.Applications.Clipboards
         /// </summary>
         public bool HasData<T>()
         {
+            // Mono returns no data object for an empty clipboard (Windows returns an empty one).
             IDataObject dataObject = Clipboard.GetDataObject();
-            return dataObject.GetDataPresent(typeof(T));
+            return dataObject != null && dataObject.GetDataPresent(typeof(T));
         }
 
         public bool HasData(Type type)
         {
             IDataObject dataObject = Clipboard.GetDataObject();
-            return dataObject.GetDataPresent(type);
+            return dataObject != null && dataObject.GetDataPresent(type);
         }
 
         /// <summary>

@@ -236,6 +236,11 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
             get
             {
                 RectangleF area = this.PageSettings.PrintableArea;
+                // Mono reports no printable area; the whole paper (portrait, as PrintableArea) stands for it.
+                if (area.IsEmpty)
+                {
+                    area = new RectangleF(0, 0, this.PageSettings.PaperSize.Width, this.PageSettings.PaperSize.Height);
+                }
                 float x = area.X, y = area.Y, w = area.Width, h = area.Height;
 
                 // Only the preview draws relative to the physical page corner; the printer's own
@@ -247,7 +252,8 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
                     y = 0;
                 }
 
-                EgLengthUnit origin = EgLengthUnit.Inch;
+                // PrintableArea is in hundredths of an inch.
+                EgLengthUnit origin = EgLengthUnit.Inch001;
                 float tx;
 
                 // PrintableArea is reported for portrait, so width and height are swapped in

@@ -379,7 +379,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints {
 			// _btnOk
 			//
 			this._btnOk.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this._btnOk.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this._btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this._btnOk.Location = new System.Drawing.Point( 223, 0 );
 			this._btnOk.Name = "_btnOk";
 			this._btnOk.Size = new System.Drawing.Size( 75, 23 );

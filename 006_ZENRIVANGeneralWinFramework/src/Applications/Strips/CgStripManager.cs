@@ -199,7 +199,9 @@ namespace ZENRIVAN.General.WinFramework.Applications.Strips
 		/// <param name="strip">マージを解除するストリップ。</param>
 		public void Unmerge(ToolStrip strip)
 		{
-			ToolStripManager.RevertMerge(strip);
+			// A strip with nothing merged is left as it is (as RevertMerge does on .NET; Mono throws
+			// ArgumentNullException for it, e.g. on the second unmerge while an MDI child closes).
+			try { ToolStripManager.RevertMerge(strip); } catch (System.ArgumentNullException) { }
 		}
 
 		/// <summary>

@@ -321,7 +321,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
             }
 
             // 親項目コンテナノードからノードを削除する。
-            this.Nodes.Remove(this);
+            this.Parent.Nodes.Remove(this);
         }
         /// <summary>
         /// このノードを新しい親ノードに移動できるかどうかを示す値を取得します。

@@ -181,8 +181,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
                 item.Dispose();
             }
 
-		    // This removes from this node's own children, so the node itself stays in the tree.
-		    Nodes.Remove(this);
+		    Parent.Nodes.Remove(this);
 		}
 
 		/// <summary>

@@ -198,7 +198,7 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
                 project.Dispose();
             }
 
-			Nodes.Remove(this);
+			Parent.Nodes.Remove(this);
 		}
 
         public override string ValidateName(string name)

@@ -114,7 +114,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.WbsGrids.WbsCell
 			// Empty cells skip text drawing; the background is still painted by DrawCellLayer.
 			if(CgInstanceUtil.IsNull(text) == false)
 			{
-				this.DrawText(graphics, drawArea, cellArea, text, false, alignment, backColor);
+				this.DrawText(graphics, drawArea, cellArea, text, false, alignment, foreColor);
 			}
 		}
 

@@ -1,0 +1,581 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Documents;
+using ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Forms;
+using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts;
+using ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShapes;
+using ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes;
+
+namespace ProjectBinder.Tests
+{
+	/// <summary>A Gantt chart window opened as the binder palette opens a Gantt chart item (double-click).</summary>
+	internal sealed class ChartWindow
+	{
+		public CnGanttChartForm Form;
+		public string Path;
+		public CpBinderPalette Palette;
+		static readonly RunningProgram P = RunningProgram.Instance;
+
+		/// <summary>File > New binder, add new project, add new Gantt chart (save dialogs answered), then the item opened as on double-click.</summary>
+		public static ChartWindow Open()
+		{
+			var w = new ChartWindow();
+			string dir = TestPaths.NewFolder();
+			P.Run(() => w.Palette = RunningProgram.Find<CpBinderPalette>(P.MainForm));
+			Answer("_tsmiFileNewBinder", System.IO.Path.Combine(dir, "b.binder"));
+			Answer("_tsmiFileAddNewProject", System.IO.Path.Combine(dir, "p.project"));
+			w.Path = System.IO.Path.Combine(dir, "g.gantt");
+			Answer("_tsmiFileAddNewGanttChart", w.Path);
+			w.Reopen();
+			return w;
+		}
+
+		/// <summary>Starts a main-window command and types the file name into the save dialog it opens.</summary>
+		static void Answer(string key, string path)
+		{
+			var done = P.Post(() => P.MainForm.ExecuteCommand(key));
+			var form = (Form)RunningProgram.WaitFor(() => P.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm" && f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) is FileDialog)), 30);
+			P.Run(() =>
+			{
+				const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+				var dialog = (FileDialog)form.GetType().GetField("owner", any).GetValue(form);
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
+				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+			});
+			Assert.True(done.AsyncWaitHandle.WaitOne(30000));
+		}
+
+		/// <summary>Reopens the item from the palette (the file item node stays selected).</summary>
+		public void Reopen()
+		{
+			P.Run(() => Palette.ExecuteCommand("PALETTE_COMMAND_KEY_SHOW_FILE_ITEM_FORM"));
+			Form = P.WaitForForm<CnGanttChartForm>();
+		}
+
+		public CnGanttChart Chart { get { return RunningProgram.Find<CnGanttChart>(Form); } }
+		public InGanttChartDocument Doc { get { return (InGanttChartDocument)Form.Document; } }
+		public InCurrent Current { get { return Doc.Current; } }
+
+		public void Cmd(string key) { P.Run(() => Form.ExecuteCommand(key)); }
+
+		public void Select(int task, int column = 1)
+		{
+			P.Run(() => { var panel = Chart.WbsGrid.BodyPanel; panel.ActiveCell = panel.Rows[task].Cells[column]; });
+			Assert.Equal(task, P.Run(() => Chart.IsExistsActiveTask ? Chart.ActiveTaskIndex : -1));
+		}
+
+		/// <summary>A left-button press, drag and release on the bar grid's body panel (grid points), as the mouse tools get them.</summary>
+		public void Drag(System.Drawing.PointF from, System.Drawing.PointF to)
+		{
+			P.Run(() =>
+			{
+				Form.Activate();
+				var panel = Chart.BarGrid.BodyPanel;
+				var control = (Control)panel;
+				var a = panel.ConvertPointToClient(System.Drawing.Point.Round(from));
+				var b = panel.ConvertPointToClient(System.Drawing.Point.Round(to));
+				Mouse(control, "OnMouseDown", a);
+				Mouse(control, "OnMouseMove", new System.Drawing.Point((a.X + b.X) / 2, (a.Y + b.Y) / 2));
+				Mouse(control, "OnMouseMove", b);
+				Mouse(control, "OnMouseUp", b);
+			});
+		}
+
+		static void Mouse(Control control, string name, System.Drawing.Point p)
+		{
+			typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+		}
+
+		/// <summary>Closes the window (changes discarded) and the binder the test opened.</summary>
+		public void End()
+		{
+			Close();
+			P.Command("_tsmiFileCloseBinder");
+		}
+
+		/// <summary>Closes the window; a save prompt is answered with the given button (No: discard).</summary>
+		public void Close(DialogResult answer = DialogResult.No)
+		{
+			var done = P.Post(() => { if (!Form.IsDisposed) { Form.Close(); } });
+			while (!done.IsCompleted)
+			{
+				var box = P.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
+				if (box != null)
+				{
+					P.Run(() => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer.ToString()).PerformClick());
+				}
+				System.Threading.Thread.Sleep(100);
+			}
+		}
+	}
+
+	[Collection("program")]
+	public class GanttChartTests
+	{
+		static readonly RunningProgram P = RunningProgram.Instance;
+
+		static int Count(ChartWindow w) { return P.Run(() => w.Current.Tasks.Count); }
+		static InTask Task(ChartWindow w, int i) { return P.Run(() => w.Current.Tasks[i]); }
+
+		[Fact]
+		public void TasksAddInsertRemoveLevelAndCellEditWithUndoRedo()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				Assert.Equal(3, Count(w));
+				Assert.Equal(3, P.Run(() => w.Chart.BarGrid.BodyPanel.Rows.Count));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(2, Count(w));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(3, Count(w));
+
+				// insert before the second task, then remove it again
+				w.Select(1);
+				w.Cmd("_tsmiTaskInsert");
+				Assert.Equal(4, Count(w));
+				w.Select(1);
+				w.Cmd("_tsmiTaskRemove");
+				Assert.Equal(3, Count(w));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(4, Count(w));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(3, Count(w));
+
+				// level down the second task under the first: the first becomes a group
+				w.Select(1);
+				w.Cmd("_tsmiTaskLevelDown");
+				Assert.Equal(1, P.Run(() => Task(w, 1).Level));
+				Assert.True(P.Run(() => Task(w, 0).Bar.Plan.IsGroup));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(0, P.Run(() => Task(w, 1).Level));
+				Assert.False(P.Run(() => Task(w, 0).Bar.Plan.IsGroup));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(1, P.Run(() => Task(w, 1).Level));
+				// a click on the group's expander collapses it: its child is hidden
+				P.Run(() =>
+				{
+					var panel = w.Chart.WbsGrid.BodyPanel;
+					((Control)panel).Refresh();
+					var expander = panel.Rows[0].Cells[1].Expander;
+					var control = (Control)panel;
+					var at = Enumerable.Range(0, control.Width * 40).Select(k => new System.Drawing.Point(k % control.Width, k / control.Width)).First(q => expander.ContainsPointInShape(q));
+					typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+					typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+				});
+				Assert.False(P.Run(() => Task(w, 1).IsVisibled));
+				w.Cmd("_tsmiEditUndo");
+				Assert.True(P.Run(() => Task(w, 1).IsVisibled));
+				w.Select(1);
+				w.Cmd("_tsmiTaskLevelUp");
+				Assert.Equal(0, P.Run(() => Task(w, 1).Level));
+
+				// the first task has no parent candidate: level down changes nothing
+				w.Select(0);
+				w.Cmd("_tsmiTaskLevelDown");
+				Assert.Equal(0, P.Run(() => Task(w, 0).Level));
+
+				// task name typed into the WBS cell (column 1 = name)
+				P.Run(() => { w.Chart.WbsGrid.BodyPanel.Rows[2].Cells[1].Value = "設計"; });
+				Assert.Equal("設計", P.Run(() => Task(w, 2).Wbs.Name));
+				w.Cmd("_tsmiEditUndo");
+				Assert.NotEqual("設計", P.Run(() => Task(w, 2).Wbs.Name));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal("設計", P.Run(() => Task(w, 2).Wbs.Name));
+				// assignee typed into the WBS cell (column 2 = member)
+				P.Run(() => { w.Chart.WbsGrid.BodyPanel.Rows[2].Cells[2].Value = "山田"; });
+				Assert.Equal("山田", P.Run(() => Task(w, 2).Wbs.Member));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal("", P.Run(() => Task(w, 2).Wbs.Member ?? ""));
+				Assert.EndsWith(" *", P.Run(() => w.Form.TabText));
+			}
+			finally { w.End(); }
+		}
+
+		[Fact]
+		public void MilestoneModeAndDisplayPeriodWithUndoRedo()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				w.Select(1);
+				w.Cmd("_tsmiTaskMilestone");
+				Assert.True(P.Run(() => Task(w, 1).Bar.Plan.IsMilestone));
+				Assert.Equal(P.Run(() => Task(w, 1).Bar.Plan.StartDate), P.Run(() => Task(w, 1).Bar.Plan.EndDate));
+				w.Cmd("_tsmiEditUndo");
+				Assert.False(P.Run(() => Task(w, 1).Bar.Plan.IsMilestone));
+				w.Cmd("_tsmiEditRedo");
+				Assert.True(P.Run(() => Task(w, 1).Bar.Plan.IsMilestone));
+
+				w.Cmd("_tsmiToolBarProgressMode");
+				Assert.True(P.Run(() => w.Doc.Appearance.IsProgressMode));
+				w.Cmd("_tsmiToolBarPlanMode");
+				Assert.True(P.Run(() => w.Doc.Appearance.IsPlanMode));
+
+				int old = P.Run(() => w.Doc.Appearance.DisplayPeriod);
+				P.Post(() => w.Form.ExecuteCommand("_tsmiToolDisplayPeriod"));
+				var dialog = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.DisplayPeriodCommands.CnZigzagForm>();
+				P.Run(() =>
+				{
+					var nud = RunningProgram.Find<NumericUpDown>(dialog);
+					nud.Value = old + 7 <= nud.Maximum ? old + 7 : old - 7;
+					((Button)dialog.GetType().GetField("_btnOK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+				});
+				RunningProgram.WaitFor(() => P.Run(() => dialog.Visible ? null : (object)true), 10);
+				int now = P.Run(() => w.Doc.Appearance.DisplayPeriod);
+				Assert.Equal(7, Math.Abs(now - old));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(old, P.Run(() => w.Doc.Appearance.DisplayPeriod));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(now, P.Run(() => w.Doc.Appearance.DisplayPeriod));
+			}
+			finally { w.End(); }
+		}
+
+		[Fact]
+		public void SavedChartReopensWithItsChanges()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				w.Select(1);
+				w.Cmd("_tsmiTaskLevelDown");
+				Assert.Equal(1, P.Run(() => Task(w, 1).Level));
+				P.Run(() => { w.Chart.WbsGrid.BodyPanel.Rows[0].Cells[1].Value = "全体"; });
+				w.Select(2);
+				w.Cmd("_tsmiTaskMilestone");
+				w.Cmd("_tsmiTaskAdd");
+				// a link from task 1 to task 3, task 3 moved by 1 day and given a plan line colour
+				w.Drag(P.Run(() => LinkHandle(Task(w, 1).Bar.Plan)), P.Run(() => Center(Task(w, 3).Bar.Plan)));
+				DateTime start3 = P.Run(() => Task(w, 3).Bar.Plan.StartDate);
+				var c3 = P.Run(() => Center(Task(w, 3).Bar.Plan));
+				w.Drag(c3, new System.Drawing.PointF(c3.X + P.Run(() => w.Chart.BarGrid.BodyPanel.Columns[0].Width), c3.Y));
+				var blue = System.Drawing.Color.FromArgb(255, 0, 0, 200);
+				w.Select(3);
+				var done = P.Post(() => w.Form.ExecuteCommand("_tsmiTaskColorPlanLine"));
+				AnswerColor(blue);
+				done.AsyncWaitHandle.WaitOne(10000);
+				w.Cmd("_tsmiToolBarProgressMode");
+				w.Cmd("_tsmiFileSave");
+				Assert.DoesNotContain("*", P.Run(() => w.Form.TabText));
+				w.Close(DialogResult.Cancel);
+				w.Reopen();
+				Assert.Equal(4, Count(w));
+				Assert.Equal("全体", P.Run(() => Task(w, 0).Wbs.Name));
+				Assert.Equal(3, P.Run(() => Task(w, 1).Bar.Plan.Links.Single().TaskIndex));
+				Assert.Equal(start3.AddDays(1), P.Run(() => Task(w, 3).Bar.Plan.StartDate));
+				Assert.Equal(blue.ToArgb(), P.Run(() => Task(w, 3).Bar.Plan.NormalLineColor.ToArgb()));
+				Assert.Equal(1, P.Run(() => Task(w, 1).Level));
+				Assert.True(P.Run(() => Task(w, 0).Bar.Plan.IsGroup));
+				Assert.True(P.Run(() => Task(w, 2).Bar.Plan.IsMilestone));
+				Assert.True(P.Run(() => w.Doc.Appearance.IsProgressMode));
+			}
+			finally { w.End(); }
+		}
+
+		/// <summary>The grid point of a plan's link handle (1 or 3), found by the plan's own hit test.</summary>
+		static System.Drawing.PointF LinkHandle(InPlan plan)
+		{
+			var r = Area(plan);
+			for (float x = r.Left - 8; x <= r.Right + 8; x++)
+			{
+				for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
+				{
+					int h = plan.GetHandleNo(new System.Drawing.PointF(x, y));
+					if (h == 1 || h == 3) { return new System.Drawing.PointF(x, y); }
+				}
+			}
+			throw new InvalidOperationException("no link handle");
+		}
+
+		/// <summary>The drawn bar: the panel is painted first, as the screen does, which places the plan's points.</summary>
+		static System.Drawing.RectangleF Area(InPlan plan)
+		{
+			((Control)plan.OwnerBar.OwnerBarBodyPanel).Refresh();
+			Assert.True(plan.IsPointsCalculated);
+			return plan.NormalArea;
+		}
+
+		static System.Drawing.PointF Center(InPlan plan)
+		{
+			var r = Area(plan);
+			return new System.Drawing.PointF(r.Left + r.Width / 2, r.Top + r.Height / 2);
+		}
+
+		[Fact]
+		public void MovePlanByMouseAndLinkBarsWithUndoRedo()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				InPlan plan = P.Run(() => Task(w, 0).Bar.Plan);
+				DateTime start = P.Run(() => plan.StartDate), end = P.Run(() => plan.EndDate);
+				int day = P.Run(() => w.Chart.BarGrid.BodyPanel.Columns[0].Width);
+				var c = P.Run(() => Center(plan));
+				w.Drag(c, new System.Drawing.PointF(c.X + 2 * day, c.Y));
+				Assert.Equal(start.AddDays(2), P.Run(() => plan = Task(w, 0).Bar.Plan).StartDate);
+				Assert.Equal(end.AddDays(2), P.Run(() => Task(w, 0).Bar.Plan.EndDate));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(start, P.Run(() => Task(w, 0).Bar.Plan.StartDate));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(start.AddDays(2), P.Run(() => Task(w, 0).Bar.Plan.StartDate));
+
+				// a drag from the link handle of the first bar onto itself adds no link
+				var h = P.Run(() => LinkHandle(Task(w, 0).Bar.Plan));
+				w.Drag(h, P.Run(() => Center(Task(w, 0).Bar.Plan)));
+				Assert.Equal(0, P.Run(() => Task(w, 0).Bar.Plan.Links.Count));
+				// onto the second bar: a link from the first task to the second
+				w.Drag(h, P.Run(() => Center(Task(w, 1).Bar.Plan)));
+				Assert.Equal(1, P.Run(() => Task(w, 0).Bar.Plan.Links.Count));
+				Assert.Equal(1, P.Run(() => Task(w, 0).Bar.Plan.Links[0].TaskIndex));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(0, P.Run(() => Task(w, 0).Bar.Plan.Links.Count));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(1, P.Run(() => Task(w, 0).Bar.Plan.Links.Count));
+
+				w.Select(0);
+				w.Cmd("_tsmiTaskLinkRemove");
+				Assert.Equal(0, P.Run(() => Task(w, 0).Bar.Plan.Links.Count));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(1, P.Run(() => Task(w, 0).Bar.Plan.Links.Count));
+			}
+			finally { w.End(); }
+		}
+
+		/// <summary>Answers the open colour picker (Mono's ColorDialog form) with a colour and OK.</summary>
+		static void AnswerColor(System.Drawing.Color color)
+		{
+			var form = (Form)RunningProgram.WaitFor(() => P.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && ColorDialogOf(f) != null)), 30);
+			P.Run(() =>
+			{
+				ColorDialogOf(form).Color = color;
+				AllControls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+			});
+		}
+
+		static ColorDialog ColorDialogOf(Form f)
+		{
+			for (Type t = f.GetType(); t != null; t = t.BaseType)
+			{
+				foreach (var field in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+				{
+					var d = field.GetValue(f) as ColorDialog;
+					if (d != null) { return d; }
+				}
+			}
+			return null;
+		}
+
+		static System.Collections.Generic.IEnumerable<Control> AllControls(Control root)
+		{
+			foreach (Control c in root.Controls)
+			{
+				yield return c;
+				foreach (Control d in AllControls(c)) { yield return d; }
+			}
+		}
+
+		[Fact]
+		public void ClipboardMoveAllPlansAndColoursWithUndoRedo()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				P.Run(() => { w.Chart.WbsGrid.BodyPanel.Rows[0].Cells[1].Value = "A"; });
+				w.Select(0);
+				w.Cmd("_tsmiEditCopy");
+				w.Select(1);
+				w.Cmd("_tsmiEditPaste");
+				Assert.Equal(3, Count(w));
+				Assert.Equal("A", P.Run(() => Task(w, 1).Wbs.Name));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(2, Count(w));
+				w.Select(0);
+				w.Cmd("_tsmiEditCut");
+				Assert.Equal(1, Count(w));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(2, Count(w));
+				Assert.Equal("A", P.Run(() => Task(w, 0).Wbs.Name));
+
+				// Task > move all plans by 3 days
+				DateTime start = P.Run(() => Task(w, 1).Bar.Plan.StartDate);
+				w.Select(0);
+				P.Post(() => w.Form.ExecuteCommand("_tsmiTaskAllPlanMove"));
+				var dialog = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.MoveAllPlanCommands.CnMoveAllPlanForm>();
+				P.Run(() =>
+				{
+					RunningProgram.Find<NumericUpDown>(dialog).Value = 3;
+					((Button)dialog.GetType().GetField("_btnOK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+				});
+				RunningProgram.WaitFor(() => P.Run(() => dialog.Visible ? null : (object)true), 10);
+				Assert.Equal(start.AddDays(3), P.Run(() => Task(w, 1).Bar.Plan.StartDate));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(start, P.Run(() => Task(w, 1).Bar.Plan.StartDate));
+
+				// Task > Colour > plan fill
+				var red = System.Drawing.Color.FromArgb(255, 200, 0, 0);
+				w.Select(0);
+				var done = P.Post(() => w.Form.ExecuteCommand("_tsmiTaskColorPlanFill"));
+				AnswerColor(red);
+				done.AsyncWaitHandle.WaitOne(10000);
+				Assert.Equal(red.ToArgb(), P.Run(() => Task(w, 0).Bar.Plan.NormalFillColor.ToArgb()));
+				w.Cmd("_tsmiEditUndo");
+				Assert.NotEqual(red.ToArgb(), P.Run(() => Task(w, 0).Bar.Plan.NormalFillColor.ToArgb()));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(red.ToArgb(), P.Run(() => Task(w, 0).Bar.Plan.NormalFillColor.ToArgb()));
+			}
+			finally { w.End(); }
+		}
+
+		static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+
+		[Fact]
+		public void ProgressByMouseZigzagWithUndoRedoAndGridPeriodMarksModified()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiToolBarProgressMode");
+				InPlan plan = P.Run(() => Task(w, 0).Bar.Plan);
+				var r = P.Run(() => Area(plan));
+				// the progress handle (0) of the plan's progress, found by its own hit test
+				var h = P.Run(() =>
+				{
+					for (float x = r.Left - 8; x <= r.Right + 8; x++)
+					{
+						for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
+						{
+							if (plan.Progress.GetHandleNo(new System.Drawing.PointF(x, y)) == 0) { return new System.Drawing.PointF(x, y); }
+						}
+					}
+					throw new InvalidOperationException("no progress handle");
+				});
+				int rate0 = P.Run(() => plan.Progress.Rate);
+				w.Drag(h, new System.Drawing.PointF(r.Left + r.Width / 2, h.Y));
+				int half = P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate);
+				Assert.InRange(half, rate0 + 1, 99);
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(rate0, P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(half, P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate));
+				// dragged far past the plan's end, progress stops at the end (100 %)
+				plan = P.Run(() => Task(w, 0).Bar.Plan);
+				r = P.Run(() => Area(plan));
+				h = P.Run(() =>
+				{
+					for (float x = r.Left - 8; x <= r.Right + 8; x++)
+					{
+						for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
+						{
+							if (plan.Progress.GetHandleNo(new System.Drawing.PointF(x, y)) == 0) { return new System.Drawing.PointF(x, y); }
+						}
+					}
+					throw new InvalidOperationException("no progress handle");
+				});
+				w.Drag(h, new System.Drawing.PointF(r.Right + 5 * r.Width, h.Y));
+				Assert.Equal(100, P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate));
+
+				// Tool > zigzag: on, at the chart's start date + 5
+				P.Post(() => w.Form.ExecuteCommand("_tsmiToolZigzag"));
+				var zig = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ZigzagCommands.CnZigzagForm>();
+				DateTime zdate = P.Run(() => w.Doc.Appearance.StartDate.AddDays(5));
+				P.Run(() =>
+				{
+					Field<CheckBox>(zig, "_cbZigzag").Checked = true;
+					Field<DateTimePicker>(zig, "_dtpDate").Value = zdate;
+					Field<Button>(zig, "_btnOK").PerformClick();
+				});
+				RunningProgram.WaitFor(() => P.Run(() => zig.Visible ? null : (object)true), 10);
+				Assert.True(P.Run(() => w.Doc.Appearance.IsZigzag));
+				Assert.Equal(zdate.Date, P.Run(() => w.Doc.Appearance.ZigzagDate.Date));
+				w.Cmd("_tsmiEditUndo");
+				Assert.False(P.Run(() => w.Doc.Appearance.IsZigzag));
+				w.Cmd("_tsmiEditRedo");
+				Assert.True(P.Run(() => w.Doc.Appearance.IsZigzag));
+
+				// saved, then Tool > grid period: end 30 days later
+				w.Cmd("_tsmiFileSave");
+				Assert.DoesNotContain("*", P.Run(() => w.Form.TabText));
+				DateTime end = P.Run(() => w.Doc.Appearance.EndDate);
+				int columns = P.Run(() => w.Chart.BarGrid.BodyPanel.Columns.Count);
+				P.Post(() => w.Form.ExecuteCommand("_tsmiToolGridPeriod"));
+				var grid = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridPeriodCommands.CnGridPeriodForm>();
+				P.Run(() =>
+				{
+					Field<DateTimePicker>(grid, "_dtpEndDate").Value = end.AddDays(30);
+					Field<Button>(grid, "_btnOK").PerformClick();
+				});
+				RunningProgram.WaitFor(() => P.Run(() => grid.Visible ? null : (object)true), 10);
+				Assert.Equal(end.AddDays(30).Date, P.Run(() => w.Doc.Appearance.EndDate.Date));
+				// the grid is rebuilt with 30 more day columns; not recorded for undo, but the chart is modified
+				Assert.Equal(columns + 30, P.Run(() => w.Chart.BarGrid.BodyPanel.Columns.Count));
+				Assert.EndsWith(" *", P.Run(() => w.Form.TabText));
+			}
+			finally { w.End(); }
+		}
+
+		[Fact]
+		public void ResizePlanRightByMouseAndDisplayPlanWithUndoRedo()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				InPlan plan = P.Run(() => Task(w, 0).Bar.Plan);
+				DateTime start = P.Run(() => plan.StartDate), end = P.Run(() => plan.EndDate);
+				int day = P.Run(() => w.Chart.BarGrid.BodyPanel.Columns[0].Width);
+				var r = P.Run(() => Area(plan));
+				// the right-end handle (2) of the plan, found by its own hit test
+				var h = P.Run(() =>
+				{
+					for (float x = r.Left - 8; x <= r.Right + 8; x++)
+					{
+						for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
+						{
+							if (plan.GetHandleNo(new System.Drawing.PointF(x, y)) == 2) { return new System.Drawing.PointF(x, y); }
+						}
+					}
+					throw new InvalidOperationException("no right handle");
+				});
+				w.Drag(h, new System.Drawing.PointF(h.X + 3 * day, h.Y));
+				Assert.Equal(end.AddDays(3), P.Run(() => Task(w, 0).Bar.Plan.EndDate));
+				Assert.Equal(start, P.Run(() => Task(w, 0).Bar.Plan.StartDate));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(end, P.Run(() => Task(w, 0).Bar.Plan.EndDate));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(end.AddDays(3), P.Run(() => Task(w, 0).Bar.Plan.EndDate));
+				// dragged far left of the start, the end stops at the start: never before it
+				w.Drag(new System.Drawing.PointF(h.X + 3 * day, h.Y), new System.Drawing.PointF(h.X - 10 * day, h.Y));
+				Assert.True(P.Run(() => Task(w, 0).Bar.Plan.EndDate >= Task(w, 0).Bar.Plan.StartDate));
+
+				// Task > display plan scrolls the bar grid to the task's plan
+				P.Run(() => { w.Chart.BarGrid.ColumnScrollValue = 0; });
+				w.Select(1);
+				w.Cmd("_tsmiTaskPlanDisplay");
+				int scrolled = P.Run(() => w.Chart.BarGrid.ColumnScrollValue);
+				Assert.NotEqual(0, scrolled);
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(0, P.Run(() => w.Chart.BarGrid.ColumnScrollValue));
+			}
+			finally { w.End(); }
+		}
+	}
+}

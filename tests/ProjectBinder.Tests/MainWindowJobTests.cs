@@ -1,0 +1,237 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZENRIVAN.General.WinFramework.Applications.Licenses;
+using ZENRIVAN.General.WinFramework.Tools.TabTools;
+using ZENRIVAN.General.WinGridControl.Panels;
+using ZENRIVAN.Solution.Common.Framework.Applications.Licenses;
+using ZENRIVAN.Solution.Common.Framework.Configurations;
+using ZENRIVAN.Solution.Common.Framework.Configurations.GanttCharts;
+using ZENRIVAN.Solution.Common.Framework.UIs.Options;
+using ZENRIVAN.Solution.Common.Framework.UIs.Versions;
+
+namespace ProjectBinder.Tests
+{
+	/// <summary>Issue J5: Tool > Options, Help (licence, version, home page), Window and View menus, File > Exit, through CpMainForm.ExecuteCommand.</summary>
+	[Collection("program")]
+	public class MainWindowJobTests
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+		private static readonly RunningProgram P = RunningProgram.Instance;
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+		}
+
+		/// <summary>Closes the next message box with answer and returns its text.</summary>
+		private static string AnswerMessageBox(DialogResult answer)
+		{
+			var form = (Form)RunningProgram.WaitFor(() => P.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm")), 30);
+			return P.Run(() =>
+			{
+				string text = string.Join("\n", form.GetType().GetFields(Any).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)));
+				form.DialogResult = answer;
+				return text;
+			});
+		}
+
+		private static void WaitClosed(Form form)
+		{
+			RunningProgram.WaitFor(() => P.Run(() => form.IsDisposed || !form.Visible ? (object)true : null), 30);
+		}
+
+		/// <summary>A fresh log for stubs/xdg-open (the desktop opener's stand-in), which is put on the PATH as the start command does.</summary>
+		private static string NewOpenerLog()
+		{
+			string dir = Path.GetDirectoryName(typeof(MainWindowJobTests).Assembly.Location);
+			while (dir != null && !File.Exists(Path.Combine(dir, "stubs", "xdg-open")))
+			{
+				dir = Path.GetDirectoryName(dir);
+			}
+			Assert.NotNull(dir);
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs") + ":" + Environment.GetEnvironmentVariable("PATH"));
+			string log = Path.Combine(TestPaths.NewFolder(), "xdg-open.log");
+			Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
+			return log;
+		}
+
+		private static string[] WaitLog(string log, int lines)
+		{
+			RunningProgram.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length >= lines ? (object)true : null, 30);
+			return File.ReadAllLines(log);
+		}
+
+		[Fact]
+		public void OptionsOkKeepsGridLineStyleAndZigzagThicknessAndTheOpenChartUsesThem()
+		{
+			IcGridSection grid = CcConfigurationUtil.GanttChart.GridSection;
+			IcZigzagSection zigzag = CcConfigurationUtil.GanttChart.ZigzagSection;
+			EgLineStyle oldStyle = grid.LineStyle;
+			EcZigzagThickness oldThickness = zigzag.Thickness;
+			EgLineStyle newStyle = oldStyle == EgLineStyle.None ? EgLineStyle.Horizontal : EgLineStyle.None;
+			EcZigzagThickness newThickness = oldThickness == EcZigzagThickness.Thick ? EcZigzagThickness.Thin : EcZigzagThickness.Thick;
+			ChartWindow chart = ChartWindow.Open();
+			try
+			{
+				P.Post(() => P.MainForm.ExecuteCommand("_tsmiToolOption"));
+				var form = P.WaitForForm<CcOptionForm>();
+				P.Run(() =>
+				{
+					var gridPage = RunningProgram.Find<CcGanttChartGridOption>(form);
+					Field<RadioButton>(gridPage, newStyle == EgLineStyle.None ? "_rbLineStyleNone" : "_rbLineStyleHorizontal").Checked = true;
+					var tree = Field<TreeView>(form, "_tvIndex");
+					tree.SelectedNode = tree.Nodes.Find("_tnProjectGanttChartZigzag", true).Single();
+					var zigzagPage = RunningProgram.Find<CcGanttChartZigzagOption>(form);
+					Field<ComboBox>(zigzagPage, "_cbThickness").SelectedIndex = (int)newThickness;
+					Field<Button>(form, "_btnOk").PerformClick();
+				});
+				WaitClosed(form);
+
+				Assert.Equal(newStyle, grid.LineStyle);
+				Assert.Equal(newStyle, P.Run(() => chart.Chart.BarGrid.BodyPanel.LineStyle));
+				using (var reread = new CcGanttChartConfiguration())
+				{
+					Assert.True(reread.Load());
+					Assert.Equal(newStyle, reread.GridSection.LineStyle);
+					Assert.Equal(newThickness, reread.ZigzagSection.Thickness);
+				}
+			}
+			finally
+			{
+				grid.LineStyle = oldStyle;
+				zigzag.Thickness = oldThickness;
+				CcConfigurationUtil.GanttChart.Save();
+				chart.Close();
+			}
+		}
+
+		[Fact]
+		public void LicenceDialogShowsTheTrialAndRefusesAWrongKey()
+		{
+			P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpLicense"));
+			var form = P.WaitForForm<CcLicenseForm>();
+			P.Run(() =>
+			{
+				Assert.Equal("以下に、ライセンスキーを入力して下さい。", Field<Label>(form, "_lblDescription").Text);
+				for (int i = 1; i <= 8; i++)
+				{
+					Field<TextBox>(form, "_txtInputKey" + i).Text = "ABCD";
+				}
+			});
+			P.Post(() => Field<Button>(form, "_btnOk").PerformClick());
+			Assert.Contains("入力されたライセンスキーは正しくありません。", AnswerMessageBox(DialogResult.OK));
+			System.Threading.Thread.Sleep(500);
+			Assert.True(P.Run(() => form.Visible && !form.IsDisposed));
+			P.Run(() => Field<Button>(form, "_btnCancel").PerformClick());
+			WaitClosed(form);
+			Assert.True(CgLicenseManager.Global.Provider.IsTrial);
+		}
+
+		[Fact]
+		public void VersionDialogShowsVersionAndTrial()
+		{
+			P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpVersion"));
+			var form = P.WaitForForm<CcVersionForm>();
+			try
+			{
+				P.Run(() =>
+				{
+					Assert.Matches(@"^\d+\.\d+\.\d+$", Field<Label>(form, "_lblVersion").Text);
+					Assert.NotEqual("999.999.99", Field<Label>(form, "_lblVersion").Text);
+					Assert.Equal("未登録 (評価版)", Field<Label>(form, "_lblLicenseState").Text);
+					Assert.Equal("評価期間 ：", Field<Label>(form, "_lblPeriodTitle").Text);
+				});
+			}
+			finally
+			{
+				P.Run(() => Field<Button>(form, "_btnOk").PerformClick());
+				WaitClosed(form);
+			}
+		}
+
+		private const string OpenerGap = "Mono 6.8 here fails Process.Start of an address with Win32Exception 'Cannot find the specified file' even with stubs/xdg-open (or /bin/true as xdg-open) on the PATH";
+
+		[Fact(Skip = OpenerGap)]
+		public void VersionLinksAndHomePageGoToTheOpener()
+		{
+			string log = NewOpenerLog();
+			P.Command("_tsmiHelpHomePage");
+			P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpVersion"));
+			var form = P.WaitForForm<CcVersionForm>();
+			try
+			{
+				P.Run(() =>
+				{
+					foreach (string name in new[] { "_llUrl", "_llMail" })
+					{
+						var link = Field<LinkLabel>(form, name);
+						typeof(LinkLabel).GetMethod("OnLinkClicked", Any).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+					}
+				});
+			}
+			finally
+			{
+				P.Run(() => Field<Button>(form, "_btnOk").PerformClick());
+				WaitClosed(form);
+			}
+			string[] opened = WaitLog(log, 3);
+			Assert.StartsWith("http://", opened[0]);
+			Assert.StartsWith("http://", opened[1]);
+			Assert.StartsWith("mailto:", opened[2]);
+		}
+
+		[Fact]
+		public void ViewTogglesToolBarAndStatusBar()
+		{
+			var toolBar = P.Run(() => Field<ToolStrip>(P.MainForm, "_tsStandard"));
+			var statusBar = P.Run(() => Field<StatusStrip>(P.MainForm, "_ssMain"));
+			P.Command("_tsmiViewToolBar");
+			P.Command("_tsmiViewStatusBar");
+			Assert.False(P.Run(() => toolBar.Visible || statusBar.Visible || Field<ToolStripMenuItem>(P.MainForm, "_tsmiViewToolBar").Checked));
+			P.Command("_tsmiViewToolBar");
+			P.Command("_tsmiViewStatusBar");
+			Assert.True(P.Run(() => toolBar.Visible && statusBar.Visible && Field<ToolStripMenuItem>(P.MainForm, "_tsmiViewStatusBar").Checked));
+		}
+
+		[Fact]
+		public void WindowMenuArrangesTabsAndClosesTwoChildWindows()
+		{
+			ChartWindow.Open();
+			P.Command("_tsmiViewFolderView");
+			RunningProgram.WaitFor(() => P.Run(() => P.MainForm.MdiChildren.Length >= 2 ? (object)true : null), 30);
+			P.Run(() =>
+			{
+				object pages = typeof(AgPagePanel).GetField("_pages", Any).GetValue(RunningProgram.Find<AgPagePanel>(P.MainForm));
+				Assert.Equal(P.MainForm.MdiChildren.Length, (int)pages.GetType().GetProperty("Count").GetValue(pages));
+			});
+			Func<Form[]> children = () => P.MainForm.MdiChildren.OrderBy(f => f.Left).ThenBy(f => f.Top).ToArray();
+
+			P.Command("_tsmiWindowCascade");
+			P.Run(() => { var c = children(); Assert.True(c[0].Left < c[1].Left && c[0].Top != c[1].Top); });
+			P.Command("_tsmiWindowHorizontal");    // 左右に並べて表示
+			P.Run(() => { var c = children(); Assert.True(c[0].Top == c[1].Top && c[0].Right <= c[1].Left); });
+			P.Command("_tsmiWindowVertical");      // 上下に並べて表示
+			P.Run(() => { var c = children().OrderBy(f => f.Top).ToArray(); Assert.True(c[0].Left == c[1].Left && c[0].Bottom <= c[1].Top); });
+
+			P.Command("_tsmiWindowCloseAll");
+			RunningProgram.WaitFor(() => P.Run(() => P.MainForm.MdiChildren.Length == 0 ? (object)true : null), 30);
+		}
+
+		[Fact]
+		public void ExitAsksToSaveUnsavedWorkAndCancelKeepsTheProgram()
+		{
+			var chart = ChartWindow.Open();
+			chart.Cmd("_tsmiTaskAdd");
+			P.Post(() => P.MainForm.ExecuteCommand("_tsmiFileExit"));
+			Assert.Contains("保存してもよろしいですか", AnswerMessageBox(DialogResult.Cancel));
+			Assert.True(P.Run(() => P.MainForm.Visible && !chart.Form.IsDisposed));
+			P.Post(() => chart.Form.Close());
+			AnswerMessageBox(DialogResult.No);
+			WaitClosed(chart.Form);
+		}
+	}
+}
