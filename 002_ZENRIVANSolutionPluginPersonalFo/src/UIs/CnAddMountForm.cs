@@ -173,9 +173,9 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 
         private void _btnOK_Click(object sender, EventArgs e)
         {
-            // Setting the result before Close is what makes FormClosing run validation.
+            // Setting the result closes the modal dialog through FormClosing, which runs the
+            // validation and may cancel it.
             DialogResult = DialogResult.OK;
-            Close();
         }
 
         private void _btnCancel_Click(object sender, EventArgs e)
