@@ -267,6 +267,9 @@ namespace ProjectBinder.Tests
 				AnswerColor(blue);
 				done.AsyncWaitHandle.WaitOne(10000);
 				w.Cmd("_tsmiToolBarProgressMode");
+				int period = P.Run(() => w.Doc.Appearance.DisplayPeriod) + 7;
+				DateTime zigzag = P.Run(() => Task(w, 3).Bar.Plan.StartDate).Date;
+				P.Run(() => { w.Doc.Appearance.DisplayPeriod = period; w.Doc.Appearance.IsZigzag = true; w.Doc.Appearance.ZigzagDate = zigzag; });
 				w.Cmd("_tsmiFileSave");
 				Assert.DoesNotContain("*", P.Run(() => w.Form.TabText));
 				w.Close(DialogResult.Cancel);
@@ -280,6 +283,9 @@ namespace ProjectBinder.Tests
 				Assert.True(P.Run(() => Task(w, 0).Bar.Plan.IsGroup));
 				Assert.True(P.Run(() => Task(w, 2).Bar.Plan.IsMilestone));
 				Assert.True(P.Run(() => w.Doc.Appearance.IsProgressMode));
+				Assert.Equal(period, P.Run(() => w.Doc.Appearance.DisplayPeriod));
+				Assert.True(P.Run(() => w.Doc.Appearance.IsZigzag));
+				Assert.Equal(zigzag, P.Run(() => w.Doc.Appearance.ZigzagDate.Date));
 			}
 			finally { w.End(); }
 		}
