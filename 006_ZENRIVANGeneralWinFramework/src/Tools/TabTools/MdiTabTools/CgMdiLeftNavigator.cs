@@ -24,8 +24,8 @@ namespace ZENRIVAN.General.WinFramework.Tools.TabTools.MdiTabTools
         /// <summary>
         /// The arrow is 6 wide and 8 tall, kept inside the 14 square box.
         /// </summary>
-        private const float _TRIANGE_WIDTH = 6f;
-        private const float _TRIANGE_HEIGHT = 8f;
+        protected const float _TRIANGE_WIDTH = 6f;
+        protected const float _TRIANGE_HEIGHT = 8f;
 
         /// <summary>
         /// Colours are per instance but fixed; hover fill and border are used only while enabled.
@@ -243,7 +243,7 @@ namespace ZENRIVAN.General.WinFramework.Tools.TabTools.MdiTabTools
         /// <summary>
         /// 네비게이터의 삼각형 향 정보를 얻는다.
         /// </summary>
-        private PointF[] GetTriangle()
+        protected virtual PointF[] GetTriangle()
         {
             const float
                 delta_x = CgMdiLeftNavigator._TRIANGE_WIDTH / 2f,
