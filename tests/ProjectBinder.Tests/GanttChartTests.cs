@@ -37,14 +37,7 @@ namespace ProjectBinder.Tests
 		static void Answer(string key, string path)
 		{
 			var done = P.Post(() => P.MainForm.ExecuteCommand(key));
-			var form = (Form)RunningProgram.WaitFor(() => P.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm" && f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) is FileDialog)), 30);
-			P.Run(() =>
-			{
-				const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-				var dialog = (FileDialog)form.GetType().GetField("owner", any).GetValue(form);
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
-				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(dialog, new object[] { null, EventArgs.Empty });
-			});
+			BinderDialogs.AnswerFileDialog(P, path);
 			Assert.True(done.AsyncWaitHandle.WaitOne(30000));
 		}
 

@@ -27,18 +27,6 @@ namespace ProjectBinder.Tests
 			return (T)owner.GetType().GetField(name, Any).GetValue(owner);
 		}
 
-		/// <summary>Closes the next message box with answer and returns its text.</summary>
-		private static string AnswerMessageBox(DialogResult answer)
-		{
-			var form = (Form)RunningProgram.WaitFor(() => P.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm")), 30);
-			return P.Run(() =>
-			{
-				string text = string.Join("\n", form.GetType().GetFields(Any).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)));
-				form.DialogResult = answer;
-				return text;
-			});
-		}
-
 		private static void WaitClosed(Form form)
 		{
 			RunningProgram.WaitFor(() => P.Run(() => form.IsDisposed || !form.Visible ? (object)true : null), 30);
@@ -123,7 +111,7 @@ namespace ProjectBinder.Tests
 				}
 			});
 			P.Post(() => Field<Button>(form, "_btnOk").PerformClick());
-			Assert.Contains("入力されたライセンスキーは正しくありません。", AnswerMessageBox(DialogResult.OK));
+			Assert.Contains("入力されたライセンスキーは正しくありません。", BinderDialogs.AnswerMessageBox(P, DialogResult.OK));
 			System.Threading.Thread.Sleep(500);
 			Assert.True(P.Run(() => form.Visible && !form.IsDisposed));
 			P.Run(() => Field<Button>(form, "_btnCancel").PerformClick());
@@ -227,10 +215,10 @@ namespace ProjectBinder.Tests
 			var chart = ChartWindow.Open();
 			chart.Cmd("_tsmiTaskAdd");
 			P.Post(() => P.MainForm.ExecuteCommand("_tsmiFileExit"));
-			Assert.Contains("保存してもよろしいですか", AnswerMessageBox(DialogResult.Cancel));
+			Assert.Contains("保存してもよろしいですか", BinderDialogs.AnswerMessageBox(P, DialogResult.Cancel));
 			Assert.True(P.Run(() => P.MainForm.Visible && !chart.Form.IsDisposed));
 			P.Post(() => chart.Form.Close());
-			AnswerMessageBox(DialogResult.No);
+			BinderDialogs.AnswerMessageBox(P, DialogResult.No);
 			WaitClosed(chart.Form);
 		}
 	}

@@ -210,13 +210,7 @@ namespace ProjectBinder.Tests
 		private static void WithFile(RunningProgram program, Action command, string path)
 		{
 			var done = program.Post(command);
-			var form = (Form)RunningProgram.WaitFor(() => program.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm")), 30);
-			program.Run(() =>
-			{
-				var dialog = (FileDialog)form.GetType().GetField("owner", Any).GetValue(form);
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
-			});
+			BinderDialogs.AnswerFileDialog(program, path);
 			Assert.True(done.AsyncWaitHandle.WaitOne(30000));
 		}
 
