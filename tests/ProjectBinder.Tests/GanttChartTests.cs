@@ -187,6 +187,30 @@ namespace ProjectBinder.Tests
 				w.Cmd("_tsmiEditUndo");
 				Assert.Equal("", P.Run(() => Task(w, 2).Wbs.Member ?? ""));
 				Assert.EndsWith(" *", P.Run(() => w.Form.TabText));
+
+				// member picked from the project's members in the member cell's list, Return ends the edit
+				P.Run(() =>
+				{
+					foreach (var name in new[] { "佐藤", "加藤" })
+					{
+						var member = new ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocuments.CcMember();
+						member.Name = name;
+						w.Form.ProjectDocument.Property.Members.Add(member);
+					}
+				});
+				w.Select(2, 2);
+				P.Run(() =>
+				{
+					w.Chart.WbsGrid.BodyPanel.BeginEditActiveCell();
+					var editor = AllControls((Control)w.Chart.WbsGrid.BodyPanel).OfType<ComboBox>().Single();
+					Assert.Equal(new[] { "佐藤", "加藤" }, editor.Items.Cast<string>().ToArray());
+					editor.SelectedIndex = 1;
+					typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { Keys.Return });
+				});
+				Assert.Equal("加藤", P.Run(() => Task(w, 2).Wbs.Member));
+				Assert.Empty(P.Run(() => AllControls((Control)w.Chart.WbsGrid.BodyPanel).OfType<ComboBox>().ToArray()));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal("", P.Run(() => Task(w, 2).Wbs.Member ?? ""));
 			}
 			finally { w.End(); }
 		}
@@ -286,16 +310,20 @@ namespace ProjectBinder.Tests
 		/// <summary>The grid point of a plan's link handle (1 or 3), found by the plan's own hit test.</summary>
 		static System.Drawing.PointF LinkHandle(InPlan plan)
 		{
-			var r = Area(plan);
+			return Handle(Area(plan), q => { int h = plan.GetHandleNo(q); return h == 1 || h == 3; });
+		}
+
+		/// <summary>The first grid point around a drawn bar that the shape's hit test answers with the wanted handle.</summary>
+		static System.Drawing.PointF Handle(System.Drawing.RectangleF r, Func<System.Drawing.PointF, bool> wanted)
+		{
 			for (float x = r.Left - 8; x <= r.Right + 8; x++)
 			{
 				for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
 				{
-					int h = plan.GetHandleNo(new System.Drawing.PointF(x, y));
-					if (h == 1 || h == 3) { return new System.Drawing.PointF(x, y); }
+					if (wanted(new System.Drawing.PointF(x, y))) { return new System.Drawing.PointF(x, y); }
 				}
 			}
-			throw new InvalidOperationException("no link handle");
+			throw new InvalidOperationException("no handle");
 		}
 
 		/// <summary>The drawn bar: the panel is painted first, as the screen does, which places the plan's points.</summary>
@@ -441,6 +469,44 @@ namespace ProjectBinder.Tests
 			finally { w.End(); }
 		}
 
+		[Fact]
+		public void ProgressColoursWithUndoRedoAreKeptAfterSaveAndReopen()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				w.Cmd("_tsmiTaskAdd");
+				w.Cmd("_tsmiTaskAdd");
+				w.Select(1);
+				var colours = new[]
+				{
+					Tuple.Create("_tsmiTaskColorProgressLine", System.Drawing.Color.FromArgb(255, 0, 128, 0), (Func<InPlan, System.Drawing.Color>)(p => p.Progress.LineColor)),
+					Tuple.Create("_tsmiTaskColorProgressFill", System.Drawing.Color.FromArgb(255, 200, 200, 0), (Func<InPlan, System.Drawing.Color>)(p => p.Progress.FillColor)),
+					Tuple.Create("_tsmiTaskColorProgressRate", System.Drawing.Color.FromArgb(255, 200, 0, 200), (Func<InPlan, System.Drawing.Color>)(p => p.Progress.RateColor)),
+				};
+				foreach (var c in colours)
+				{
+					var done = P.Post(() => w.Form.ExecuteCommand(c.Item1));
+					AnswerColor(c.Item2);
+					done.AsyncWaitHandle.WaitOne(10000);
+					Assert.Equal(c.Item2.ToArgb(), P.Run(() => c.Item3(Task(w, 1).Bar.Plan).ToArgb()));
+					w.Cmd("_tsmiEditUndo");
+					Assert.NotEqual(c.Item2.ToArgb(), P.Run(() => c.Item3(Task(w, 1).Bar.Plan).ToArgb()));
+					w.Cmd("_tsmiEditRedo");
+					Assert.Equal(c.Item2.ToArgb(), P.Run(() => c.Item3(Task(w, 1).Bar.Plan).ToArgb()));
+				}
+				w.Cmd("_tsmiFileSave");
+				w.Close(DialogResult.Cancel);
+				w.Reopen();
+				foreach (var c in colours)
+				{
+					Assert.Equal(c.Item2.ToArgb(), P.Run(() => c.Item3(Task(w, 1).Bar.Plan).ToArgb()));
+					Assert.NotEqual(c.Item2.ToArgb(), P.Run(() => c.Item3(Task(w, 0).Bar.Plan).ToArgb()));
+				}
+			}
+			finally { w.End(); }
+		}
+
 		static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
 
 		[Fact]
@@ -455,17 +521,7 @@ namespace ProjectBinder.Tests
 				InPlan plan = P.Run(() => Task(w, 0).Bar.Plan);
 				var r = P.Run(() => Area(plan));
 				// the progress handle (0) of the plan's progress, found by its own hit test
-				var h = P.Run(() =>
-				{
-					for (float x = r.Left - 8; x <= r.Right + 8; x++)
-					{
-						for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
-						{
-							if (plan.Progress.GetHandleNo(new System.Drawing.PointF(x, y)) == 0) { return new System.Drawing.PointF(x, y); }
-						}
-					}
-					throw new InvalidOperationException("no progress handle");
-				});
+				var h = P.Run(() => Handle(r, q => plan.Progress.GetHandleNo(q) == 0));
 				int rate0 = P.Run(() => plan.Progress.Rate);
 				w.Drag(h, new System.Drawing.PointF(r.Left + r.Width / 2, h.Y));
 				int half = P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate);
@@ -477,17 +533,7 @@ namespace ProjectBinder.Tests
 				// dragged far past the plan's end, progress stops at the end (100 %)
 				plan = P.Run(() => Task(w, 0).Bar.Plan);
 				r = P.Run(() => Area(plan));
-				h = P.Run(() =>
-				{
-					for (float x = r.Left - 8; x <= r.Right + 8; x++)
-					{
-						for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
-						{
-							if (plan.Progress.GetHandleNo(new System.Drawing.PointF(x, y)) == 0) { return new System.Drawing.PointF(x, y); }
-						}
-					}
-					throw new InvalidOperationException("no progress handle");
-				});
+				h = P.Run(() => Handle(r, q => plan.Progress.GetHandleNo(q) == 0));
 				w.Drag(h, new System.Drawing.PointF(r.Right + 5 * r.Width, h.Y));
 				Assert.Equal(100, P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate));
 
@@ -526,12 +572,20 @@ namespace ProjectBinder.Tests
 				// the grid is rebuilt with 30 more day columns; not recorded for undo, but the chart is modified
 				Assert.Equal(columns + 30, P.Run(() => w.Chart.BarGrid.BodyPanel.Columns.Count));
 				Assert.EndsWith(" *", P.Run(() => w.Form.TabText));
+				// saved and reopened: progress rate, zigzag and grid period are there
+				w.Cmd("_tsmiFileSave");
+				w.Close(DialogResult.Cancel);
+				w.Reopen();
+				Assert.Equal(100, P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate));
+				Assert.Equal(rate0, P.Run(() => Task(w, 1).Bar.Plan.Progress.Rate));
+				Assert.Equal(zdate.Date, P.Run(() => w.Doc.Appearance.ZigzagDate.Date));
+				Assert.Equal(end.AddDays(30).Date, P.Run(() => w.Doc.Appearance.EndDate.Date));
 			}
 			finally { w.End(); }
 		}
 
 		[Fact]
-		public void ResizePlanRightByMouseAndDisplayPlanWithUndoRedo()
+		public void ResizePlanEndsByMouseAndDisplayPlanWithUndoRedo()
 		{
 			var w = ChartWindow.Open();
 			try
@@ -542,18 +596,17 @@ namespace ProjectBinder.Tests
 				DateTime start = P.Run(() => plan.StartDate), end = P.Run(() => plan.EndDate);
 				int day = P.Run(() => w.Chart.BarGrid.BodyPanel.Columns[0].Width);
 				var r = P.Run(() => Area(plan));
-				// the right-end handle (2) of the plan, found by its own hit test
-				var h = P.Run(() =>
-				{
-					for (float x = r.Left - 8; x <= r.Right + 8; x++)
-					{
-						for (float y = r.Top - 8; y <= r.Bottom + 8; y++)
-						{
-							if (plan.GetHandleNo(new System.Drawing.PointF(x, y)) == 2) { return new System.Drawing.PointF(x, y); }
-						}
-					}
-					throw new InvalidOperationException("no right handle");
-				});
+				// the left-end (0) and right-end (2) handles of the plan, found by its own hit test
+				System.Drawing.PointF left = P.Run(() => Handle(r, q => plan.GetHandleNo(q) == 0)), h = P.Run(() => Handle(r, q => plan.GetHandleNo(q) == 2));
+				w.Drag(left, new System.Drawing.PointF(left.X - 2 * day, left.Y));
+				Assert.Equal(start.AddDays(-2), P.Run(() => Task(w, 0).Bar.Plan.StartDate));
+				Assert.Equal(end, P.Run(() => Task(w, 0).Bar.Plan.EndDate));
+				w.Cmd("_tsmiEditUndo");
+				Assert.Equal(start, P.Run(() => Task(w, 0).Bar.Plan.StartDate));
+				w.Cmd("_tsmiEditRedo");
+				Assert.Equal(start.AddDays(-2), P.Run(() => Task(w, 0).Bar.Plan.StartDate));
+				w.Cmd("_tsmiEditUndo");
+
 				w.Drag(h, new System.Drawing.PointF(h.X + 3 * day, h.Y));
 				Assert.Equal(end.AddDays(3), P.Run(() => Task(w, 0).Bar.Plan.EndDate));
 				Assert.Equal(start, P.Run(() => Task(w, 0).Bar.Plan.StartDate));
