@@ -238,7 +238,7 @@ namespace ProjectBinder.Tests
 				Assert.True(P.Run(() => w.Doc.Appearance.IsPlanMode));
 
 				int old = P.Run(() => w.Doc.Appearance.DisplayPeriod);
-				P.Post(() => w.Form.ExecuteCommand("_tsmiToolDisplayPeriod"));
+				var period = P.Post(() => w.Form.ExecuteCommand("_tsmiToolDisplayPeriod"));
 				var dialog = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.DisplayPeriodCommands.CnZigzagForm>();
 				P.Run(() =>
 				{
@@ -246,7 +246,7 @@ namespace ProjectBinder.Tests
 					nud.Value = old + 7 <= nud.Maximum ? old + 7 : old - 7;
 					((Button)dialog.GetType().GetField("_btnOK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
 				});
-				RunningProgram.WaitFor(() => P.Run(() => dialog.Visible ? null : (object)true), 10);
+				Assert.True(period.AsyncWaitHandle.WaitOne(10000));
 				int now = P.Run(() => w.Doc.Appearance.DisplayPeriod);
 				Assert.Equal(7, Math.Abs(now - old));
 				w.Cmd("_tsmiEditUndo");
@@ -442,14 +442,14 @@ namespace ProjectBinder.Tests
 				// Task > move all plans by 3 days
 				DateTime start = P.Run(() => Task(w, 1).Bar.Plan.StartDate);
 				w.Select(0);
-				P.Post(() => w.Form.ExecuteCommand("_tsmiTaskAllPlanMove"));
+				var moved = P.Post(() => w.Form.ExecuteCommand("_tsmiTaskAllPlanMove"));
 				var dialog = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.MoveAllPlanCommands.CnMoveAllPlanForm>();
 				P.Run(() =>
 				{
 					RunningProgram.Find<NumericUpDown>(dialog).Value = 3;
 					((Button)dialog.GetType().GetField("_btnOK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
 				});
-				RunningProgram.WaitFor(() => P.Run(() => dialog.Visible ? null : (object)true), 10);
+				Assert.True(moved.AsyncWaitHandle.WaitOne(10000));
 				Assert.Equal(start.AddDays(3), P.Run(() => Task(w, 1).Bar.Plan.StartDate));
 				w.Cmd("_tsmiEditUndo");
 				Assert.Equal(start, P.Run(() => Task(w, 1).Bar.Plan.StartDate));
@@ -538,7 +538,7 @@ namespace ProjectBinder.Tests
 				Assert.Equal(100, P.Run(() => Task(w, 0).Bar.Plan.Progress.Rate));
 
 				// Tool > zigzag: on, at the chart's start date + 5
-				P.Post(() => w.Form.ExecuteCommand("_tsmiToolZigzag"));
+				var zigzagged = P.Post(() => w.Form.ExecuteCommand("_tsmiToolZigzag"));
 				var zig = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.ZigzagCommands.CnZigzagForm>();
 				DateTime zdate = P.Run(() => w.Doc.Appearance.StartDate.AddDays(5));
 				P.Run(() =>
@@ -547,7 +547,7 @@ namespace ProjectBinder.Tests
 					Field<DateTimePicker>(zig, "_dtpDate").Value = zdate;
 					Field<Button>(zig, "_btnOK").PerformClick();
 				});
-				RunningProgram.WaitFor(() => P.Run(() => zig.Visible ? null : (object)true), 10);
+				Assert.True(zigzagged.AsyncWaitHandle.WaitOne(10000));
 				Assert.True(P.Run(() => w.Doc.Appearance.IsZigzag));
 				Assert.Equal(zdate.Date, P.Run(() => w.Doc.Appearance.ZigzagDate.Date));
 				w.Cmd("_tsmiEditUndo");
@@ -560,14 +560,14 @@ namespace ProjectBinder.Tests
 				Assert.DoesNotContain("*", P.Run(() => w.Form.TabText));
 				DateTime end = P.Run(() => w.Doc.Appearance.EndDate);
 				int columns = P.Run(() => w.Chart.BarGrid.BodyPanel.Columns.Count);
-				P.Post(() => w.Form.ExecuteCommand("_tsmiToolGridPeriod"));
+				var gridded = P.Post(() => w.Form.ExecuteCommand("_tsmiToolGridPeriod"));
 				var grid = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridPeriodCommands.CnGridPeriodForm>();
 				P.Run(() =>
 				{
 					Field<DateTimePicker>(grid, "_dtpEndDate").Value = end.AddDays(30);
 					Field<Button>(grid, "_btnOK").PerformClick();
 				});
-				RunningProgram.WaitFor(() => P.Run(() => grid.Visible ? null : (object)true), 10);
+				Assert.True(gridded.AsyncWaitHandle.WaitOne(10000));
 				Assert.Equal(end.AddDays(30).Date, P.Run(() => w.Doc.Appearance.EndDate.Date));
 				// the grid is rebuilt with 30 more day columns; not recorded for undo, but the chart is modified
 				Assert.Equal(columns + 30, P.Run(() => w.Chart.BarGrid.BodyPanel.Columns.Count));
