@@ -292,7 +292,7 @@ namespace ProjectBinder.Tests
 		{
 			string binder = NewBinderWithTwoProjects();
 			BinderDialogs.Select(_p, "バインダ 'B'", "プロジェクト 'P1'");
-			_p.Post(() => _p.MainForm.ExecuteCommand("_tsmiProjectProperty"));
+			var done = _p.Post(() => _p.MainForm.ExecuteCommand("_tsmiProjectProperty"));
 			var form = _p.WaitForForm<CcProjectPropertyForm>();
 			_p.Run(() =>
 			{
@@ -312,11 +312,12 @@ namespace ProjectBinder.Tests
 				Find<TextBox>(form, "_txtMemo").Text = "memo";
 				Find<Button>(form, "_btnOk").PerformClick();
 			});
+			Assert.True(done.AsyncWaitHandle.WaitOne(30000));
 			_p.Command("_tsmiFileCloseBinder");
 			CommandWithFile("_tsmiFileOpenBinder", binder);
 
 			BinderDialogs.Select(_p, "バインダ 'B'", "プロジェクト 'P1'");
-			_p.Post(() => _p.MainForm.ExecuteCommand("_tsmiProjectProperty"));
+			done = _p.Post(() => _p.MainForm.ExecuteCommand("_tsmiProjectProperty"));
 			form = _p.WaitForForm<CcProjectPropertyForm>();
 			_p.Run(() =>
 			{
@@ -332,6 +333,7 @@ namespace ProjectBinder.Tests
 				Assert.Equal("memo", Find<TextBox>(form, "_txtMemo").Text);
 				Find<Button>(form, "_btnCancel").PerformClick();
 			});
+			Assert.True(done.AsyncWaitHandle.WaitOne(30000));
 			Assert.Contains("<Members />", File.ReadAllText(Path.Combine(_dir, "B", "P2", "P2.project")));
 		}
 

@@ -225,10 +225,10 @@ namespace ProjectBinder.Tests
 
 		public static void AddMount(CnFolderViewForm form, string name, string folder)
 		{
-			P.Post(() => form.ExecuteCommand("_tsmiMountAdd"));
+			var added = P.Post(() => form.ExecuteCommand("_tsmiMountAdd"));
 			CnAddMountForm dialog = P.WaitForForm<CnAddMountForm>();
 			Fill(dialog, name, folder);
-			WaitClosed(dialog);
+			Assert.True(added.AsyncWaitHandle.WaitOne(30000));
 		}
 
 		public static void Fill(CnAddMountForm dialog, string name, string folder)

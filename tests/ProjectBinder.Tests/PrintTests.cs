@@ -58,7 +58,7 @@ namespace ProjectBinder.Tests
 			var form = PrintChart.Open(_p, 80, Start, End);
 			try
 			{
-				_p.Post(() => form.ExecuteCommand("_tsmiFilePageSetting"));
+				var set = _p.Post(() => form.ExecuteCommand("_tsmiFilePageSetting"));
 				var setting = _p.WaitForForm<CnGanttChartPageSettingForm>();
 				_p.Run(() =>
 				{
@@ -67,6 +67,7 @@ namespace ProjectBinder.Tests
 					((NumericUpDown)setting.Controls.Find("_nudMarginLeft", true)[0]).Value = 20;
 					((Button)setting.Controls.Find("_btnOk", true)[0]).PerformClick();
 				});
+				Assert.True(set.AsyncWaitHandle.WaitOne(30000));
 				var request = PrintChart.Request(form);
 				Assert.True(_p.Run(() => request.PrintDocument.DefaultPageSettings.Landscape));
 				_p.Post(() => form.ExecuteCommand("_tsmiFilePreview"));
@@ -177,7 +178,7 @@ namespace ProjectBinder.Tests
 			program.Run(() => tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0]);
 			program.Post(() => RunningProgram.Find<CpBinderPalette>(program.MainForm).ExecuteCommand("PALETTE_COMMAND_KEY_SHOW_FILE_ITEM_FORM"));
 			var form = program.WaitForForm<CnGanttChartForm>();
-			program.Post(() => form.ExecuteCommand("_tsmiToolGridPeriod"));
+			var periodSet = program.Post(() => form.ExecuteCommand("_tsmiToolGridPeriod"));
 			var period = program.WaitForForm<CnGridPeriodForm>();
 			program.Run(() =>
 			{
@@ -185,6 +186,7 @@ namespace ProjectBinder.Tests
 				((DateTimePicker)period.Controls.Find("_dtpEndDate", true)[0]).Value = end;
 				((Button)period.Controls.Find("_btnOK", true)[0]).PerformClick();
 			});
+			Assert.True(periodSet.AsyncWaitHandle.WaitOne(30000));
 			program.Run(() =>
 			{
 				for (int i = 0; i < tasks; i++)
