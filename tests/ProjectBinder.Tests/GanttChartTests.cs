@@ -289,7 +289,11 @@ namespace ProjectBinder.Tests
 				P.Run(() => { w.Doc.Appearance.DisplayPeriod = period; w.Doc.Appearance.IsZigzag = true; w.Doc.Appearance.ZigzagDate = zigzag; });
 				w.Cmd("_tsmiFileSave");
 				Assert.DoesNotContain("*", P.Run(() => w.Form.TabText));
+				// Mono disposes a closing MDI child, destroying its window, before FormClosed takes its tab away; a paint of the tab bar meanwhile reads its text
+				string tabWhileDisposed = null;
+				P.Run(() => w.Form.HandleDestroyed += (s, e) => { try { tabWhileDisposed = w.Form.TabText; } catch (Exception x) { tabWhileDisposed = x.GetType().Name; } });
 				w.Close(DialogResult.Cancel);
+				Assert.Equal("g", tabWhileDisposed);
 				w.Reopen();
 				Assert.Equal(4, Count(w));
 				Assert.Equal("全体", P.Run(() => Task(w, 0).Wbs.Name));

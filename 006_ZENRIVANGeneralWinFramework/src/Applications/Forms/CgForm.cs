@@ -57,16 +57,6 @@ namespace ZENRIVAN.General.WinFramework.Applications.Forms
 			Dispose(false);
 		}
 
-		protected override void DisposeCore(bool disposing)
-		{
-			if (disposing)
-			{
-				TerminateInstance();
-			}
-
-			base.DisposeCore(disposing);
-		}
-
 		/// <summary>
 		/// 文書コレクションを取得します。
 		/// </summary>
@@ -207,12 +197,6 @@ namespace ZENRIVAN.General.WinFramework.Applications.Forms
 		void InitializeInstance()
 		{
 			_documents = new CgDocumentCollection();
-		}
-		void TerminateInstance()
-		{
-			// Mono may dispose an MDI child before FormClosed is raised, so the documents are
-			// released here as well; a second call finds the collection empty.
-			RemoveDocuments();
 		}
 	}
 }
