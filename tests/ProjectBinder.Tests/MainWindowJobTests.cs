@@ -27,9 +27,10 @@ namespace ProjectBinder.Tests
 			return (T)owner.GetType().GetField(name, Any).GetValue(owner);
 		}
 
-		private static void WaitClosed(Form form)
+		/// <summary>Waits for a posted command to return: its dialog closed and what it changes applied.</summary>
+		private static void WaitFinished(IAsyncResult posted)
 		{
-			RunningProgram.WaitFor(() => P.Run(() => form.IsDisposed || !form.Visible ? (object)true : null), 30);
+			Assert.True(posted.AsyncWaitHandle.WaitOne(30000));
 		}
 
 		/// <summary>A fresh log for stubs/xdg-open (the desktop opener's stand-in), which is put on the PATH as the start command does.</summary>
@@ -65,7 +66,7 @@ namespace ProjectBinder.Tests
 			ChartWindow chart = ChartWindow.Open();
 			try
 			{
-				P.Post(() => P.MainForm.ExecuteCommand("_tsmiToolOption"));
+				var posted = P.Post(() => P.MainForm.ExecuteCommand("_tsmiToolOption"));
 				var form = P.WaitForForm<CcOptionForm>();
 				P.Run(() =>
 				{
@@ -77,7 +78,7 @@ namespace ProjectBinder.Tests
 					Field<ComboBox>(zigzagPage, "_cbThickness").SelectedIndex = (int)newThickness;
 					Field<Button>(form, "_btnOk").PerformClick();
 				});
-				WaitClosed(form);
+				WaitFinished(posted);
 
 				Assert.Equal(newStyle, grid.LineStyle);
 				Assert.Equal(newStyle, P.Run(() => chart.Chart.BarGrid.BodyPanel.LineStyle));
@@ -100,7 +101,7 @@ namespace ProjectBinder.Tests
 		[Fact]
 		public void LicenceDialogShowsTheTrialAndRefusesAWrongKey()
 		{
-			P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpLicense"));
+			var posted = P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpLicense"));
 			var form = P.WaitForForm<CcLicenseForm>();
 			P.Run(() =>
 			{
@@ -115,14 +116,14 @@ namespace ProjectBinder.Tests
 			System.Threading.Thread.Sleep(500);
 			Assert.True(P.Run(() => form.Visible && !form.IsDisposed));
 			P.Run(() => Field<Button>(form, "_btnCancel").PerformClick());
-			WaitClosed(form);
+			WaitFinished(posted);
 			Assert.True(CgLicenseManager.Global.Provider.IsTrial);
 		}
 
 		[Fact]
 		public void VersionDialogShowsVersionAndTrial()
 		{
-			P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpVersion"));
+			var posted = P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpVersion"));
 			var form = P.WaitForForm<CcVersionForm>();
 			try
 			{
@@ -137,7 +138,7 @@ namespace ProjectBinder.Tests
 			finally
 			{
 				P.Run(() => Field<Button>(form, "_btnOk").PerformClick());
-				WaitClosed(form);
+				WaitFinished(posted);
 			}
 		}
 
@@ -148,7 +149,7 @@ namespace ProjectBinder.Tests
 		{
 			string log = NewOpenerLog();
 			P.Command("_tsmiHelpHomePage");
-			P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpVersion"));
+			var posted = P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpVersion"));
 			var form = P.WaitForForm<CcVersionForm>();
 			try
 			{
@@ -164,7 +165,7 @@ namespace ProjectBinder.Tests
 			finally
 			{
 				P.Run(() => Field<Button>(form, "_btnOk").PerformClick());
-				WaitClosed(form);
+				WaitFinished(posted);
 			}
 			string[] opened = WaitLog(log, 3);
 			Assert.StartsWith("http://", opened[0]);
@@ -214,12 +215,13 @@ namespace ProjectBinder.Tests
 		{
 			var chart = ChartWindow.Open();
 			chart.Cmd("_tsmiTaskAdd");
-			P.Post(() => P.MainForm.ExecuteCommand("_tsmiFileExit"));
+			var exiting = P.Post(() => P.MainForm.ExecuteCommand("_tsmiFileExit"));
 			Assert.Contains("保存してもよろしいですか", BinderDialogs.AnswerMessageBox(P, DialogResult.Cancel));
+			WaitFinished(exiting);
 			Assert.True(P.Run(() => P.MainForm.Visible && !chart.Form.IsDisposed));
-			P.Post(() => chart.Form.Close());
+			var posted = P.Post(() => chart.Form.Close());
 			BinderDialogs.AnswerMessageBox(P, DialogResult.No);
-			WaitClosed(chart.Form);
+			WaitFinished(posted);
 		}
 	}
 }

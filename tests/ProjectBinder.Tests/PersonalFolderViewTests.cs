@@ -63,13 +63,13 @@ namespace ProjectBinder.Tests
 		public void AddMountRefusesAnEmptyNameAndKeepsTheDialogOpen()
 		{
 			string a = FolderViewWindow.FolderWith("f.txt", "1");
-			P.Post(() => _form.ExecuteCommand("_tsmiMountAdd"));
+			var adding = P.Post(() => _form.ExecuteCommand("_tsmiMountAdd"));
 			CnAddMountForm dialog = P.WaitForForm<CnAddMountForm>();
 			FolderViewWindow.Fill(dialog, "", a);
 			FolderViewWindow.AnswerMessageBox(DialogResult.OK);
 			Assert.True(P.Run(() => dialog.Visible));
 			P.Run(() => ((Button)dialog.Controls.Find("_btnCancel", true)[0]).PerformClick());
-			FolderViewWindow.WaitClosed(dialog);
+			Assert.True(adding.AsyncWaitHandle.WaitOne(30000));
 			Assert.Empty(FolderViewWindow.MountNames(_form));
 		}
 
@@ -204,13 +204,13 @@ namespace ProjectBinder.Tests
 			{
 				return;
 			}
-			P.Post(form.Close);
-			WaitUntil(() => P.Run(() => form.IsDisposed || !form.Visible || OpenMessageBox() != null));
-			if (P.Run(() => OpenMessageBox()) != null)
+			var closing = P.Post(form.Close);
+			WaitUntil(() => closing.IsCompleted || P.Run(() => OpenMessageBox() != null));
+			if (!closing.IsCompleted)
 			{
 				AnswerMessageBox(answer);
 			}
-			WaitClosed(form);
+			Assert.True(closing.AsyncWaitHandle.WaitOne(30000));
 		}
 
 		public static string FolderWith(params string[] nameThenText)
