@@ -514,6 +514,41 @@ namespace ProjectBinder.Tests
 		static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
 
 		[Fact]
+		public void MenusAreMergedAgainWhenTheChartIsActivatedAgainAndAfterTheFolderView()
+		{
+			var w = ChartWindow.Open();
+			Form folderView = null;
+			try
+			{
+				w.Reopen();
+				folderView = FolderViewWindow.Open();
+				w.Reopen();
+				P.Run(() =>
+				{
+					var file = Field<ToolStripMenuItem>(P.MainForm, "_tsmiFile").DropDownItems;
+					foreach (string name in new[] { "_tsmiFilePageSetting", "_tsmiFilePreview", "_tsmiFilePrint" })
+					{
+						var item = Field<ToolStripMenuItem>(w.Form, name);
+						Assert.True(file.Contains(item) && item.Enabled, name);
+					}
+					var edit = Field<ToolStripMenuItem>(P.MainForm, "_tsmiEdit").DropDownItems;
+					foreach (string name in new[] { "_tsmiEditUndo", "_tsmiEditRedo", "_tsmiEditCut", "_tsmiEditCopy", "_tsmiEditPaste" })
+					{
+						Assert.True(edit.Contains(Field<ToolStripMenuItem>(w.Form, name)), name);
+					}
+				});
+			}
+			finally
+			{
+				if (folderView != null)
+				{
+					FolderViewWindow.Close(folderView, DialogResult.No);
+				}
+				w.End();
+			}
+		}
+
+		[Fact]
 		public void ProgressByMouseZigzagWithUndoRedoAndGridPeriodMarksModified()
 		{
 			var w = ChartWindow.Open();

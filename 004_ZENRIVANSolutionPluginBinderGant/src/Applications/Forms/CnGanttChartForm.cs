@@ -205,7 +205,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Forms
             this._tsmiFilePrint.Name = "_tsmiFilePrint";
             this._tsmiFilePrint.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
             this._tsmiFilePrint.Size = new System.Drawing.Size(256, 22);
-            this._tsmiFilePrint.Text = "印刷(&P)...";
+            this._tsmiFilePrint.Text = "印刷(&P)";
             this._tsmiFilePrint.Click += new System.EventHandler(this._msMenuItem_Click);
             //
             // _tsmiEdit

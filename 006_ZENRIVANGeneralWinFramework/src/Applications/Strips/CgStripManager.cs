@@ -202,6 +202,19 @@ namespace ZENRIVAN.General.WinFramework.Applications.Strips
 			// A strip with nothing merged is left as it is (as RevertMerge does on .NET; Mono throws
 			// ArgumentNullException for it, e.g. on the second unmerge while an MDI child closes).
 			try { ToolStripManager.RevertMerge(strip); } catch (System.ArgumentNullException) { }
+
+			// Mono merges the drop-down of a MatchOnly item as a strip of its own and leaves that merge
+			// (the items it replaced hidden) when its strip is reverted, so the drop-downs are reverted
+			// too; on .NET they have nothing left to revert.
+			foreach (ToolStripItem item in strip.Items)
+			{
+				ToolStripMenuItem menuItem = item as ToolStripMenuItem;
+
+				if (!CgInstanceUtil.IsNull(menuItem))
+				{
+					try { ToolStripManager.RevertMerge(menuItem.DropDown); } catch (System.ArgumentNullException) { }
+				}
+			}
 		}
 
 		/// <summary>
