@@ -518,25 +518,29 @@ namespace ProjectBinder.Tests
 		{
 			var w = ChartWindow.Open();
 			Form folderView = null;
+			Action merged = () => P.Run(() =>
+			{
+				var file = Field<ToolStripMenuItem>(P.MainForm, "_tsmiFile").DropDownItems;
+				foreach (string name in new[] { "_tsmiFilePageSetting", "_tsmiFilePreview", "_tsmiFilePrint" })
+				{
+					var item = Field<ToolStripMenuItem>(w.Form, name);
+					Assert.True(file.Contains(item) && item.Enabled, name);
+				}
+				var edit = Field<ToolStripMenuItem>(P.MainForm, "_tsmiEdit").DropDownItems;
+				foreach (string name in new[] { "_tsmiEditUndo", "_tsmiEditRedo", "_tsmiEditCut", "_tsmiEditCopy", "_tsmiEditPaste" })
+				{
+					Assert.True(edit.Contains(Field<ToolStripMenuItem>(w.Form, name)), name);
+				}
+			});
 			try
 			{
+				// a click on the project node in the palette, then the item opened again as its double-click does
+				P.Run(() => { var tree = RunningProgram.Find<TreeView>(w.Palette); var item = tree.SelectedNode; tree.Focus(); tree.SelectedNode = item.Parent; tree.SelectedNode = item; });
 				w.Reopen();
+				merged();
 				folderView = FolderViewWindow.Open();
 				w.Reopen();
-				P.Run(() =>
-				{
-					var file = Field<ToolStripMenuItem>(P.MainForm, "_tsmiFile").DropDownItems;
-					foreach (string name in new[] { "_tsmiFilePageSetting", "_tsmiFilePreview", "_tsmiFilePrint" })
-					{
-						var item = Field<ToolStripMenuItem>(w.Form, name);
-						Assert.True(file.Contains(item) && item.Enabled, name);
-					}
-					var edit = Field<ToolStripMenuItem>(P.MainForm, "_tsmiEdit").DropDownItems;
-					foreach (string name in new[] { "_tsmiEditUndo", "_tsmiEditRedo", "_tsmiEditCut", "_tsmiEditCopy", "_tsmiEditPaste" })
-					{
-						Assert.True(edit.Contains(Field<ToolStripMenuItem>(w.Form, name)), name);
-					}
-				});
+				merged();
 			}
 			finally
 			{

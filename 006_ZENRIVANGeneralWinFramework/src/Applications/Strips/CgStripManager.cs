@@ -181,6 +181,9 @@ namespace ZENRIVAN.General.WinFramework.Applications.Strips
 			SetMergeAllowed(parentStrip, true);
 			SetMergeAllowed(child, true);
 
+			// Mono's MDI client reverts the parent strip itself when a child is activated again, leaving
+			// its drop-downs merged, and may merge the child's strip on its own; the merge starts afresh.
+			Unmerge(parentStrip);
 			ToolStripManager.Merge(child, parentStrip);
 		}
 
