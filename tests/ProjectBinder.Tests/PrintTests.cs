@@ -106,6 +106,14 @@ namespace ProjectBinder.Tests
 			var form = PrintChart.Open(_p, 80, Start, End);
 			try
 			{
+				// the pages looked at in the preview first, as a user would: the print still reaches the printer
+				var rendered = new System.Threading.ManualResetEvent(false);
+				_p.Run(() => PrintChart.Request(form).PrintDocument.EndPrint += (sender, e) => rendered.Set());
+				var previewed = _p.Post(() => form.ExecuteCommand("_tsmiFilePreview"));
+				var preview = _p.WaitForForm<PrintPreviewDialog>();
+				Assert.True(rendered.WaitOne(60000));
+				_p.Run(() => preview.Close());
+				Assert.True(previewed.AsyncWaitHandle.WaitOne(30000));
 				var done = _p.Post(() => form.ExecuteCommand("_tsmiFilePrint"));
 				var setting = _p.WaitForForm<CnGanttChartPrintSettingForm>();
 				_p.Run(() => ((Button)setting.Controls.Find("_btnOk", true)[0]).PerformClick());

@@ -110,7 +110,11 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
                 dialog.Document = PrintDocument;
                 // ShowDialog blocks until the preview closes. The using block then disposes the
                 // dialog, whatever the result.
+                // Mono's preview leaves its own controller on the document (.NET puts the previous
+                // one back), so it is put back here: else a later print only draws previews again.
+                System.Drawing.Printing.PrintController controller = PrintDocument.PrintController;
                 result = dialog.ShowDialog(OwnerForm);
+                PrintDocument.PrintController = controller;
             }
 
             return result;
