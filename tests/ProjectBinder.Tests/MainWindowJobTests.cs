@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -31,27 +30,6 @@ namespace ProjectBinder.Tests
 		private static void WaitFinished(IAsyncResult posted)
 		{
 			Assert.True(posted.AsyncWaitHandle.WaitOne(30000));
-		}
-
-		/// <summary>A fresh log for stubs/xdg-open (the desktop opener's stand-in), which is put on the PATH as the start command does.</summary>
-		private static string NewOpenerLog()
-		{
-			string dir = Path.GetDirectoryName(typeof(MainWindowJobTests).Assembly.Location);
-			while (dir != null && !File.Exists(Path.Combine(dir, "stubs", "xdg-open")))
-			{
-				dir = Path.GetDirectoryName(dir);
-			}
-			Assert.NotNull(dir);
-			Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs") + ":" + Environment.GetEnvironmentVariable("PATH"));
-			string log = Path.Combine(TestPaths.NewFolder(), "xdg-open.log");
-			Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
-			return log;
-		}
-
-		private static string[] WaitLog(string log, int lines)
-		{
-			RunningProgram.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length >= lines ? (object)true : null, 30);
-			return File.ReadAllLines(log);
 		}
 
 		[Fact]
@@ -140,37 +118,6 @@ namespace ProjectBinder.Tests
 				P.Run(() => Field<Button>(form, "_btnOk").PerformClick());
 				WaitFinished(posted);
 			}
-		}
-
-		private const string OpenerGap = "Mono 6.8 here fails Process.Start of an address with Win32Exception 'Cannot find the specified file' even with stubs/xdg-open (or /bin/true as xdg-open) on the PATH";
-
-		[Fact(Skip = OpenerGap)]
-		public void VersionLinksAndHomePageGoToTheOpener()
-		{
-			string log = NewOpenerLog();
-			P.Command("_tsmiHelpHomePage");
-			var posted = P.Post(() => P.MainForm.ExecuteCommand("_tsmiHelpVersion"));
-			var form = P.WaitForForm<CcVersionForm>();
-			try
-			{
-				P.Run(() =>
-				{
-					foreach (string name in new[] { "_llUrl", "_llMail" })
-					{
-						var link = Field<LinkLabel>(form, name);
-						typeof(LinkLabel).GetMethod("OnLinkClicked", Any).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-					}
-				});
-			}
-			finally
-			{
-				P.Run(() => Field<Button>(form, "_btnOk").PerformClick());
-				WaitFinished(posted);
-			}
-			string[] opened = WaitLog(log, 3);
-			Assert.StartsWith("http://", opened[0]);
-			Assert.StartsWith("http://", opened[1]);
-			Assert.StartsWith("mailto:", opened[2]);
 		}
 
 		[Fact]

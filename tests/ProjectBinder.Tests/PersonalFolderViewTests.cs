@@ -139,25 +139,6 @@ namespace ProjectBinder.Tests
 			Assert.Equal(new[] { "m3", "m1", "m2" }, FolderViewWindow.MountNames(_form));
 		}
 
-		[Fact(Skip = "blocked: Mono 6.8 Process.Start never runs xdg-open (mono/mono#19836); on this path the test host also died with SIGSEGV")]
-		public void OpeningAFileHandsItToTheDesktopOpener()
-		{
-			string log = Path.Combine(TestPaths.NewFolder(), "opened.log");
-			Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
-			Environment.SetEnvironmentVariable("PATH", FolderViewWindow.StubsFolder() + ":" + Environment.GetEnvironmentVariable("PATH"));
-			string a = FolderViewWindow.FolderWith("open me.txt", "1");
-			FolderViewWindow.AddMount(_form, "docs", a);
-			FolderViewWindow.Select(_form, "docs");
-			P.Run(() =>
-			{
-				ListView files = (ListView)_form.Controls.Find("_lvFile", true)[0];
-				files.Items[0].Selected = true;
-				typeof(ListView).GetMethod("OnItemActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(files, new object[] { EventArgs.Empty });
-			});
-			FolderViewWindow.WaitUntil(() => File.Exists(log));
-			Assert.Equal(Path.Combine(a, "open me.txt"), File.ReadAllText(log).Trim());
-		}
-
 		[Fact]
 		public void SaveKeepsMountsForTheNextOpening()
 		{
@@ -311,17 +292,6 @@ namespace ProjectBinder.Tests
 		public static void WaitUntil(Func<bool> condition)
 		{
 			RunningProgram.WaitFor(() => condition() ? (object)true : null, 30);
-		}
-
-		/// <summary>The repository's stubs folder (stand-ins the start command puts on PATH).</summary>
-		public static string StubsFolder()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "stubs", "xdg-open")))
-			{
-				dir = dir.Parent;
-			}
-			return Path.Combine(dir.FullName, "stubs");
 		}
 	}
 }
