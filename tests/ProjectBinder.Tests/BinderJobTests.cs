@@ -133,7 +133,8 @@ namespace ProjectBinder.Tests
 		{
 			PaletteCommand(beginKey);
 			TreeView tree = BinderDialogs.Tree(_p);
-			_p.Run(() => tree.Controls.OfType<TextBox>().First(t => t.Visible).Text = name);
+			var box = (TextBox)RunningProgram.WaitFor(() => _p.Run(() => tree.Controls.OfType<TextBox>().FirstOrDefault(t => t.Visible)), 30);
+			_p.Run(() => box.Text = name);
 			_p.Run(() => tree.SelectedNode.EndEdit(false));
 		}
 
