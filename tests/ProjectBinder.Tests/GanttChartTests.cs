@@ -513,15 +513,13 @@ namespace ProjectBinder.Tests
 
 		static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
 
-		[Fact]
-		public void MenusAreMergedAgainWhenTheChartIsActivatedAgainAndAfterTheFolderView()
+		/// <summary>File and Edit of the main menu hold the chart's items, as after the chart's activation.</summary>
+		static void AssertMerged(ChartWindow w)
 		{
-			var w = ChartWindow.Open();
-			Form folderView = null;
-			Action merged = () => P.Run(() =>
+			P.Run(() =>
 			{
 				var file = Field<ToolStripMenuItem>(P.MainForm, "_tsmiFile").DropDownItems;
-				foreach (string name in new[] { "_tsmiFilePageSetting", "_tsmiFilePreview", "_tsmiFilePrint" })
+				foreach (string name in new[] { "_tsmiFileClose", "_tsmiFileSave", "_tsmiFilePageSetting", "_tsmiFilePreview", "_tsmiFilePrint" })
 				{
 					var item = Field<ToolStripMenuItem>(w.Form, name);
 					Assert.True(file.Contains(item) && item.Enabled, name);
@@ -532,15 +530,22 @@ namespace ProjectBinder.Tests
 					Assert.True(edit.Contains(Field<ToolStripMenuItem>(w.Form, name)), name);
 				}
 			});
+		}
+
+		[Fact]
+		public void MenusAreMergedAgainWhenTheChartIsActivatedAgainAndAfterTheFolderView()
+		{
+			var w = ChartWindow.Open();
+			Form folderView = null;
 			try
 			{
 				// a click on the project node in the palette, then the item opened again as its double-click does
 				P.Run(() => { var tree = RunningProgram.Find<TreeView>(w.Palette); var item = tree.SelectedNode; tree.Focus(); tree.SelectedNode = item.Parent; tree.SelectedNode = item; });
 				w.Reopen();
-				merged();
+				AssertMerged(w);
 				folderView = FolderViewWindow.Open();
 				w.Reopen();
-				merged();
+				AssertMerged(w);
 			}
 			finally
 			{
@@ -549,6 +554,70 @@ namespace ProjectBinder.Tests
 					FolderViewWindow.Close(folderView, DialogResult.No);
 				}
 				w.End();
+			}
+		}
+
+		[Fact]
+		public void MenusStayMergedAfterCascadeAndMaximize()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				P.Command("_tsmiWindowCascade");
+				AssertMerged(w);
+				P.Run(() => w.Form.WindowState = FormWindowState.Maximized);
+				AssertMerged(w);
+			}
+			finally
+			{
+				w.End();
+			}
+		}
+
+		[Fact]
+		public void MenusAreMergedAgainWhenTheFolderViewCloses()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				Form folderView = FolderViewWindow.Open();
+				P.Run(() =>
+				{
+					Assert.True(Field<ToolStripMenuItem>(P.MainForm, "_tsmiFile").DropDownItems.Contains(Field<ToolStripMenuItem>(folderView, "_tsmiFileSave")));
+					Assert.True(Field<ToolStrip>(P.MainForm, "_tsStandard").Items.Contains(Field<ToolStripItem>(folderView, "_tsbStandardSave")));
+				});
+				FolderViewWindow.Close(folderView, DialogResult.No);
+				AssertMerged(w);
+			}
+			finally
+			{
+				w.End();
+			}
+		}
+
+		[Fact]
+		public void CtrlSSavesTheActiveChartAndNotTheFolderViewOpenedBefore()
+		{
+			Form folderView = FolderViewWindow.Open();
+			var w = ChartWindow.Open();
+			try
+			{
+				DateTime folderViewWritten = System.IO.File.GetLastWriteTimeUtc(FolderViewWindow.DocumentPath);
+				w.Cmd("_tsmiTaskAdd");
+				// Ctrl+S as the window's key processing hands it to the menus
+				Assert.True(P.Run(() =>
+				{
+					var m = Message.Create(w.Form.Handle, 0x100, (IntPtr)Keys.S, IntPtr.Zero);
+					var args = new object[] { m, Keys.Control | Keys.S };
+					return (bool)typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, args);
+				}));
+				Assert.False(P.Run(() => w.Doc.IsModified));
+				Assert.Equal(folderViewWritten, System.IO.File.GetLastWriteTimeUtc(FolderViewWindow.DocumentPath));
+			}
+			finally
+			{
+				w.End();
+				FolderViewWindow.Close(folderView, DialogResult.No);
 			}
 		}
 

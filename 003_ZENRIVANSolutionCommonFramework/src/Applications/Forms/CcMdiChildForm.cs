@@ -50,6 +50,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 		#region "Variable"
 
 		private IgPrintRequest _printRequest;			//印刷要求
+		private FormWindowState _windowState;			//前回のウィンドウの状態
 
 		#endregion
 		
@@ -257,7 +258,30 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 			//タブを更新する
 			UpdateTab();	
 
+			// Mono activates the next child without MdiChildActivate when another child closes, so the
+			// strips are merged here as well.
+			MergeActiveStrip();
+
 			base.OnActivated(e);
+		}
+
+		/// <summary>
+		/// <see cref="E:System.Windows.Forms.Control.SizeChanged"/>
+		/// </summary>
+		/// <param name="e">
+		/// このイベントのデータを格納している <see cref="T:System.EventArgs"/>。
+		/// </param>
+		protected override void OnSizeChanged(EventArgs e) {
+
+			base.OnSizeChanged(e);
+
+			// Mono's MDI client reverts the main menu itself when a child's window state changes; the
+			// strips are merged again then, not on each step of a resize.
+			if (WindowState != _windowState) {
+				_windowState = WindowState;
+				MergeActiveStrip();
+			}
+
 		}
 
 		/// <summary>
@@ -362,6 +386,19 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 		/// <see cref="IcMdiChildForm.MergeStrip"/>
 		public virtual void MergeStrip() {
 			//継承先で実装する
+		}
+
+		/// <summary>
+		/// アクティブな子フォームであれば、メインフォームのストリップと結合し直します。
+		/// </summary>
+		private void MergeActiveStrip() {
+
+			if (MdiParent != null && MdiParent.ActiveMdiChild == this) {
+				MdiMainForm.UnMergeStrip();
+				MergeStrip();
+				MdiMainForm.ExecuteAction(EgActions.UpdateStripItems);
+			}
+
 		}
 
 		#endregion

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 using ZENRIVAN.General.ComFramework.Utils;
@@ -155,6 +156,19 @@ namespace ZENRIVAN.General.WinFramework.Applications.Strips
 			// A child strip kept at false is not merged by the MDI parent on its own; it is merged
 			// only through Merge.
 			strip.AllowMerge = isAllowed;
+
+			// Mono fires a shortcut key on the first enabled menu item that has it, in any window; the
+			// drop-downs of a strip kept at false are disabled, so its items answer no key while it is
+			// not merged.
+			foreach (ToolStripItem item in strip.Items)
+			{
+				ToolStripDropDownItem dropDownItem = item as ToolStripDropDownItem;
+
+				if (!CgInstanceUtil.IsNull(dropDownItem) && dropDownItem.HasDropDownItems)
+				{
+					dropDownItem.DropDown.Enabled = isAllowed;
+				}
+			}
 		}
 
 		/// <summary>
@@ -184,7 +198,57 @@ namespace ZENRIVAN.General.WinFramework.Applications.Strips
 			// Mono's MDI client reverts the parent strip itself when a child is activated again, leaving
 			// its drop-downs merged, and may merge the child's strip on its own; the merge starts afresh.
 			Unmerge(parentStrip);
+
+			// Mono matches a Replace, Remove or MatchOnly item by its text only, where .NET falls back to
+			// the item at its MergeIndex; that item takes the child item's text for the merge.
+			Dictionary<ToolStripItem, string> texts = new Dictionary<ToolStripItem, string>();
+			MatchByMergeIndex(child.Items, parentStrip.Items, texts);
 			ToolStripManager.Merge(child, parentStrip);
+
+			foreach (KeyValuePair<ToolStripItem, string> text in texts)
+			{
+				text.Key.Text = text.Value;
+			}
+		}
+
+		/// <summary>
+		/// テキストの一致しない項目にマージインデックスの位置の項目を対応させます。
+		/// </summary>
+		/// <param name="items">子ストリップの項目。</param>
+		/// <param name="targets">親ストリップの項目。</param>
+		/// <param name="texts">テキストを変えた親の項目と元のテキスト。</param>
+		private static void MatchByMergeIndex(ToolStripItemCollection items, ToolStripItemCollection targets, IDictionary<ToolStripItem, string> texts)
+		{
+			foreach (ToolStripItem item in items)
+			{
+				if (item.MergeAction == MergeAction.Append || item.MergeAction == MergeAction.Insert)
+				{
+					continue;
+				}
+
+				ToolStripItem target = null;
+
+				foreach (ToolStripItem candidate in targets)
+				{
+					if (candidate.Text == item.Text)
+					{
+						target = candidate;
+						break;
+					}
+				}
+
+				if (CgInstanceUtil.IsNull(target) && item.MergeIndex >= 0 && item.MergeIndex < targets.Count)
+				{
+					target = targets[item.MergeIndex];
+					texts[target] = target.Text;
+					target.Text = item.Text;
+				}
+
+				if (item.MergeAction == MergeAction.MatchOnly && item is ToolStripMenuItem && target is ToolStripMenuItem)
+				{
+					MatchByMergeIndex(((ToolStripMenuItem)item).DropDownItems, ((ToolStripMenuItem)target).DropDownItems, texts);
+				}
+			}
 		}
 
 		/// <summary>
