@@ -561,8 +561,11 @@ namespace ProjectBinder.Tests
 		public void MenusStayMergedAfterCascadeAndMaximize()
 		{
 			var w = ChartWindow.Open();
+			Form folderView = FolderViewWindow.Open();
 			try
 			{
+				// the chart's tab clicked while the folder view is maximized, then Window > 重ねて表示
+				P.Run(() => w.Form.ActivateTab());
 				P.Command("_tsmiWindowCascade");
 				AssertMerged(w);
 				P.Run(() => w.Form.WindowState = FormWindowState.Maximized);
@@ -570,6 +573,7 @@ namespace ProjectBinder.Tests
 			}
 			finally
 			{
+				FolderViewWindow.Close(folderView, DialogResult.No);
 				w.End();
 			}
 		}

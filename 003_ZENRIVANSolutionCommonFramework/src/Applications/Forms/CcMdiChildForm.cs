@@ -50,7 +50,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 		#region "Variable"
 
 		private IgPrintRequest _printRequest;			//印刷要求
-		private FormWindowState _windowState;			//前回のウィンドウの状態
+		private FormWindowState _windowState;			//ストリップを結合したときのウィンドウの状態
 
 		#endregion
 		
@@ -278,7 +278,6 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 			// Mono's MDI client reverts the main menu itself when a child's window state changes; the
 			// strips are merged again then, not on each step of a resize.
 			if (WindowState != _windowState) {
-				_windowState = WindowState;
 				MergeActiveStrip();
 			}
 
@@ -394,6 +393,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 		private void MergeActiveStrip() {
 
 			if (MdiParent != null && MdiParent.ActiveMdiChild == this) {
+				_windowState = WindowState;
 				MdiMainForm.UnMergeStrip();
 				MergeStrip();
 				MdiMainForm.ExecuteAction(EgActions.UpdateStripItems);
