@@ -60,6 +60,22 @@ namespace ProjectBinder.Tests
 		}
 
 		[Fact]
+		public void FileAndDetailListsShowTheWriteTimeOnA24HourClock()
+		{
+			string a = FolderViewWindow.FolderWith("t.txt", "1");
+			File.SetLastWriteTime(Path.Combine(a, "t.txt"), new DateTime(2026, 12, 14, 19, 4, 27));
+			FolderViewWindow.AddMount(_form, "evening", a);
+			FolderViewWindow.Select(_form, "evening");
+			ListView files = P.Run(() => (ListView)_form.Controls.Find("_lvFile", true)[0]);
+			ListViewItem file = P.Run(() => files.Items.Cast<ListViewItem>().Single(i => i.Text == "t.txt"));
+			Assert.Equal("2026/12/14 19:04:27", P.Run(() => file.SubItems[2].Text));
+
+			P.Run(() => file.Selected = true);
+			ListView detail = P.Run(() => (ListView)_form.Controls.Find("_lvDetail", true)[0]);
+			Assert.Equal("2026/12/14 19:04:27", P.Run(() => detail.Items.Cast<ListViewItem>().Single(i => i.Text == "最終更新日時").SubItems[1].Text));
+		}
+
+		[Fact]
 		public void AddMountRefusesAnEmptyNameAndKeepsTheDialogOpen()
 		{
 			string a = FolderViewWindow.FolderWith("f.txt", "1");

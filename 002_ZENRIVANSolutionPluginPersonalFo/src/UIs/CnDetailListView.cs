@@ -365,7 +365,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			System.DateTime dateTime = CgFileUtil.GetCreationTime(path);
 			if	( IsValidDateTime(dateTime) )
 			{
-				time = dateTime.ToString("yyyy/MM/dd hh:mm:ss");
+				time = dateTime.ToString("yyyy/MM/dd HH:mm:ss");
 			}
 
 			item.SubItems.Add(time);
@@ -387,7 +387,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			System.DateTime dateTime = CgFileUtil.GetLastAccessTime(path);
 			if	( IsValidDateTime(dateTime) )
 			{
-				time = dateTime.ToString("yyyy/MM/dd hh:mm:ss");
+				time = dateTime.ToString("yyyy/MM/dd HH:mm:ss");
 			}
 
 			item.SubItems.Add(time);
@@ -409,7 +409,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			System.DateTime dateTime = CgFileUtil.GetLastWriteTime(path);
 			if	( IsValidDateTime(dateTime) )
 			{
-				time = dateTime.ToString("yyyy/MM/dd hh:mm:ss");
+				time = dateTime.ToString("yyyy/MM/dd HH:mm:ss");
 			}
 
 			item.SubItems.Add(time);

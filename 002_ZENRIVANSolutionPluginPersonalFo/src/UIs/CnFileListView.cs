@@ -815,7 +815,7 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 			// 最小値以外?
 			if	( dateTime != System.DateTime.MinValue )
 			{
-				lastUpdateTime = dateTime.ToString("yyyy/MM/dd hh:mm:ss");
+				lastUpdateTime = dateTime.ToString("yyyy/MM/dd HH:mm:ss");
 			}
 
 			return lastUpdateTime;
