@@ -628,6 +628,33 @@ namespace ProjectBinder.Tests
 		}
 
 		[Fact]
+		public void GridPeriodOverThirtySixMonthsIsRefusedOnceAndTheDialogStaysOpenForAValidEnd()
+		{
+			var w = ChartWindow.Open();
+			try
+			{
+				DateTime start = P.Run(() => w.Doc.Appearance.StartDate.Date);
+				var gridded = P.Post(() => w.Form.ExecuteCommand("_tsmiToolGridPeriod"));
+				var grid = P.WaitForForm<ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridPeriodCommands.CnGridPeriodForm>();
+				var end = P.Run(() => Field<DateTimePicker>(grid, "_dtpEndDate"));
+				var clicked = P.Post(() => { end.Value = start.AddMonths(37); Field<Button>(grid, "_btnOK").PerformClick(); });
+				// every message box the click shows is answered: one, then the dialog is still open with focus on the end date
+				var messages = new System.Collections.Generic.List<string>();
+				FolderViewWindow.WaitUntil(() =>
+				{
+					if (P.Run(() => FolderViewWindow.OpenMessageBox()) != null) { messages.Add(BinderDialogs.AnswerMessageBox(P, DialogResult.OK)); }
+					return clicked.IsCompleted;
+				});
+				Assert.Contains("36ヶ月", Assert.Single(messages));
+				Assert.True(P.Run(() => grid.Visible && grid.ActiveControl == end));
+				P.Run(() => { end.Value = start.AddMonths(2); Field<Button>(grid, "_btnOK").PerformClick(); });
+				Assert.True(gridded.AsyncWaitHandle.WaitOne(10000));
+				Assert.Equal(start.AddMonths(2), P.Run(() => w.Doc.Appearance.EndDate.Date));
+			}
+			finally { w.End(); }
+		}
+
+		[Fact]
 		public void ResizePlanEndsByMouseAndDisplayPlanWithUndoRedo()
 		{
 			var w = ChartWindow.Open();

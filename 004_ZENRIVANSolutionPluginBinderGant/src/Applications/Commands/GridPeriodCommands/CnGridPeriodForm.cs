@@ -193,8 +193,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.GridP
     
         private void _btnOK_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
-            this.Close();            
+            // The button's own DialogResult (OK) closes the modal dialog through FormClosing, which
+            // validates and may cancel. Setting it again, or a Close, would check twice and under
+            // Mono end the dialog after the cancel.
         }
 
         private void _btnCancel_Click(object sender, EventArgs e)
