@@ -217,17 +217,28 @@ namespace ProjectBinder.Tests
 			Assert.False(File.Exists(Path.Combine(_dir, "B", "B.binder")), string.Join(",", Directory.GetFiles(_dir, "*", SearchOption.AllDirectories)));
 			Assert.Contains("P1\\Q1.project", File.ReadAllText(Path.Combine(_dir, "B", "R.binder")));
 			Assert.Contains("index=\"Docs\"", File.ReadAllText(Path.Combine(_dir, "B", "P1", "Q1.project")));
+		}
 
-			// An empty name is refused: the project keeps its name and file.
-			BinderDialogs.Select(_p, "バインダ 'R'", "プロジェクト 'P2'");
+		[Fact]
+		public void RenameToAnEmptyNameIsRefusedAndTheEditBoxOpensAgainForANewName()
+		{
+			NewBinderWithTwoProjects();
+			BinderDialogs.Select(_p, "バインダ 'B'", "プロジェクト 'P2'");
 			PaletteCommand("_tsmiContextProjectBeginRename");
 			TreeView tree = BinderDialogs.Tree(_p);
-			_p.Run(() => tree.Controls.OfType<TextBox>().First(t => t.Visible).Text = "");
+			var box = (TextBox)RunningProgram.WaitFor(() => _p.Run(() => tree.Controls.OfType<TextBox>().FirstOrDefault(t => t.Visible)), 30);
+			_p.Run(() => box.Text = "");
 			IAsyncResult done = _p.Post(() => tree.SelectedNode.EndEdit(false));
 			Assert.Contains("名前を入力して下さい。", BinderDialogs.AnswerMessageBox(_p, DialogResult.OK));
 			Assert.True(done.AsyncWaitHandle.WaitOne(30000));
 			Assert.True(File.Exists(Path.Combine(_dir, "B", "P2", "P2.project")));
-			Assert.Contains("P2\\P2.project", File.ReadAllText(Path.Combine(_dir, "B", "R.binder")));
+
+			// The refused node is in label edit again, and a new name then renames it.
+			RunningProgram.WaitFor(() => _p.Run(() => tree.SelectedNode.IsEditing && box.Visible ? (object)true : null), 30);
+			_p.Run(() => box.Text = "Q2");
+			_p.Run(() => tree.SelectedNode.EndEdit(false));
+			Assert.Equal("バインダ 'B' [CcBinderNode]\n  プロジェクト 'P1' [CcProjectNode]\n  プロジェクト 'Q2' [CcProjectNode]", Tree());
+			Assert.Contains("P2\\Q2.project", File.ReadAllText(Path.Combine(_dir, "B", "B.binder")));
 		}
 
 		[Fact]

@@ -716,18 +716,29 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
                     }
                 }
             }
-            String commandKey = null;
             if (isError == false)
             {
-                commandKey = "PALETTE_COMMAND_KEY_END_RENAME";
+                ExecuteCommand("PALETTE_COMMAND_KEY_END_RENAME");
             }
             else
             {
                 // When the name is invalid, the rename command runs again so the user can correct
-                // the name in place instead of losing the edit.
-                commandKey = _tsmiContextBinderBeginRename.Name;
+                // the name in place instead of losing the edit. It runs once the main window has
+                // the focus back from the error box: under Mono, ending this label edit
+                // (e.CancelEdit below) and the window's activation, which moves the focus to the
+                // MDI area, each close an edit box opened before.
+                Form form = FindForm();
+                EventHandler rename = null;
+                rename = delegate
+                {
+                    if (form.ContainsFocus == true)
+                    {
+                        Application.Idle -= rename;
+                        ExecuteCommand(_tsmiContextBinderBeginRename.Name);
+                    }
+                };
+                Application.Idle += rename;
             }
-            ExecuteCommand(commandKey);
             // The tree view never commits the typed label itself. An accepted name reaches the
             // node only through Operator.RenameNode, and the edit is cancelled in every case.
             e.CancelEdit = true;
