@@ -243,6 +243,13 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 			//子フォームを終了する
 			TerminateForm();
 
+			// Mono activates the next child without MdiChildActivate when a child closes, so the strips
+			// of the child now active are merged here.
+			CcMdiChildForm activeChild = CgFormManager.Global.ActiveMdiChildForm as CcMdiChildForm;
+			if (activeChild != null) {
+				activeChild.MergeActiveStrip();
+			}
+
 			base.OnFormClosed(e);
 
 		}
@@ -257,10 +264,6 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 
 			//タブを更新する
 			UpdateTab();	
-
-			// Mono activates the next child without MdiChildActivate when another child closes, so the
-			// strips are merged here as well.
-			MergeActiveStrip();
 
 			base.OnActivated(e);
 		}
