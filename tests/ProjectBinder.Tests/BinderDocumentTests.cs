@@ -30,6 +30,7 @@ namespace ProjectBinder.Tests
 				project.Path = project.Key = projectPath;
 				((IcBinderDocument)binder).Projects.Add(projectPath);
 				((IcBinderDocument)binder).Projects.Add(Path.Combine(dir, "p2", "p2.project"));
+				((IcBinderDocument)binder).Projects.Add(Path.Combine(dir, "C++", "a+b.project"));
 				IcProjectDocument p = (IcProjectDocument)project;
 				p.Items.Add("Docs", EcDocumentId.Index, "");
 				p.Items.Add("Docs", EcDocumentId.External, notes);
@@ -52,7 +53,7 @@ namespace ProjectBinder.Tests
 
 				Assert.Equal(EgDocumentResult.Succeeded, dm.Load(out binder, new CgDocumentRequest(typeof(CcBinderDocument), dir, binderPath, false)));
 				Assert.Equal(EgDocumentResult.Succeeded, dm.Load(out project, new CgDocumentRequest(typeof(CcProjectDocument), Path.GetDirectoryName(projectPath), projectPath, false)));
-				Assert.Equal(new[] { projectPath, Path.Combine(dir, "p2", "p2.project") }, ((IcBinderDocument)binder).Projects.Select(x => x.DocumentPath).ToArray());
+				Assert.Equal(new[] { projectPath, Path.Combine(dir, "p2", "p2.project"), Path.Combine(dir, "C++", "a+b.project") }, ((IcBinderDocument)binder).Projects.Select(x => x.DocumentPath).ToArray());
 				p = (IcProjectDocument)project;
 				Assert.Equal(new[] { "Docs|Index|", "Docs|External|" + notes, "|GanttChart|" + Path.Combine(dir, "p1", "g.gantt") },
 					p.Items.Select(i => i.IndexPath + "|" + i.DocumentId + "|" + i.DocumentPath).ToArray());

@@ -403,13 +403,13 @@ namespace ZENRIVAN.General.ComFramework.Files
                 Uri relativeUri = baseUri.MakeRelativeUri(pathUri);
                 // MakeRelativeUri escapes characters, for example a space as %20. The result is
                 // decoded and then turned into a Windows-style path.
-                result = HttpUtility.UrlDecode(relativeUri.ToString());
+                result = Uri.UnescapeDataString(relativeUri.ToString());
                 result = result.Replace('/', '\\');
                 // When the two paths share no root, the result is an absolute file URI, and its
-                // scheme prefix is stripped.
-                if (result.IndexOf("file:") == 0)
+                // local path is used instead.
+                if (relativeUri.IsAbsoluteUri)
                 {
-                    result = result.Replace("file:", "");
+                    result = relativeUri.LocalPath;
                 }
             }
             catch (Exception ex)
