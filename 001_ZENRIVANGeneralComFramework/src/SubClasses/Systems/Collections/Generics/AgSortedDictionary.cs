@@ -143,11 +143,11 @@ namespace ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics
             isKeyExist = this._sortedDictionary.ContainsKey(item.Key);
 
             // 指定した値が存在するかを判定します。
-            isValueExist = this._sortedDictionary.ContainsValue(item.Value);
+            isValueExist = ((ICollection<KeyValuePair<TKey, TValue>>)this._sortedDictionary).Contains(item);
 
-            // The key and the value are checked separately, so this returns true when the key
-            // exists and the value is stored under any key, not necessarily under this one. For
-            // example, with {1:"a", 2:"b"}, Contains(1,"b") returns true.
+            // The value is checked against the value stored under this key, so this returns true
+            // only when this exact pair is present. For example, with {1:"a", 2:"b"},
+            // Contains(1,"b") returns false.
             if (isKeyExist == true)
             {
                 return isValueExist;
@@ -220,7 +220,7 @@ namespace ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics
         public virtual bool Remove(KeyValuePair<TKey, TValue> item)
         {
             // キーと値のペアをディクショナリから削除します。
-            return this._sortedDictionary.Remove(item.Key);
+            return ((ICollection<KeyValuePair<TKey, TValue>>)this._sortedDictionary).Remove(item);
         }
 
         /// <summary>
