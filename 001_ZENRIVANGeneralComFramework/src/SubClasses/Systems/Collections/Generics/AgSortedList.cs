@@ -145,8 +145,8 @@ namespace ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics
 		/// <returns></returns>
 		public virtual bool Remove(KeyValuePair<TKey, TValue> item)
 		{
-			// Removes by key alone; item.Value is not compared.
-			return _sortedList.Remove(item.Key);
+			// Removes only when the value stored under item.Key equals item.Value.
+			return ((ICollection<KeyValuePair<TKey, TValue>>)_sortedList).Remove(item);
 		}
 		/// <summary>
 		/// 要素の削除を行います。
@@ -194,9 +194,9 @@ namespace ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics
 		/// <returns></returns>
 		public virtual bool Contains(KeyValuePair<TKey, TValue> item)
 		{
-			// The value is searched across all entries, not only the one stored under item.Key.
+			// The value is compared only with the one stored under item.Key.
 			bool keyExists = _sortedList.ContainsKey(item.Key);
-			bool valueExists = _sortedList.ContainsValue(item.Value);
+			bool valueExists = keyExists && EqualityComparer<TValue>.Default.Equals(_sortedList[item.Key], item.Value);
 			if (keyExists)
 			{
 				return valueExists;
