@@ -117,7 +117,7 @@ public static class CgStringUtil
             {
                 // The slice is trimmed before comparing, so padded fixed-width fields still match.
                 // The comparison is case-sensitive.
-                work = work.Trim();
+                work = work.TrimEnd('\0').Trim();
                 return IsEquals(work, match);
             }
             return false;
@@ -276,7 +276,7 @@ public static class CgStringUtil
                 return false;
             }
 
-            String regex = "\\w+([-+.]\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*";
+            String regex = "^\\w+([-+.]\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*$";
             Regex rex = new System.Text.RegularExpressions.Regex(regex);
             return rex.IsMatch(target);
         }
