@@ -24,7 +24,7 @@ namespace ZENRIVAN.General.ComFramework.Utils {
           return HasInterace(target, type); 
 				}
 				else {
-          return HasClass(target, type); 
+          return target == type || HasClass(target, type); 
 				}
 			}
 			else {
@@ -83,7 +83,7 @@ namespace ZENRIVAN.General.ComFramework.Utils {
 					return HasInterace<T>(target); 
 				}
 				else {
-					return HasClass<T>(target); 
+					return target == type || HasClass<T>(target); 
 				}
 			}
 			else {
