@@ -2867,9 +2867,9 @@ namespace ZENRIVAN.Solution.Plugin.Personal.FolderView.UIs
 
 
 			// 幅、高さ取得
-			int width	= nodeBounds.Width + _tvMount.Indent;
+			int width	= Math.Min(nodeBounds.Width + _tvMount.Indent, 256);
 			// The width adds one indent so the icon drawn at x = 0 and the label drawn at x =
-			// Indent both fit.
+			// Indent both fit, up to the image list limit of 256 pixels.
 			int height	= treeNode.Bounds.Height;
 	
 	
