@@ -174,10 +174,12 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
 			{
 				IcMemberCollection newValue = value;
 				// The setter disposes the current members, each member included, before storing
-				// the new ones, so a caller must not pass in the collection it got from this
-				// property.
-				DisposeMembers();
-				_members = newValue;
+				// the new ones; assigning back the same collection leaves it as it is.
+				if (!object.ReferenceEquals(newValue, _members))
+				{
+					DisposeMembers();
+					_members = newValue;
+				}
 			}
 		}
 
@@ -194,10 +196,13 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Documents.ProjectDocum
 			set
 			{
 				IcHolidayCollection newValue = value;
-				// The current holidays are cleared before being replaced, so a caller must not
-				// assign back the collection it just read.
-				DisposeHolidays();
-				_holidays = newValue;
+				// The current holidays are cleared before being replaced; assigning back the
+				// same collection leaves it as it is.
+				if (!object.ReferenceEquals(newValue, _holidays))
+				{
+					DisposeHolidays();
+					_holidays = newValue;
+				}
 			}
 		}
 
