@@ -802,7 +802,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Applications.Forms {
 			Boolean succeeded = true;
 			// Closing is allowed when nothing is modified. "No" also allows it and discards the
 			// changes; only Cancel or a failed save blocks it.
-			if (Document.IsModified) {
+			if (Documents.IsModified) {
 				String filePath = String.Format("{0}\r\n{1}", this.Text, Documents.ModifiedPath);
 				String message	= String.Format("以下のデータは、変更されています。\r\n\r\n{0}\r\n\r\n保存してもよろしいですか？", filePath);
 				DialogResult result = CgMsgBoxUtil.ShowConfirmationEx(this, message);
