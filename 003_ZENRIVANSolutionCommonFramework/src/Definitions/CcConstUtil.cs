@@ -707,7 +707,7 @@ namespace ZENRIVAN.Solution.Common.Framework.Definitions {
         /// <summary>
         /// 進捗リサイズのコマンドキー
         /// </summary>
-        public const string GANTT_CHART_COMMAND_KEY_RESIZE_PROGRESS = "GANTT_CHART_COMMAND_KEY_RESIZE_PLAN_RIGHT";
+        public const string GANTT_CHART_COMMAND_KEY_RESIZE_PROGRESS = "GANTT_CHART_COMMAND_KEY_RESIZE_PROGRESS";
 
         /// <summary>
         /// リンク追加のコマンドキー
