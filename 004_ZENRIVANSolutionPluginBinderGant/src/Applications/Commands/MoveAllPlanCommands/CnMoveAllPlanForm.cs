@@ -398,8 +398,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.MoveA
 					SetDeltaNumericUpDownMin();
 					SetDeltaNumericUpDownMax();
 					// Value is set after Minimum and Maximum so it is checked against the new
-					// bounds. A Delta outside MaxLeftDelta..MaxRightDelta makes NumericUpDown
-					// throw.
+					// bounds. A Delta outside MaxLeftDelta..MaxRightDelta is brought within
+					// them.
 					SetDeltaNumericUpDownValue();
 
 					break;
@@ -435,7 +435,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.MoveA
 		/// <summary>
 		private void SetDeltaNumericUpDownValue()
 		{
-			_nudDelta.Value = Delta;
+			_nudDelta.Value = Math.Max(_nudDelta.Minimum, Math.Min(_nudDelta.Maximum, Delta));
 		}
 
 		/// <summary>
