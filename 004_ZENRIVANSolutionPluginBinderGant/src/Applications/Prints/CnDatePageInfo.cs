@@ -113,6 +113,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints
                 }
 
                 day0++;
+                lastColumnIndex0 = i;
                 if (day0 == 1)
                 {
                     // ページの最初のカラムインデックス
@@ -129,6 +130,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints
                     firstColumnIndex0 = Int32.MinValue;
                     lastColumnIndex0 = Int32.MinValue;
                 }
+            }
+
+            if (day0 > 0)
+            {
+                _pages.Add(new CnPage(firstColumnIndex0, lastColumnIndex0));
             }
 
             // When no page was produced, a single page 0..0 is added. This keeps FirstPage,
