@@ -45,6 +45,14 @@ namespace ProjectBinder.Tests
 				var dates = Pages(args.DatePageInfo);
 				var expected = Enumerable.Range(0, 9).Select(k => _p.Run(() => columns.FindByDateTime(Start.AddDays(42 * k)).Index + "-" + columns.FindByDateTime(k == 8 ? End : Start.AddDays(42 * k + 41)).Index)).ToArray();
 				Assert.Equal(expected, dates);
+
+				// the last task put under the one before it, and that group collapsed: the visible rows after the last full page still get a page
+				var chart = RunningProgram.Find<CnGanttChart>(form);
+				_p.Run(() => { var panel = chart.WbsGrid.BodyPanel; panel.ActiveCell = panel.Rows[79].Cells[1]; form.ExecuteCommand("_tsmiTaskLevelDown"); });
+				_p.Run(() => PrintChart.ClickExpander(chart, 78));
+				Assert.False(_p.Run(() => chart.WbsGrid.BodyPanel.Rows[79].IsVisibled));
+				_p.Run(() => args.SetupPageInfo());
+				Assert.Equal(new[] { "0-34", "35-69", "70-78" }, Pages(args.TaskPageInfo));
 			}
 			finally
 			{
@@ -214,6 +222,21 @@ namespace ProjectBinder.Tests
 				chartControl.BarGrid.Redraw(true);
 			});
 			return form;
+		}
+
+		/// <summary>A left click on the expander of a task's name cell (found by its own hit test), as the expand mouse tool gets it.</summary>
+		public static void ClickExpander(CnGanttChart chart, int task)
+		{
+			var panel = chart.WbsGrid.BodyPanel;
+			var control = (Control)panel;
+			chart.WbsGrid.RowScrollValue = task; // scrolled down to the task's row, as the scroll bar does
+			control.Refresh();
+			var expander = panel.Rows[task].Cells[1].Expander;
+			var at = Enumerable.Range(0, control.Width * control.Height).Select(k => new Point(k % control.Width, k / control.Width)).First(q => expander.ContainsPointInShape(q));
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+			{
+				typeof(Control).GetMethod(name, Any).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+			}
 		}
 
 		/// <summary>Runs a command that opens a file dialog (Mono's FileDialog form) and answers it with path.</summary>

@@ -80,6 +80,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints
                 if (rows[rowIndex].IsVisibled)
                 {
                     actualRowCount++;
+                    oldEndIndex = rowIndex;
 
                     if (actualRowCount == 1)
                     {
@@ -88,7 +89,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints
 
                     // A page is closed when it reaches taskPerPage visible rows, or at the last
                     // row if that row is visible. If the last row is hidden, the trailing partial
-                    // page is never added.
+                    // page is added after the loop.
                     if ((actualRowCount == taskPerPage) || (rowIndex == lastRowIndex))
                     {
                         oldEndIndex = rowIndex;
@@ -98,6 +99,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Prints
                         oldEndIndex = int.MinValue;
                     }
                 }
+            }
+
+            if (actualRowCount > 0)
+            {
+                _pages.Add(new CnPage(oldStartIndex, oldEndIndex));
             }
 
             // With no visible rows, a single page with range 0 to 0 is added so that page
