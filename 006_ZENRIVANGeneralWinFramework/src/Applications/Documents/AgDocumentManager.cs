@@ -311,9 +311,14 @@ namespace ZENRIVAN.General.WinFramework.Applications.Documents
 		{
 			bool isTransactionScope = true;
 
-			// Save calls Replace, which removes and adds dictionary entries. If a saver changes a
-			// key while the values are being enumerated, the enumeration can throw.
-			foreach (IgDocument document in _documents.Values)
+			// Save calls Replace, which removes and adds dictionary entries, so the values are
+			// copied first and the copy is enumerated.
+			IgDocumentCollection targetDocuments = new CgDocumentCollection();
+			foreach (IgDocument targetDocument in _documents.Values)
+			{
+				targetDocuments.Add(targetDocument);
+			}
+			foreach (IgDocument document in targetDocuments)
 			{
 				//新しい請求の作成
 				IgDocumentRequest newDocumentReqeust = null;
