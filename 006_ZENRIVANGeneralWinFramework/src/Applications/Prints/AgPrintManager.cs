@@ -98,6 +98,9 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
 
             //印刷生成情報を取得する
             IgPrintBuilder builder = GetPrintBuilder(printRequest);
+            if (CgInstanceUtil.IsNull(builder)) {
+                return dialogResult;
+            }
 
             // Each call creates a new IgPrint and disposes it at the end. Nothing made here
             // carries over to the next call.
@@ -123,6 +126,9 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
 
             //印刷生成情報を取得する
             IgPrintBuilder builder = GetPrintBuilder(printRequest);
+            if (CgInstanceUtil.IsNull(builder)) {
+                return dialogResult;
+            }
 
             using (IgPrint print = builder.Create()) {
                 //印刷設定可能か判定する
@@ -146,6 +152,9 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
 
             //印刷生成情報を取得する
             IgPrintBuilder builder = GetPrintBuilder(printRequest);
+            if (CgInstanceUtil.IsNull(builder)) {
+                return dialogResult;
+            }
 
             // If CanPreview is false, no dialog is shown and Cancel is returned. The other Show
             // methods follow the same rule with their own Can flag.
@@ -168,6 +177,9 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
         {
             //印刷生成情報を取得する
             IgPrintBuilder builder = GetPrintBuilder(printRequest);
+            if (CgInstanceUtil.IsNull(builder)) {
+                return;
+            }
             // If CanPrint is false, nothing is printed and the caller gets no signal.
             using (IgPrint print = builder.Create()) {
                 //印刷が可能か判定する
