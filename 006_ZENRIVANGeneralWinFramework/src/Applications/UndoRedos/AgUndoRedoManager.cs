@@ -105,9 +105,8 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		/// <returns>Undo できる場合は true。そうでない場合は false</returns>
 		public bool CanUndo(object executant)
 		{
-			// The raw executant is used here, not the owner form that Add resolves. A control
-			// passed here will not find the history its form holds unless the caller resolves it
-			// first.
+			// The executant is resolved to its owner form, the same key that Add uses.
+			executant = this.GetExecutant(executant);
 			if(this.ExistsUndoExecutant(executant))
 			{
 				//Undo リストを取得
@@ -139,6 +138,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		/// <returns>Undo のテキスト</returns>
 		public System.Collections.Generic.List<string> GetUndoTexts(object executant)
 		{
+			executant = this.GetExecutant(executant);
 			System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
 			if(this.ExistsUndoExecutant(executant))
 			{
@@ -162,6 +162,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		public Commands.EgCommandResult Undo(object executant)
 		{
 			Commands.EgCommandResult result = Commands.EgCommandResult.Failed;
+			executant = this.GetExecutant(executant);
 			if(this.CanUndo(executant))
 			{
 				//Undo リストを取得
@@ -195,6 +196,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		/// <returns>Redo できる場合は true。そうでない場合は false</returns>
 		public bool CanRedo(object executant)
 		{
+			executant = this.GetExecutant(executant);
 			if(this.ExistsRedoExecutant(executant))
 			{
 				//Redo スタックを取得
@@ -226,6 +228,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		/// <returns>Redo のテキスト</returns>
 		public System.Collections.Generic.List<string> GetRedoTexts(object executant)
 		{
+			executant = this.GetExecutant(executant);
 			System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
 			if(this.ExistsRedoExecutant(executant))
 			{
@@ -249,6 +252,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		public Commands.EgCommandResult Redo(object executant)
 		{
 			Commands.EgCommandResult result = Commands.EgCommandResult.Failed;
+			executant = this.GetExecutant(executant);
 			if (this.CanRedo(executant))
 			{
 				//Redo スタックを取得
@@ -280,6 +284,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		/// <param name="executant">実行者 (フォーム以外はオーナーのフォーム、それ以外は null)</param>
 		public void RemoveUndo(object executant)
 		{
+			executant = this.GetExecutant(executant);
 			//取得
 			if(this.ExistsUndoExecutant(executant))
 			{
@@ -299,6 +304,7 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		/// <param name="executant">実行者 (フォーム以外はオーナーのフォーム、それ以外は null)</param>
 		public void RemoveRedo(object executant)
 		{
+			executant = this.GetExecutant(executant);
 			//取得
 			if(this.ExistsRedoExecutant(executant))
 			{
