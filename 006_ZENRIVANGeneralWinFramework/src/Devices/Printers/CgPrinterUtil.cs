@@ -30,7 +30,7 @@ namespace ZENRIVAN.General.WinFramework.Devices.Printers
                 printerDefaults.pDevMode = IntPtr.Zero;
                 // If this access level is refused, OpenPrinter returns false and no dialog is
                 // shown.
-                printerDefaults.DesiredAccess = Win32.PRINTER_ALL_ACCESS;
+                printerDefaults.DesiredAccess = Win32.PRINTER_ACCESS_USE;
 
                 //プリンタを開く
                 if (Win32.OpenPrinter(printerName, out printerHandle, ref printerDefaults)) {
