@@ -216,6 +216,7 @@ namespace ZENRIVAN.General.WinFramework.Drawings.Shapes
                 {
                     return handleNo;
                 }
+                if (handleNo == int.MaxValue) { break; }
             }
             return int.MinValue;
         }
