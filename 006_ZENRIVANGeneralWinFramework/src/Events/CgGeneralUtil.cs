@@ -69,6 +69,10 @@ namespace ZENRIVAN.General.WinFramework.Events
                         {
                             control.BeginInvoke(oneHandler, new object[] { sender, e });
                         }
+                        else if(control.IsHandleCreated == true)
+                        {
+                            control.BeginInvoke(oneHandler, new object[] { sender, e });
+                        }
                         else
                         {
                             oneHandler.BeginInvoke(sender, e, null, null);
