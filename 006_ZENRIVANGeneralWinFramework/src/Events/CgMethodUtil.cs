@@ -77,10 +77,14 @@ namespace ZENRIVAN.General.WinFramework.Events
                             // at once; the order across different controls is not guaranteed.
                             control.BeginInvoke(invoker);
                         }
+                        else if (control.IsHandleCreated == true)
+                        {
+                            // With no marshalling needed, the handler is still queued on the
+                            // control's own thread, so it never touches the control off that thread.
+                            control.BeginInvoke(invoker);
+                        }
                         else
                         {
-                            // With no marshalling needed, the delegate runs asynchronously on a
-                            // thread-pool thread and its result is never collected.
                             invoker.BeginInvoke(null, null);
                         }
                     }
