@@ -85,7 +85,7 @@ namespace ZENRIVAN.General.WinFramework.Tools.TabTools
             {
                 // Both conditions are needed: at least one page must lie beyond the start page,
                 // and the strip must still extend past this control's right edge.
-                if ((_startPageNo < _pages.Count - 1) && (_pages.Right > this.Right))
+                if ((_startPageNo < _pages.Count - 1) && (_pages.Right > this.Width))
                 {
                     return true;
                 }
