@@ -68,7 +68,7 @@ namespace ZENRIVAN.General.WinFramework.Tools.TabTools.TabMouseTools.PagePanelMo
             // hidden, so a stale tip does not stay up.
             if (CgInstanceUtil.IsAlived(panel))
             {
-                if (CgInstanceUtil.IsAlived(panelMouseToolArgs.Page))
+                if (CgInstanceUtil.IsAlived(panelMouseToolArgs.Page) && !CgInstanceUtil.IsNull(panelMouseToolArgs.Page.Target))
                 {
                     panel.ShowToolTip(panelMouseToolArgs.Page.Target.TabToolTipText);
                 }
