@@ -749,7 +749,7 @@ namespace ZENRIVAN.General.WinGridControl.Cells
 				// Font
 				IgFont font = value;
 				// The font object is stored as given, not copied. Draw later overwrites its Unit
-				// with the page unit of whichever Graphics it is drawing on.
+				// with the page unit of whichever Graphics it is drawing on (Pixel for Display).
 				this._valueFont = font;
 			}
 		}
@@ -1477,8 +1477,8 @@ namespace ZENRIVAN.General.WinGridControl.Cells
 				// Cell Area
 				Rectangle cellArea = new Rectangle(x, y, width, height);
 
-				// ValueFont UnitType Is graphics.PageUnit
-				this.ValueFont.Unit = graphics.PageUnit;
+				// ValueFont UnitType Is graphics.PageUnit, with Display taken as Pixel
+				this.ValueFont.Unit = graphics.PageUnit == GraphicsUnit.Display ? GraphicsUnit.Pixel : graphics.PageUnit;
 				
 				// Use Cell Draw Layer
 				if(((drawLayer & EgDrawLayer.Cell) > 0))
