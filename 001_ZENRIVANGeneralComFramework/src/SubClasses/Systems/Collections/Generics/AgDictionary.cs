@@ -190,7 +190,7 @@ namespace ZENRIVAN.General.ComFramework.SubClasses.Systems.Collections.Generics
         public virtual bool Remove(KeyValuePair<TKey, TValue> item)
         {
             // キーと値のペアをディクショナリから削除します。
-            return this._dictionary.Remove(item.Key);
+            return ((ICollection<KeyValuePair<TKey, TValue>>)this._dictionary).Remove(item);
         }
 
         /// <summary>
