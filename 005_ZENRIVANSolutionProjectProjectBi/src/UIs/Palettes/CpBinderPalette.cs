@@ -875,8 +875,8 @@ namespace ZENRIVAN.Solution.Project.ProjectBinder.UIs.Palettes
             Rectangle rectangle = node.AsTreeNode.Bounds;
             // The image is as wide as the node label plus one indent. The icon is drawn at x = 0
             // and the text starts at x = Indent. For example, a label 80 wide with Indent 19 gives
-            // a 99-pixel image.
-            int width = rectangle.Width + _tvBinder.Indent;
+            // a 99-pixel image, up to the image list limit of 256 pixels.
+            int width = Math.Min(rectangle.Width + _tvBinder.Indent, 256);
             int height = node.AsTreeNode.Bounds.Height;
             _dragImageList.ImageSize = new Size(width, height);
             Bitmap bitmap = new Bitmap(width, height);
