@@ -250,8 +250,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarShap
                         float size = ((operand1 > operand2) ? operand2 : operand1) * 0.8f;
                         this.RateFont.Size = (size > 0.0f) ? size : 1.0f;
                         // The font unit follows the Graphics page unit, so sizes in area units
-                        // still match when printing.
-                        this.RateFont.Unit = graphics.PageUnit;
+                        // still match when printing. Display, which a font cannot take, is taken
+                        // as Pixel.
+                        this.RateFont.Unit = graphics.PageUnit == GraphicsUnit.Display ? GraphicsUnit.Pixel : graphics.PageUnit;
 
                         using (Font font = RateFont.CreateFont())
                         {
