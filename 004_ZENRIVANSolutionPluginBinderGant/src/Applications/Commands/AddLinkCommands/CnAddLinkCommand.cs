@@ -87,9 +87,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		{
 			get
 			{
-				IgCommandArgs e = CommandRequest.CommandArgs;
-				IgCommandDocumentArgs h = (IgCommandDocumentArgs)e;
-				return (InGanttChartDocument)h.Document;
+				IgCommandDocumentArgs documentArgs = (IgCommandDocumentArgs)CommandRequest.CommandArgs;
+				return (InGanttChartDocument)documentArgs.Document;
 			}
 		}
 
@@ -113,9 +112,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		{
 			get
 			{
-				IgCommandArgs e = CommandRequest.CommandArgs;
-				IgCommandMouseToolArgs h = (IgCommandMouseToolArgs)e;
-				return (InAddLinkMouseTool)h.MouseTool;
+				IgCommandMouseToolArgs mouseToolArgs = (IgCommandMouseToolArgs)CommandRequest.CommandArgs;
+				return (InAddLinkMouseTool)mouseToolArgs.MouseTool;
 			}
 		}
 
@@ -133,10 +131,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		{
 			get
 			{
-				InPlan e = MouseTool.DownPlan;
-				InPlan h = MouseTool.UpPlan;
-				bool g = e.Equals(h);
-				return g;
+				InPlan downPlan = MouseTool.DownPlan;
+				InPlan upPlan = MouseTool.UpPlan;
+				return downPlan.Equals(upPlan);
 			}
 		}
 
@@ -144,13 +141,13 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		{
 			get
 			{
-				InPlan e = MouseTool.DownPlan;
-				InPlan h = MouseTool.UpPlan;
+				InPlan downPlan = MouseTool.DownPlan;
+				InPlan upPlan = MouseTool.UpPlan;
 
 				// A direct link from source to target already exists.
-				foreach (InLink i in e.Links)
+				foreach (InLink link in downPlan.Links)
 				{
-					if (i.DestinationPlan.Equals(h))
+					if (link.DestinationPlan.Equals(upPlan))
 					{
 						return true;
 					}
@@ -158,18 +155,18 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 
 				// The target plus every bar already downstream of it. If the source is among them,
 				// the new link would close a cycle.
-				List<InPlan> j = Current.GetDestinationLinkedPlansOnlyDestination(h);
-				j.Add(h);
+				List<InPlan> destinationPlans = Current.GetDestinationLinkedPlansOnlyDestination(upPlan);
+				destinationPlans.Add(upPlan);
 
-				foreach (InPlan k in j)
+				foreach (InPlan destinationPlan in destinationPlans)
 				{
-					if (k.Equals(e))
+					if (destinationPlan.Equals(downPlan))
 					{
 						return true;
 					}
 				}
 
-				j.Clear();
+				destinationPlans.Clear();
 				return false;
 			}
 		}
@@ -178,12 +175,11 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		{
 			get
 			{
-				InPlan e = MouseTool.DownPlan;
-				InPlan h = MouseTool.UpPlan;
+				InPlan downPlan = MouseTool.DownPlan;
+				InPlan upPlan = MouseTool.UpPlan;
 				// The target must start strictly after the source ends, so a target starting on
 				// the source's end date still has to move.
-				bool g = (h.StartDate <= e.EndDate);
-				return g;
+				return (upPlan.StartDate <= downPlan.EndDate);
 			}
 		}
 
@@ -191,16 +187,15 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		{
 			get
 			{
-				InPlan e = MouseTool.DownPlan;
-				InPlan h = MouseTool.UpPlan;
-				int i = e.EndDateCell.OwnerColumn.Index;
-				int j = h.StartDateCell.OwnerColumn.Index;
+				InPlan downPlan = MouseTool.DownPlan;
+				InPlan upPlan = MouseTool.UpPlan;
+				int endColumnIndex = downPlan.EndDateCell.OwnerColumn.Index;
+				int startColumnIndex = upPlan.StartDateCell.OwnerColumn.Index;
 				// Shift in columns that puts the target start one column past the source end. For
 				// example, a source ending at column 10 and a target starting at column 7 give 10
 				// - 7 + 1 = 4.
-				int k = (i - j) + 1;
-				bool l = this.Current.CanMoveRightPlans(MovementPlans, k);
-				return l;
+				int delta = (endColumnIndex - startColumnIndex) + 1;
+				return this.Current.CanMoveRightPlans(MovementPlans, delta);
 			}
 		}
 
@@ -208,19 +203,19 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		{
 			get
 			{
-				InPlan e = MouseTool.DownPlan;
-				InPlan h = MouseTool.UpPlan;
-				List<InPlan> i = Current.GetDestinationLinkedPlans(h);
+				InPlan downPlan = MouseTool.DownPlan;
+				InPlan upPlan = MouseTool.UpPlan;
+				List<InPlan> plans = Current.GetDestinationLinkedPlans(upPlan);
 
 				// The source is taken out so that shifting the downstream chain never drags the
 				// source along with it.
-				if (i.Contains(e))
+				if (plans.Contains(downPlan))
 				{
-					i.Remove(e);
+					plans.Remove(downPlan);
 				}
 
-				i.Add(h);
-				return i;
+				plans.Add(upPlan);
+				return plans;
 			}
 		}
 
@@ -229,18 +224,18 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 		/// </summary>
 		protected override void RunExecutionCore()
 		{
-			int e = MouseTool.DownCell.OwnerRow.Index;
-			int h = MouseTool.UpCell.OwnerRow.Index;
+			int downRowIndex = MouseTool.DownCell.OwnerRow.Index;
+			int upRowIndex = MouseTool.UpCell.OwnerRow.Index;
 
 			// The snapshot is taken before any change so that Undo can restore the exact prior
 			// state.
 			StoreByOld();
 			// Row indexes are zero-based, so 1 is added for display.
-			UndoRedoText = string.Format(_FORMAT_UNDOREDO, (e + 1), (h + 1));
+			UndoRedoText = string.Format(_FORMAT_UNDOREDO, (downRowIndex + 1), (upRowIndex + 1));
 
-			bool i = Link();
+			bool linked = Link();
 
-			if (i == true)
+			if (linked == true)
 			{
 				StoreByNew();
 			}
@@ -284,9 +279,9 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 
 		private bool Link()
 		{
-			InPlan e = MouseTool.DownPlan;
-			InPlan h = MouseTool.UpPlan;
-			bool i = false;
+			InPlan downPlan = MouseTool.DownPlan;
+			InPlan upPlan = MouseTool.UpPlan;
+			bool linked = false;
 
 			if (CanLink == true)
 			{
@@ -296,42 +291,42 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.AddLi
 					// canceled.
 					if (CanMove == true)
 					{
-						int j = e.EndDateCell.OwnerColumn.Index;
-						int k = h.StartDateCell.OwnerColumn.Index;
-						int l = (j - k) + 1;
-						List<InPlan> m = MovementPlans;
+						int endColumnIndex = downPlan.EndDateCell.OwnerColumn.Index;
+						int startColumnIndex = upPlan.StartDateCell.OwnerColumn.Index;
+						int delta = (endColumnIndex - startColumnIndex) + 1;
+						List<InPlan> plans = MovementPlans;
 						// Bars move before the link is added, so the link is created between bars
 						// already in their final positions.
-						Current.MovePlans(m, l);
-						i = AddLink();
+						Current.MovePlans(plans, delta);
+						linked = AddLink();
 
 						// Parent group spans are recomputed for every moved task, because moving a
 						// child can change its group's extent.
-						foreach (InPlan n in m)
+						foreach (InPlan plan in plans)
 						{
-							int o = n.OwnerBar.OwnerTask.Index;
-							Current.CalculateParentGroups(o);
+							int taskIndex = plan.OwnerBar.OwnerTask.Index;
+							Current.CalculateParentGroups(taskIndex);
 						}
 
-						m.Clear();
-						m = null;
+						plans.Clear();
+						plans = null;
 					}
 				}
 				else
 				{
-					i = AddLink();
+					linked = AddLink();
 				}
 			}
 
-			return i;
+			return linked;
 		}
 
 		private bool AddLink()
 		{
-			InPlan e = MouseTool.DownPlan;
-			InPlan h = MouseTool.UpPlan;
-			InLink i = e.AddLink();
-			i.TaskIndex = h.OwnerBar.OwnerTask.Index;
+			InPlan downPlan = MouseTool.DownPlan;
+			InPlan upPlan = MouseTool.UpPlan;
+			InLink link = downPlan.AddLink();
+			link.TaskIndex = upPlan.OwnerBar.OwnerTask.Index;
 			return true;
 		}
 
