@@ -84,9 +84,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Resiz
 		{
 			get
 			{
-				IgCommandArgs e = CommandRequest.CommandArgs;
-				IgCommandDocumentArgs h = (IgCommandDocumentArgs)e;
-				return (InGanttChartDocument)h.Document;
+				IgCommandDocumentArgs documentArgs = (IgCommandDocumentArgs)CommandRequest.CommandArgs;
+				return (InGanttChartDocument)documentArgs.Document;
 			}
 		}
 
@@ -110,9 +109,8 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Resiz
 		{
 			get
 			{
-				IgCommandArgs e = CommandRequest.CommandArgs;
-				IgCommandMouseToolArgs h = (IgCommandMouseToolArgs)e;
-				return (InResizePlanRightMouseTool)h.MouseTool;
+				IgCommandMouseToolArgs mouseToolArgs = (IgCommandMouseToolArgs)CommandRequest.CommandArgs;
+				return (InResizePlanRightMouseTool)mouseToolArgs.MouseTool;
 			}
 		}
 
@@ -122,14 +120,14 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Resiz
 		protected override void RunExecutionCore()
 		{
 			// One-based row number for the undo/redo label.
-			int e = MouseTool.DownCell.OwnerRow.Index + 1;
+			int rowNo = MouseTool.DownCell.OwnerRow.Index + 1;
 
 			StoreByOld();
-			UndoRedoText = string.Format(_FORMAT_UNDOREDO, e);
+			UndoRedoText = string.Format(_FORMAT_UNDOREDO, rowNo);
 
-			bool h = Resize();
+			bool executed = Resize();
 
-			if (h == true)
+			if (executed == true)
 			{
 				StoreByNew();
 			}
@@ -172,67 +170,67 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.Applications.Commands.Resiz
 
 		private bool Resize()
 		{
-			InBarBodyCell e = MouseTool.DownCell;
-			InBarBodyCell h = MouseTool.UpCell;
-			InPlan i = MouseTool.DownPlan;
-			int j = i.StartDateCell.OwnerColumn.Index;
-			int k = e.OwnerColumn.Index;
-			int l = h.OwnerColumn.Index;
-			int m = (l - k);
-			bool n = false;
+			InBarBodyCell downCell = MouseTool.DownCell;
+			InBarBodyCell upCell = MouseTool.UpCell;
+			InPlan downPlan = MouseTool.DownPlan;
+			int startColumnIndex = downPlan.StartDateCell.OwnerColumn.Index;
+			int downColumnIndex = downCell.OwnerColumn.Index;
+			int upColumnIndex = upCell.OwnerColumn.Index;
+			int deltaColumnIndex = (upColumnIndex - downColumnIndex);
+			bool executed = false;
 
 			// The end may not be dragged before the bar's start column. A zero delta is treated as
 			// no edit.
-			if (l >= j && m != 0)
+			if (upColumnIndex >= startColumnIndex && deltaColumnIndex != 0)
 			{
 				// Only downstream bars move. A negative delta pulls them left, a positive one
 				// pushes them right, and each direction is checked on its own.
-				List<InPlan> o = Current.GetDestinationLinkedPlansOnlyDestination(i);
+				List<InPlan> plans = Current.GetDestinationLinkedPlansOnlyDestination(downPlan);
 
-				if (m < 0)
+				if (deltaColumnIndex < 0)
 				{
-					n = this.Current.CanMoveLeftPlans(o, m);
+					executed = this.Current.CanMoveLeftPlans(plans, deltaColumnIndex);
 				}
 				else
 				{
-					n = this.Current.CanMoveRightPlans(o, m);
+					executed = this.Current.CanMoveRightPlans(plans, deltaColumnIndex);
 				}
 
-				if (n == true)
+				if (executed == true)
 				{
 					// Downstream bars move before the end date changes, and the same delta is used
 					// for both.
-					Current.MovePlans(o, m);
-					Resize(m);
-					int p = i.OwnerBar.OwnerTask.Index;
+					Current.MovePlans(plans, deltaColumnIndex);
+					Resize(deltaColumnIndex);
+					int rowIndex = downPlan.OwnerBar.OwnerTask.Index;
 					// Parent groups are recomputed for the resized task and for each moved task.
-					Current.CalculateParentGroups(p);
+					Current.CalculateParentGroups(rowIndex);
 
-					foreach (InPlan q in o)
+					foreach (InPlan otherPlan in plans)
 					{
-						p = q.OwnerBar.OwnerTask.Index;
-						Current.CalculateParentGroups(p);
+						rowIndex = otherPlan.OwnerBar.OwnerTask.Index;
+						Current.CalculateParentGroups(rowIndex);
 					}
 				}
 
-				o.Clear();
+				plans.Clear();
 			}
 
-			return n;
+			return executed;
 		}
 
 		private void Resize(int delta)
 		{
-			InPlan e = MouseTool.DownPlan;
-			EnDisplayMode h = Document.Appearance.DisplayMode;
+			InPlan downPlan = MouseTool.DownPlan;
+			EnDisplayMode displayMode = Document.Appearance.DisplayMode;
 
 			// The end date changes only in Day mode. In any other display mode the downstream bars
 			// still move but the end date stays as it was.
-			switch (h)
+			switch (displayMode)
 			{
 				case EnDisplayMode.Day:
 				{
-					e.EndDate = e.EndDate.AddDays(delta);
+					downPlan.EndDate = downPlan.EndDate.AddDays(delta);
 					break;
 				}
 			}
