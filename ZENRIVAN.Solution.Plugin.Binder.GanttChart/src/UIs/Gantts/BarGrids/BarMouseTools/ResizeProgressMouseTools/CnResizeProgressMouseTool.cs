@@ -167,7 +167,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
 					// This key is the only one ExecuteCommandCore maps to the progress command; if
 					// the two strings differ, the command is skipped and an unhandled case is
 					// logged.
-					string commandKey = "GANTT_CHART_COMMAND_KEY_RESIZE_PLAN_RIGHT";
+					string commandKey = "GANTT_CHART_COMMAND_KEY_RESIZE_PROGRESS";
 					base.ExecuteCommand(commandKey); // 명령을 실행합니다.
 				}
 
@@ -187,7 +187,7 @@ namespace ZENRIVAN.Solution.Plugin.Binder.GanttChart.UIs.Gantts.BarGrids.BarMous
 
 			switch ( key )
 			{
-				case "GANTT_CHART_COMMAND_KEY_RESIZE_PLAN_RIGHT":
+				case "GANTT_CHART_COMMAND_KEY_RESIZE_PROGRESS":
 					retValue = ExecuteResizeProgressCommand();
 					break;
 				default:
