@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Web;
 using ZENRIVAN.General.ComFramework.Exceptions;
 using ZENRIVAN.General.ComFramework.Files.Texts;
 using ZENRIVAN.General.ComFramework.Utils;
