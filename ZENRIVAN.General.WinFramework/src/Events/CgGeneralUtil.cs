@@ -48,8 +48,9 @@ namespace ZENRIVAN.General.WinFramework.Events
             }
         }
         /// <summary>
-        /// Returns without waiting. Handlers not needing marshalling run through the delegate's own
-        /// asynchronous BeginInvoke rather than on the caller's thread.
+        /// Returns without waiting. A handler whose target is a control with a handle is queued on
+        /// that control's thread; any other runs through the delegate's own asynchronous
+        /// BeginInvoke rather than on the caller's thread.
         /// </summary>
         public static void BeginInvoke(GeneralHandler<TEventArgs> generalHandler, Object sender, TEventArgs e)
         {
