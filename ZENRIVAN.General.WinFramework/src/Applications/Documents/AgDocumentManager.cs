@@ -309,41 +309,14 @@ namespace ZENRIVAN.General.WinFramework.Applications.Documents
 		/// <returns>成功した場合は true。そうでない場合は false</returns>
 		public bool SaveAll(IgDocumentRequest documentRequest)
 		{
-			bool isTransactionScope = true;
-
 			// Save calls Replace, which removes and adds dictionary entries, so the values are
-			// copied first and the copy is enumerated.
+			// copied first and the copy is saved.
 			IgDocumentCollection targetDocuments = new CgDocumentCollection();
 			foreach (IgDocument targetDocument in _documents.Values)
 			{
 				targetDocuments.Add(targetDocument);
 			}
-			foreach (IgDocument document in targetDocuments)
-			{
-				//新しい請求の作成
-				IgDocumentRequest newDocumentReqeust = null;
-				string directory = document.Directory;
-				bool isOverwrite = documentRequest.IsOverwrite;
-				bool isBackground = documentRequest.IsBackground;
-				if (documentRequest.HasPathValidationHandler)
-				{
-					ComFramework.Files.PathValidationHandler handler = documentRequest.PathValidationHandler;
-					newDocumentReqeust = new CgDocumentRequest(directory, handler, isOverwrite, isBackground);
-				}
-				else
-				{
-					newDocumentReqeust = new CgDocumentRequest(directory, isOverwrite, isBackground);
-				}
-
-				//書き込み
-				EgDocumentResult result = this.Save(document, newDocumentReqeust);
-				if (result != EgDocumentResult.Succeeded)
-				{
-					isTransactionScope = false;
-				}
-			}
-
-			return isTransactionScope;
+			return this.Saves(targetDocuments, documentRequest);
 		}
 
 		#endregion
