@@ -30,7 +30,9 @@ namespace ProjectBinder.Tests
 			_thread = new Thread(CpEntryPoint.Main) { IsBackground = true, Name = "ProjectBinder UI" };
 			_thread.SetApartmentState(ApartmentState.STA);
 			_thread.Start();
-			MainForm = (CpMainForm)WaitFor(() => Application.OpenForms.OfType<CpMainForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible), 120);
+			// Mono records the window's thread only after the handle exists; until then Invoke would run
+			// the delegate on this test thread, so the form is taken once InvokeRequired holds.
+			MainForm = (CpMainForm)WaitFor(() => Application.OpenForms.OfType<CpMainForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible && f.InvokeRequired), 120);
 		}
 
 		public static bool IsStarted { get { return _instance.IsValueCreated; } }
