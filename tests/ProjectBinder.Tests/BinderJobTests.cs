@@ -217,6 +217,17 @@ namespace ProjectBinder.Tests
 			Assert.False(File.Exists(Path.Combine(_dir, "B", "B.binder")), string.Join(",", Directory.GetFiles(_dir, "*", SearchOption.AllDirectories)));
 			Assert.Contains("P1\\Q1.project", File.ReadAllText(Path.Combine(_dir, "B", "R.binder")));
 			Assert.Contains("index=\"Docs\"", File.ReadAllText(Path.Combine(_dir, "B", "P1", "Q1.project")));
+
+			// A project whose file does not load keeps that file when renamed: it is moved to the new name.
+			_p.Command("_tsmiFileCloseBinder");
+			File.WriteAllText(Path.Combine(_dir, "B", "P2", "P2.project"), "x");
+			IAsyncResult done = _p.Post(() => _p.MainForm.ExecuteCommand("_tsmiFileOpenBinder"));
+			BinderDialogs.AnswerFileDialog(_p, Path.Combine(_dir, "B", "R.binder"));
+			BinderDialogs.AnswerMessageBox(_p, DialogResult.OK);
+			Assert.True(done.AsyncWaitHandle.WaitOne(30000));
+			BinderDialogs.Select(_p, "バインダ 'R'", "プロジェクト 'P2'");
+			Rename("_tsmiContextProjectBeginRename", "Q2");
+			Assert.Equal("x", File.ReadAllText(Path.Combine(_dir, "B", "P2", "Q2.project")));
 		}
 
 		[Fact]

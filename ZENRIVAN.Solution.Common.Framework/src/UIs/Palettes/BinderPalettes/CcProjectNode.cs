@@ -239,8 +239,8 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
         }
 
         /// <summary>
-        /// Deletes the old file and only moves the path; the renamed file is not written here, so
-        /// the new path has no file until the next save.
+        /// Moves the old file to the new name and moves the path; the next save writes the
+        /// document there.
         /// </summary>
         public override void RenameNode(string oldName, string newName)
         {
@@ -251,9 +251,9 @@ namespace ZENRIVAN.Solution.Common.Framework.UIs.Palettes.BinderPalettes
             string oldDocumentPath = CgFileUtil.JoinPath(DocumentDirectory, oldDocumentName);
             string newDocumentPath = CgFileUtil.JoinPath(DocumentDirectory, newDocumentName);
 
-            // The old file is deleted before the path changes; the binder then swaps the old entry
+            // The old file is moved before the path changes; the binder then swaps the old entry
             // for the new path so the list stays in step.
-            CgFileUtil.Delete(oldDocumentPath);
+            CgFileUtil.Move(oldDocumentPath, newDocumentPath);
             DocumentPath = newDocumentPath;
 
             BinderNode.Projects.Replace(oldDocumentPath, newDocumentPath);
