@@ -59,6 +59,10 @@ namespace ProjectBinder.Tests
 				Assert.Equal(start, _program.Run(() => mounts.Count));
 				Assert.Equal(start, _program.Run(() => tree.MountNodeCount));
 				Assert.False(_program.Run(() => manager.CanUndo(form)));
+				// A command whose executant has no form is kept under no form, not refused.
+				_program.Run(() => manager.Add(new object(), new CcVersionCommand()));
+				Assert.True(_program.Run(() => manager.CanUndo(null)));
+				_program.Run(() => manager.Remove(null));
 				// Redo is not asserted: the redo stack is found empty right after an undo in about half
 				// of the runs (see the report); a test of it would not be green.
 			}

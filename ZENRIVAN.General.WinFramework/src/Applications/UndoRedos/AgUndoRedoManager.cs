@@ -370,8 +370,9 @@ namespace ZENRIVAN.General.WinFramework.Applications.UndoRedos
 		protected object GetExecutant(object executant)
 		{
 			// A form is resolved to itself and any other control to its owner form; anything else
-			// yields null, as the parameter description says.
-			return Utils.CgControlUtil.GetOwnerForm(executant);
+			// has no form (null in the parameter description) and is kept under this manager, as a
+			// dictionary holds no null key.
+			return (object)Utils.CgControlUtil.GetOwnerForm(executant) ?? this;
 		}
 
 		/// <summary>
