@@ -316,7 +316,8 @@ namespace ZENRIVAN.General.WinFramework.Applications.Prints
 
                 int rx = this.PageSettings.PrinterResolution.X;
                 int ry = this.PageSettings.PrinterResolution.Y;
-                EgLengthUnit origin = EgLengthUnit.Inch;
+                // PrintableArea is in hundredths of an inch.
+                EgLengthUnit origin = EgLengthUnit.Inch001;
                 float tx;
 
                 // Landscape swaps axes here too, and each axis is scaled by the resolution of the
