@@ -604,9 +604,9 @@ public static class CgStringUtil
                 work = encoding.GetBytes(target);
                 for (int i = 0; i < work.Length; i++)
                 {
-                    // "X1" gives at least one hex digit per byte with no padding, so byte 10 gives
-                    // "A" and byte 255 gives "FF".
-                    result += work[i].ToString("X1");
+                    // "X2" gives two hex digits per byte, so byte 10 gives "0A" and byte 255 gives
+                    // "FF".
+                    result += work[i].ToString("X2");
                 }
             }
             catch (System.Exception)
