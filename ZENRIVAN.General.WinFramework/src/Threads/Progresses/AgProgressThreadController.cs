@@ -217,13 +217,15 @@ namespace ZENRIVAN.General.WinFramework.Threads.Progresses {
         }
         protected void WaitReadyProgressForm() {
             while (this.IsProgressFormShowed == false) {
-                // Pumps messages while polling; this loop never ends if the form never becomes
-                // shown, for example when the form type does not implement IgProgressForm.
-                Application.DoEvents();
+                // Sleeps while polling; this loop never ends if the form never becomes shown, for
+                // example when the form type does not implement IgProgressForm. This worker owns no
+                // window, so it pumps no messages: under Mono, DoEvents on any thread reads the shared
+                // X connection, and doing so while the UI thread created the form crashed the process.
+                System.Threading.Thread.Sleep(10);
             }
-            // One extra pump lets pending activation and paint messages finish before the work
-            // starts.
-            Application.DoEvents();
+            // One extra pause lets the UI thread finish pending activation and paint messages
+            // before the work starts.
+            System.Threading.Thread.Sleep(10);
             return;
         }
 
@@ -236,9 +238,10 @@ namespace ZENRIVAN.General.WinFramework.Threads.Progresses {
         }
         protected void DisposeProgressForm() {
             if (this.IsProgressFormShowed == true) {
-                // Handling
+                // Handling: queued without waiting, since under Mono a call posted to the closed
+                // dialog can be dropped once its window is gone, and this worker then waited forever.
                 try {
-                    CgMethodUtil.Invoke(new MethodInvoker(this._progressFormAsForm.Dispose));
+                    CgMethodUtil.BeginInvoke(new MethodInvoker(this._progressFormAsForm.Dispose));
                 }
                 catch (ObjectDisposedException) { }
             }
